@@ -1,0 +1,10 @@
+namespace ZigBee_Console.Communications.Frames.AMI
+{
+    public abstract class AMIFrame : Frame
+    {
+        public AMIFrame()
+        {
+            this.PrimaryHeader = AMI_HEADER;
+        }
+    }
+}
