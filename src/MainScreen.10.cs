@@ -8,22 +8,18 @@ using System.IO.Ports;
 using ZigBee_Console.Communications.Frames;
 using ZigBee_Console.Communications.Frames.ZigBee.Network;
 using ZigBee_Console.Communications.Frames.AMI.Price;
-using WELTATRO_Mesh_Communications.Frames.ZCL.Commands;
 using System.Xml.Linq;
 using ZigBee_Console.Communications.Frames.ZigBee_APS;
 using System.Timers;
 using ZigBee_Console.Communications.Data;
 using ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
 using ZigBee_Console.Communications.Frames.AMI.DRLC;
-using WELTATRO_Mesh_Communications.Frames.ZCL.Commands.HVAC;
 using ZigBee_Console.Communications.Frames.AMI.Message;
-using ZigBee_Console.Communications.Frames.ZCL.Commands.Configuration;
 using ZigBee_Console.Communications.Frames.Utility;
 using ZigBee_Console.Communications.Frames.ZCL;
 using ZigBee_Console.Communications.Frames.ZCL.General;
 using ZigBee_Console.Communications.Frames.ZCL.HVAC;
 using ZigBee_Console.Communications.Frames.ZCL.Measurement;
-using ZigBee_Console.Communications.Frames.PropertyGridHelpers;
 using ZigBee_Console.Communications.Frames.AMI.Time;
 using System.Windows.Forms.DataVisualization.Charting;
 using ZigBee_Console.Communications.Frames.Device_Table_Management;
@@ -737,7 +733,7 @@ namespace ZigBee_Console
                     // The event id (i + 1) depends on list position, so reordering or removing
                     // entries changes the id an entry is sent with.
                     DRLCCommand drlc = new DRLCCommand((i + 1), 4095, 0,
-                        (UInt32)Utilities.getAMITimeSpan(DateTime.Now.ToUniversalTime(), DateTime.Now.ToUniversalTime()),
+                        Utilities.getAMITimeSpan(DateTime.Now.ToUniversalTime(), DateTime.Now.ToUniversalTime()),
                         sde.Duration, sde.CriticalityLevel, 255, 255, DEFAULT_SE_TWO_BYTE_TEMP, DEFAULT_SE_TWO_BYTE_TEMP,
                         128, 255, 0);
 
@@ -771,12 +767,12 @@ namespace ZigBee_Console
                         1,                                                  // IssuerEventID
                         "LABEL",                                            // Label
                         (byte)1,                                            // PriceTierType
-                        (UInt32)Utilities.getAMITimeSpan(DateTime.Now.ToUniversalTime(), DateTime.Now.ToUniversalTime()),  // StartTime
+                        Utilities.getAMITimeSpan(DateTime.Now.ToUniversalTime(), DateTime.Now.ToUniversalTime()),  // StartTime
                         (UInt16)0,                                          // PriceRampType
                         840,                                                // Price
                         sde.PriceTier,                                      // PriceTier
                         (byte)(sde.NumberOfPriceTiersAvailable << 4),       // NumberOfPriceTiersAndRegister
-                        (UInt32)Utilities.getAMITimeSpan(DateTime.Now.ToUniversalTime(), DateTime.Now.ToUniversalTime()),   // PublishUTCTime
+                        Utilities.getAMITimeSpan(DateTime.Now.ToUniversalTime(), DateTime.Now.ToUniversalTime()),   // PublishUTCTime
                         (UInt16)sde.Duration,                               // Duration
                         1L,                                                 // Currency                                            
                         (byte)0,                                            // PriceTrailingDigitAndTMask
@@ -859,7 +855,7 @@ namespace ZigBee_Console
                 return;
             }
 
-            Frame[] frames = { new WriteTime((uint)Utilities.getCurrentAMIUTCTime(), 0) };
+            Frame[] frames = { new WriteTime(Utilities.getCurrentAMIUTCTime(), 0) };
 
             // Try to execute in a non-locking way
             if (!serialOpsWorker.IsBusy)

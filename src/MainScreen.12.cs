@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Tools;
-using Device;
 
 namespace ZigBee_Console
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
-using System.Windows.Interop;
 using System.Xml.XPath;
 
 namespace ZigBee_Console

@@ -938,6 +938,7 @@ namespace ZigBee_Console
             this.ddCluster.Name = "ddCluster";
             this.ddCluster.Size = new Size(244, 21);
             this.ddCluster.TabIndex = 4;
+            this.ddCluster.SelectedIndexChanged += new System.EventHandler(this.ddCluster_SelectedIndexChanged);
             // 
             // label421
             // 

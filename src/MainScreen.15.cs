@@ -6,12 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
 
-using SiLabs.SiEnergy.Interop.PluginSystem.GenericProtocol;
-using SiLabs.SiEnergy.Interop.PluginSystem.TransportLayer;
-using SiLabs.SiEnergy.Interop.PluginSystem.I2CPlugin;
-using SiLabs.SiEnergy.Interop.PluginSystem.PluginManagement;
-using SiLabs.SiEnergy.Interop.PluginSystem.WindowsFormPlugin;
-using SiLabs.SiEnergy.Interop.PluginSystem;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 

@@ -10,25 +10,16 @@ using ZigBee_Console.Communications.Frames.ZigBee.Network;
 using ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
 using ZigBee_Console.Communications.Frames.WELTATRO_Devices;
 using ZigBee_Console.Communications.Frames.ZigBee_APS;
-using ZigBee_Console.Communications.Frames.ZDO.Network_Management;
 using ZigBee_Console.Communications.Frames.Device_Table_Management;
 using ZigBee_Console.Communications.Frames.Custom;
-using ZigBee_Console.Communications.Frames.ZCL.Device_Temperature_Configuration;
 using ZigBee_Console.Communications.Frames.ZCL.General;
-using ZigBee_Console.Communications.Frames.ZCL.Active_Power;
-using ZigBee_Console.Communications.Frames.Asynchronous_Messaging_Service;
 using ZigBee_Console.Communications.Frames.AMI.Message;
-using ZigBee_Console.Communications.Frames.AMI.Short_Address;
 using ZigBee_Console.Communications.Frames.AMI.Time;
 using ZigBee_Console.Communications.Frames.AMI.Price;
-using ZigBee_Console.Communications.Frames.AMI.Block_Period;
 using ZigBee_Console.Communications.Frames.AMI.DRLC;
 using ZigBee_Console.Communications.Frames.AMI.Simple_Metering;
-using ZigBee_Console.Communications.Frames.AMI.Prepayment;
-using ZigBee_Console.Communications.Frames.AMI.Tunneling;
 using ZigBee_Console.Communications.Frames.ZCL.HVAC;
 using ZigBee_Console.Communications.Frames.ZCL.Measurement;
-using ZigBee_Console.Communications.Frames.ZCL.LoadControl;
 
 namespace ZigBee_Console
 {

@@ -457,9 +457,9 @@ namespace ZigBee_Console
             ReadOnlyCollection<TimeZoneInfo> tzsCollection = TimeZoneInfo.GetSystemTimeZones();
 
             timeZone.DataSource = tzsCollection;
-            // This selects the local zone in the list. IndexOf returns -1 if the local zone is not
-            // an element of the system list, and a SelectedIndex of -1 clears the selection.
-            timeZone.SelectedIndex = tzsCollection.IndexOf(TimeZoneInfo.Local); 
+            // This selects the local zone in the list, found by its Id: the Local instance itself
+            // need not be an element of the system list.
+            timeZone.SelectedIndex = new List<TimeZoneInfo>(tzsCollection).FindIndex(z => z.Id == TimeZoneInfo.Local.Id); 
         }
 
         /*

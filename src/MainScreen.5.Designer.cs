@@ -7,8 +7,6 @@ namespace ZigBee_Console
     using System.Data;
     using System.Text;
     using System.Windows.Forms;
-    using ZigBeeNetLibrary;
-    using ZigBeeNetLibrary.Interfaces;
     using System.Security.AccessControl;
 
     partial class MainScreen

@@ -4,27 +4,11 @@ using System.Windows.Forms;
 using System.IO.Ports;
 
 using ZigBee_Console.Communications.Frames;
-using ZigBee_Console.Communications.Frames.ZBOSS;
-using ZigBee_Console.Communications.Frames.ZigBee.SerialAPI.AFLayer;
-using ZigBee_Console.Communications.Frames.ZigBee.SerialAPI.OtherLayer;
-using ZigBee_Console.Communications.Frames.ZigBee.SerialAPI.SecurityLayer;
-using ZigBee_Console.Communications.Frames.ZigBee.SerialAPI.UserAPI;
-using ZigBee_Console.Communications.Frames.ZigBee.SerialAPI.ZDOLayer;
-using ZigBee_Console.Communications.Frames.ZigBee.SerialAPI.ZigBeeAPILayer;
-using ZigBee_Console.Communications.Frames.Manufacturer;
-using ZigBee_Console.Communications.Frames.ZigBee.Hardware;
-using ZigBee_Console.Communications.Frames.AMI.GetSetAttributes;
-using ZigBee_Console.Communications.Frames.AMI.Key;
 using ZigBee_Console.Communications.Frames.AMI.Time;
-using ZigBee_Console.Communications.Frames.AMI.NetworkManagement;
-using ZigBee_Console.Communications.Frames.AMI.DiscoveryBinding;
-using ZigBee_Console.Communications.Frames.AMI.Messages;
-using ZigBee_Console.Communications.Frames.AMI.MessageReply;
 using ZigBee_Console.Communications.Frames.AMI.DRLC;
 using ZigBee_Console.Communications.Frames.ZCL;
 using ZigBee_Console.Communications.Frames.ZCL.Measurement;
 using ZigBee_Console.Communications.Frames.ZCL.HVAC;
-using ZigBee_Console.Communications.Frames.ZigBee.Security;
 using ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
 using StringS = System.String;
 
@@ -249,6 +233,9 @@ namespace ZigBee_Console
         {
             // get the selected time zone
             TimeZoneInfo selectedTimeZone = (TimeZoneInfo)(this.timeZone.SelectedItem);
+            // A cleared selection (the local zone is not in the list) leaves the fields as they are.
+            if (selectedTimeZone == null)
+                return;
             // set the label to the selected timezone's offset
             this.timeZoneOffset.Text = selectedTimeZone.BaseUtcOffset.TotalSeconds.ToString();
             // set the dst to the current time zone
@@ -469,7 +456,7 @@ namespace ZigBee_Console
                         // convertFtoC. Calibration and deadband are differences, so they use the
                         // interval conversion with no 32-degree offset: a 9 °F deadband becomes 5
                         // °C, not -12.8 °C.
-                        if (Properties.Settings.Default.EnableFahrenheitDisplay)
+                        if (p.EnableFahrenheitDisplay)
                         {
                             locTempCalibration = Utilities.convertIntervalFtoC(locTempCalibration);
                             occCoolingSetpoint = Utilities.convertFtoC(occCoolingSetpoint);
@@ -585,7 +572,7 @@ namespace ZigBee_Console
         public void refreshThermostatTemperature(ReadTempMeasurementAttributesReponse response)
         {
             StringS tempchar = "C";
-            if (Properties.Settings.Default.EnableFahrenheitDisplay)
+            if (p.EnableFahrenheitDisplay)
             {
                 tempchar = "F";
             }
@@ -601,7 +588,7 @@ namespace ZigBee_Console
                 // The device reports hundredths of a degree Celsius, so 2150 displays as 21.50 °C,
                 // or 70.70 °F when Fahrenheit display is on.
                 double finalMinMeasured = (double)response.MinMeasuredValue / 100;
-                if (Properties.Settings.Default.EnableFahrenheitDisplay)
+                if (p.EnableFahrenheitDisplay)
                 {
                     finalMinMeasured = Utilities.convertCtoF(finalMinMeasured);
                 }
@@ -617,7 +604,7 @@ namespace ZigBee_Console
             else 
             {
                 double finalMaxMeasured = (double)response.MaxMeasuredValue / 100;
-                if (Properties.Settings.Default.EnableFahrenheitDisplay)
+                if (p.EnableFahrenheitDisplay)
                 {
                     finalMaxMeasured = Utilities.convertCtoF(finalMaxMeasured);
                 }
@@ -633,7 +620,7 @@ namespace ZigBee_Console
                 // Tolerance is divided by 10 here, not 100. Because it is a spread, it uses the
                 // interval conversion, so 10 (1.0 °C) shows as 1.80 °F.
                 double finalTol = (double)response.Tolerance / 10;
-                if (Properties.Settings.Default.EnableFahrenheitDisplay)
+                if (p.EnableFahrenheitDisplay)
                 {
                     finalTol = Utilities.convertIntervalCtoF(finalTol);
                 }
@@ -643,7 +630,7 @@ namespace ZigBee_Console
             // The measured value is converted without the not-applicable check used for the three
             // values above.
             double finalMeasured = (double)response.MeasuredValue / 100;
-            if (Properties.Settings.Default.EnableFahrenheitDisplay)
+            if (p.EnableFahrenheitDisplay)
             {
                 finalMeasured = Utilities.convertCtoF(finalMeasured);
             }
@@ -653,7 +640,7 @@ namespace ZigBee_Console
         public void refreshThermostatInfo(ReadThermostatInfoResponse response)
         {
             StringS tempchar = "C";
-            if (Properties.Settings.Default.EnableFahrenheitDisplay)
+            if (p.EnableFahrenheitDisplay)
             {
                 tempchar = "F";
             }
@@ -665,7 +652,7 @@ namespace ZigBee_Console
             else
             {
                 double finalOutdoorTemp = (double)response.OutdoorTemperature / 100;
-                if (Properties.Settings.Default.EnableFahrenheitDisplay)
+                if (p.EnableFahrenheitDisplay)
                 {
                     finalOutdoorTemp = Utilities.convertCtoF(finalOutdoorTemp);
                 }
@@ -679,7 +666,7 @@ namespace ZigBee_Console
             double finalmaxheatset = (double)response.AbsMaxHeatSetPointLimit / 100;
             double finalmincoolset = (double)response.AbsMinCoolSetPointLimit / 100;
             double finalmaxcoolset = (double)response.AbsMaxCoolSetPointLimit / 100;
-            if (Properties.Settings.Default.EnableFahrenheitDisplay)
+            if (p.EnableFahrenheitDisplay)
             {
                 finalLocalTemp = Utilities.convertCtoF(finalLocalTemp);
                 finalminheatset = Utilities.convertCtoF(finalminheatset);
@@ -727,7 +714,7 @@ namespace ZigBee_Console
             double finalLocTempCalibration = (double)response.LocalTempCalibration / 10;
             double finalMinSetpointDeadb = (double)response.MinSetPointDeadband / 10;
 
-            if (Properties.Settings.Default.EnableFahrenheitDisplay)
+            if (p.EnableFahrenheitDisplay)
             {
                 finalOccupiedCoolingSetPoint = Utilities.convertCtoF(finalOccupiedCoolingSetPoint);
                 finalOccupiedHeatingSetPoint = Utilities.convertCtoF(finalOccupiedHeatingSetPoint);

@@ -6,15 +6,9 @@ using ZigBee_Console.Communications;
 using ZigBee_Console.Communications.Frames;
 using ZigBee_Console.Communications.Frames.AMI;
 using ZigBee_Console.Communications.Frames.AMI.DRLC;
-using ZigBee_Console.Communications.Frames.AMI.ESI;
 using ZigBee_Console.Communications.Frames.AMI.Message;
-using ZigBee_Console.Communications.Frames.AMI.Metering;
 using ZigBee_Console.Communications.Frames.AMI.Price;
 using ZigBee_Console.Communications.Frames.AMI.Simple_Metering;
-using ZigBee_Console.Communications.Frames.IXReports;
-using ZigBee_Console.Communications.Frames.ZigBee.AT;
-using ZigBee_Console.Communications.Frames.ZigBee.Network.Discovery;
-using ZigBee_Console.Communications.Frames.ZigBee.RemoteAT;
 using ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
 
 namespace ZigBee_Console
@@ -90,7 +84,7 @@ namespace ZigBee_Console
                         if (enableDRLCCoolingTempOffset.Checked)
                         {
                             // Keep in mind the offset precision is 1/10th of a degree Celsius.  Index of 255 is N/A.
-                            if (Prefs.EnableFahrenheitDisplay)
+                            if (p.EnableFahrenheitDisplay)
                             {
                                 // Convert the Fahrenheit temperature back to Celsius.
                                 Double f = (Double)drLCCoolingTempOffset.Value;
@@ -114,7 +108,7 @@ namespace ZigBee_Console
                         if (enableDRLCHeatingTempOffset.Checked)
                         {
                             // Keep in mind the offset precision is 1/10th of a degree Celsius.  Index of 255 is N/A.
-                            if (Prefs.EnableFahrenheitDisplay)
+                            if (p.EnableFahrenheitDisplay)
                             {
                                 // Convert the Fahrenheit temperature back to Celsius.
                                 Double f = (Double)drLCHeatingTempOffset.Value;
@@ -133,7 +127,7 @@ namespace ZigBee_Console
                         if (enableDRLCCoolingTempSetPoint.Checked)
                         {
                             // Keep in mind the setpoints use a precision of 1/100th of a degree Celsius.  Index of 0x8000 is N/A.
-                            if (Prefs.EnableFahrenheitDisplay)
+                            if (p.EnableFahrenheitDisplay)
                             {
                                 // Convert the Fahrenheit temperature back to Celsius with 2 decimal precision.
                                 Double f = (Double)drLCCoolingTempSetpoint.Value;
@@ -156,7 +150,7 @@ namespace ZigBee_Console
                         if (enableDRLCHeatingTempSetPoint.Checked)
                         {
                             // Keep in mind the setpoints use a precision of 1/100th of a degree Celsius.  Index of 0x8000 is N/A.
-                            if (Prefs.EnableFahrenheitDisplay)
+                            if (p.EnableFahrenheitDisplay)
                             {
                                 // Convert the Fahrenheit temperature back to Celsius with 2 decimal precision.
                                 Double f = (Double)drLCHeatingTempSetpoint.Value;

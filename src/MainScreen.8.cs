@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO.Ports;
 using ZigBee_Console.Communications;
 using ZigBee_Console.Communications.Data;
-using ZigBee_Console.Communications.SEController;
 using ZigBee_Console.Communications.Frames;
 using ZigBee_Console.Communications.Frames.ZCL;
 using ZigBee_Console.Communications.Frames.ZCL.General;

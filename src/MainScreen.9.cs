@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ZigBee_Console.Communications;
-using ZigBee_Console.Communications.API;
 using ZigBee_Console.Communications.Data;
 using ZigBee_Console.Communications.Frames;
-using ZigBee_Console.Communications.Frames.WiFi;
 using ZigBee_Console.Communications.Frames.WELTATRO_Developer;
 using ZigBee_Console.Communications.Frames.WELTATRO_Devices;
 using ZigBee_Console.Communications.Frames.Utility;

@@ -4,29 +4,15 @@ using System.IO.Ports;
 
 using ZigBee_Console.Communications;
 using ZigBee_Console.Communications.Frames;
-using ZigBee_Console.Communications.Frames.RapidSE_Desktop;
-using ZigBee_Console.Communications.Frames.RapidSE_Desktop.AMI_Message;
-using ZigBee_Console.Communications.Frames.RapidSE_Desktop.AMI_Demand_Response_and_Load_Control;
-using ZigBee_Console.Communications.Frames.RapidSE_Desktop.AMI_Simple_Metering;
-using ZigBee_Console.Communications.Frames.RapidSE_Desktop.AMI_Pricing;
 using ZigBee_Console.Communications.Frames.ZigBee;
-using ZigBee_Console.Communications.Frames.ZigBee.HVAC;
-using ZigBee_Console.Communications.Frames.ZigBee.Time;
 using ZigBee_Console.Communications.Frames.ZigBee.Network;
 
 using ZigBee_Console.Communications.Data;
 using System.Linq;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using ZigBee_Console.Communications.Frames.ZigBee.General;
-using ZigBee_Console.Communications.Frames.ZigBee.IAS;
 using System.Drawing.Imaging;
 using System.Threading;
-using ZigBee_Console.Communications.Frames.ZigBee.Price;
-using ZigBee_Console.Communications.Frames.ZigBee.Metering;
-using ZigBee_Console.Communications.Frames.RapidSE_Desktop.Device_Communications;
-using ZigBee_Console.Communications.Data.Security;
-using ZigBee_Console.Communications.Frames.RapidSE_Desktop.RapidSE_Custom_Frames;
 
 namespace ZigBee_Console
 {

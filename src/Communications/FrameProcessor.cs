@@ -63,7 +63,7 @@ namespace ZigBee_Console.Communications
                 {
 
                     //UTILITY_HEADER -> Secondary Headers
-                    case Constants.UTILITY_HEADER:
+                    case Frame.UTILITY_HEADER:
                         // The log text says ZIGBEE_HEADER even though this branch matches
                         // UTILITY_HEADER.
                         ms.callPrintToLogLn(MODULE + "PH: ZIGBEE_HEADER");
@@ -71,7 +71,7 @@ namespace ZigBee_Console.Communications
                         switch (SH)
                         {
 
-                            case Constants.WELTATRO_DEVICES_MODULE_INFO_RESPONSE:
+                            case Frame.WELTATRO_DEVICES_MODULE_INFO_RESPONSE:
 
                                 ms.callPrintToLogLn(MODULE + "SH: WELTATRO_DEVICES_MODULE_INFO_RESPONSE");
                                 // The frame is built before the screen update, so the cast passed
@@ -95,7 +95,7 @@ namespace ZigBee_Console.Communications
             {
 
                 /** ZIGBEE **/
-                case Constants.ZIGBEE_HEADER:
+                case Frame.ZIGBEE_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: ZIGBEE_HEADER");
 
                     switch (SH)
@@ -104,7 +104,7 @@ namespace ZigBee_Console.Communications
                         // Each case logs the secondary header name before parsing. If a frame
                         // constructor throws on malformed data, the log still shows which case was
                         // reached.
-                        case Constants.PING_RESPONSE:
+                        case Frame.PING_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: PING_RESPONSE");
                             frame = new PingResponse(data);
 
@@ -113,7 +113,7 @@ namespace ZigBee_Console.Communications
 
                             break;
 
-                        case Constants.ANNOUNCE:
+                        case Frame.ANNOUNCE:
                             ms.callPrintToLogLn(MODULE + "SH: ANNOUNCE");
                             frame = new Announce(data);
 
@@ -121,14 +121,14 @@ namespace ZigBee_Console.Communications
                             ms.callUpdateAnnouncementsList((Announce)frame);
                             break;
 
-                        case Constants.MSG_TX_CONFIRMATION:
+                        case Frame.MSG_TX_CONFIRMATION:
                             ms.callPrintToLogLn(MODULE + "SH: MSG_TX_CONFIRMATION");
                             // This frame is only parsed and returned. No screen update is made for
                             // it.
                             frame = new MessageTXConfirmation(data);
                             break;
 
-                        case Constants.COORD_INFO_RESPONSE:
+                        case Frame.COORD_INFO_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: COORD_INFO_RESPONSE");
                             frame = new CoordinatorInfoResponse(data);
 
@@ -136,7 +136,7 @@ namespace ZigBee_Console.Communications
                             ms.callUpdateCoordinatorInfo((CoordinatorInfoResponse)frame);
                             break;
 
-                        case Constants.FIRMWARE_INFO_RESPONSE:
+                        case Frame.FIRMWARE_INFO_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: FIRMWARE_INFO_RESPONSE");
                             frame = new FirmwareInfoResponse(data);
 
@@ -144,19 +144,19 @@ namespace ZigBee_Console.Communications
                             ms.callUpdateFirmwareInfo((FirmwareInfoResponse)frame);
                             break;
 
-                        case Constants.READ_LKT_ENTRY_COUNT_RESPONSE:
+                        case Frame.READ_LKT_ENTRY_COUNT_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: READ_LKT_ENTRY_COUNT_RESPONSE");
                             // The link key table responses are returned to the caller without
                             // updating the screen.
                             frame = new ReadLinkKeyTableEntryCountResponse(data);
                             break;
 
-                        case Constants.READ_LKT_ENTRY_RESPONSE:
+                        case Frame.READ_LKT_ENTRY_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: READ_LKT_ENTRY_RESPONSE");
                             frame = new ReadLinkKeyTableEntryResponse(data);
                             break;
 
-                        case Constants.DEVICE_DISCOVERY_RESPONSE:
+                        case Frame.DEVICE_DISCOVERY_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_DISCOVERY_RESPONSE");
 
                             frame = new DeviceDiscoveryResponse(data);
@@ -165,7 +165,7 @@ namespace ZigBee_Console.Communications
                             ms.callUpdateDeviceDiscoveryResponseList((DeviceDiscoveryResponse)frame);
                             break;
 
-                        case Constants.DEVICE_DISCOVERY_NEGATIVE_RESPONSE:
+                        case Frame.DEVICE_DISCOVERY_NEGATIVE_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_DISCOVERY_NEGATIVE_RESPONSE");
                             frame = new DeviceDiscoveryNegativeResponse(data);
                             // Negative discovery replies go to their own list and stay separate
@@ -173,7 +173,7 @@ namespace ZigBee_Console.Communications
                             ms.callUpdateDeviceDiscoveryNegativeResponseList((DeviceDiscoveryNegativeResponse)frame);
                             break;
 
-                        case Constants.DEVICE_DESCRIPTOR_RESPONSE:
+                        case Frame.DEVICE_DESCRIPTOR_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_DESCRIPTOR_RESPONSE");
                             frame = new DeviceDescriptorResponse(data);
                             ms.callUpdateDeviceDescriptorResponseList((DeviceDescriptorResponse)frame);
@@ -190,13 +190,13 @@ namespace ZigBee_Console.Communications
 
 
                 /** UTILITY **/
-                case Constants.UTILITY_HEADER:
+                case Frame.UTILITY_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: UTILITY_HEADER");
 
                     switch (SH)
                     {
 
-                        case Constants.ERROR:
+                        case Frame.ERROR:
                             ms.callPrintToLogLn(MODULE + "SH: ERROR");
                             frame = new Error(data);
                             ms.callUpdateError((Error)frame);
@@ -211,18 +211,18 @@ namespace ZigBee_Console.Communications
 
                 /** ZCL-HVAC **/
 
-                case Constants.ZCL_HVAC_HEADER:
+                case Frame.ZCL_HVAC_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: ZCL_HVAC_HEADER");
 
                     switch (SH)
                     {
 
-                        case Constants.THERMOSTAT_INFO_READ_RESPONSE:
+                        case Frame.THERMOSTAT_INFO_READ_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: THERMOSTAT_INFO_READ_RESPONSE");
                             frame = new ReadThermostatInfoResponse(data);
                             ms.callUpdateThermostatInfo((ReadThermostatInfoResponse)frame);
                             break;
-                        case Constants.THERMOSTAT_SETTINGS_READ_RESPONSE:
+                        case Frame.THERMOSTAT_SETTINGS_READ_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: THERMOSTAT_SETTINGS_READ_RESPONSE");
                             frame = new ReadThermostatSettingsResponse(data);
                             ms.callUpdateThermostatSettings((ReadThermostatSettingsResponse)frame);
@@ -237,13 +237,13 @@ namespace ZigBee_Console.Communications
 
                 /** ZCL-MEASUREMENT **/
 
-                case Constants.ZCL_MEASUREMENT_HEADER:
+                case Frame.ZCL_MEASUREMENT_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: ZCL_MEASUREMENT_HEADER");
 
                     switch (SH)
                     {
 
-                        case Constants.TEMP_MEASUREMENT_READ_RESPONSE:
+                        case Frame.TEMP_MEASUREMENT_READ_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: TEMP_MEASUREMENT_READ_RESPONSE");
                             // The frame type name is used exactly as it is spelled in the type.
                             frame = new ReadTempMeasurementAttributesReponse(data);
@@ -259,62 +259,62 @@ namespace ZigBee_Console.Communications
 
                 /** AMI **/
 
-                case Constants.AMI_HEADER:
+                case Frame.AMI_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: AMI_HEADER");
 
                     switch (SH)
                     {
-                        case Constants.TIME_READ_RESPONSE:
+                        case Frame.TIME_READ_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: TIME_READ_RESPONSE");
                             frame = new ReadTimeResponse(data);
                             ms.callUpdateReadTimeResponse((ReadTimeResponse)frame);
                             break;
 
-                        case Constants.DR_AND_LC_EVENT_STATUS_REPORT:
+                        case Frame.DR_AND_LC_EVENT_STATUS_REPORT:
                             ms.callPrintToLogLn(MODULE + "SH: DR_AND_LC_EVENT_STATUS_REPORT");
                             frame = new DRLCEventStatusReport(data);
                             //Populate the events list with the new event status update
                             ms.callUpdateEventStatusList((DRLCEventStatusReport)frame);
                             break;
 
-                        case Constants.MESSAGE_CONFIRMATION:
+                        case Frame.MESSAGE_CONFIRMATION:
                             ms.callPrintToLogLn(MODULE + "SH: MESSAGE_CONFIRMATION");
                             frame = new MessageConfirmation(data);
                             //Populate the messages list with new message confirmation update
                             ms.callUpdateMessageConfirmationList((MessageConfirmation)frame);
                             break;
 
-                        case Constants.DR_AND_LC_READ_UEG_RESPONSE:
+                        case Frame.DR_AND_LC_READ_UEG_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DR_AND_LC_READ_UEG_RESPONSE");
                             frame = new DRLCReadUtilityEnrolmentGroupResponse(data);
                             ms.callUpdateUtilityEnrolmentGroup((DRLCReadUtilityEnrolmentGroupResponse)frame);
                             break;
 
-                        case Constants.DR_AND_LC_READ_START_RM_RESPONSE:
+                        case Frame.DR_AND_LC_READ_START_RM_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DR_AND_LC_READ_START_RM_RESPONSE");
                             frame = new DRLCReadStartRandomizeMinutesResponse(data);
                             ms.callUpdateStartRandomizeMinutes((DRLCReadStartRandomizeMinutesResponse)frame);
                             break;
 
-                        case Constants.DR_AND_LC_READ_STOP_RM_RESPONSE:
+                        case Frame.DR_AND_LC_READ_STOP_RM_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DR_AND_LC_READ_STOP_RM_RESPONSE");
                             frame = new DRLCReadStopRandomizeMinutesResponse(data);
                             ms.callUpdateStopRandomizeMinutes((DRLCReadStopRandomizeMinutesResponse)frame);
                             break;
 
-                        case Constants.DR_AND_LC_READ_DEVICE_CLASS_RESPONSE:
+                        case Frame.DR_AND_LC_READ_DEVICE_CLASS_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DR_AND_LC_READ_DEVICE_CLASS_RESPONSE");
                             frame = new DRLCReadDeviceClassResponse(data);
                             ms.callUpdateDeviceClass((DRLCReadDeviceClassResponse)frame);
                             break;
 
-                        case Constants.TIME_ZONE_READ_RESPONSE:
+                        case Frame.TIME_ZONE_READ_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: TIME_ZONE_READ_RESPONSE");
                             frame = new ReadTimeZoneResponse(data);
                             ms.callUpdateReadTimeZoneResponse((ReadTimeZoneResponse)frame);
                             break;
 
-                        case Constants.STANDARD_LOCAL_TIME_READ_RESPONSE:
+                        case Frame.STANDARD_LOCAL_TIME_READ_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: STANDARD_LOCAL_TIME_READ_RESPONSE");
                             frame = new ReadStandardLocalTimeResponse(data);
                             // The standard local time response is shown through the ESP time
@@ -331,7 +331,7 @@ namespace ZigBee_Console.Communications
 
                 /** ZCL-GENERAL **/
 
-                case Constants.ZCL_GENERAL_HEADER:
+                case Frame.ZCL_GENERAL_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: ZCL_GENERAL_HEADER");
 
                     // This switch has no default branch, so an unmatched SH returns null and logs
@@ -339,19 +339,19 @@ namespace ZigBee_Console.Communications
                     switch (SH)
                     {
 
-                        case Constants.ATTRIBUTE_RESPONSE:
+                        case Frame.ATTRIBUTE_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: ATTRIBUTE_RESPONSE");
                             frame = new ZCLAttributeResponse(data);
                             ms.callUpdateZCLAttributeResponse((ZCLAttributeResponse)frame);
                             break;
 
-                        case Constants.ATTRIBUTE_WRITE_RESPONSE:
+                        case Frame.ATTRIBUTE_WRITE_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: ATTRIBUTE_WRITE_RESPONSE");
                             frame = new ZCLAttributeWriteResponse(data);
                             ms.callUpdateZCLAttributeWriteResponse((ZCLAttributeWriteResponse)frame);
                             break;
 
-                        case Constants.IDENTIFY_TO_HOST:
+                        case Frame.IDENTIFY_TO_HOST:
                             ms.callPrintToLogLn(MODULE + "SH: IDENTIFY_TO_HOST");
                             frame = new IdentifyToHost(data);
                             ms.callUpdateIdentify((IdentifyToHost)frame);
@@ -363,38 +363,38 @@ namespace ZigBee_Console.Communications
 
                 /** ZigBee Device Table Management **/
 
-                case Constants.DEVICE_TABLE_MANAGEMENT_HEADER:
+                case Frame.DEVICE_TABLE_MANAGEMENT_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: DEVICE_TABLE_MANAGEMENT_HEADER");
 
                     // This switch has no default branch either, so an unknown device-table SH is
                     // not logged.
                     switch (SH)
                     {
-                        case Constants.DEVICE_STATUS_RESPONSE:
+                        case Frame.DEVICE_STATUS_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_STATUS_RESPONSE");
                             frame = new DeviceStatusResponse(data);
                             ms.callUpdateDeviceStatus((DeviceStatusResponse)frame);
                             break;
 
-                        case Constants.DEVICE_EVENT:
+                        case Frame.DEVICE_EVENT:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_EVENT");
                             frame = new DeviceEvent(data);
                             ms.callUpdateDeviceEventList((DeviceEvent)frame);
                             break;
 
-                        case Constants.DEVICE_TABLE_RESPONSE:
+                        case Frame.DEVICE_TABLE_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_TABLE_RESPONSE");
                             frame = new DeviceTableResponse(data);
                             ms.callUpdateDeviceTableResponse((DeviceTableResponse)frame);
                             break;
 
-                        case Constants.DEVICE_LINK_KEY_RESPONSE:
+                        case Frame.DEVICE_LINK_KEY_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_LINK_KEY_RESPONSE");
                             frame = new DeviceLinkKeyResponse(data);
                             ms.callUpdateDeviceLinkKeyResponse((DeviceLinkKeyResponse)frame);
                             break;
 
-                        case Constants.DEVICE_SIMPLE_DESCRIPTOR_RESPONSE:
+                        case Frame.DEVICE_SIMPLE_DESCRIPTOR_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: DEVICE_SIMPLE_DESCRIPTOR_RESPONSE");
                             frame = new DeviceSimpleDescriptorResponse(data);
                             ms.callUpdateDeviceSimpleDescriptorResponse((DeviceSimpleDescriptorResponse)frame);
@@ -405,12 +405,12 @@ namespace ZigBee_Console.Communications
                     break;
 
                 /** ZigBee APS **/
-                case Constants.ZIGBEE_APS_HEADER:
+                case Frame.ZIGBEE_APS_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: ZIGBEE_APS_HEADER");
 
                     switch (SH)
                     {
-                        case Constants.SECURITY_OPTIONS_RESPONSE:
+                        case Frame.SECURITY_OPTIONS_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: SECURITY_OPTIONS_RESPONSE");
                             frame = new SecurityOptionsResponse(data);
                             ms.callUpdateSecurityOptions((SecurityOptionsResponse)frame);
@@ -425,19 +425,19 @@ namespace ZigBee_Console.Communications
 
                 // The custom secondary headers are handled separately from the ZigBee network set,
                 // even where the names look alike.
-                case Constants.CUSTOM_HEADER:
+                case Frame.CUSTOM_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: CUSTOM_HEADER");
 
                     switch (SH)
                     {
-                        case Constants.PROFILE_ID_RESPONSE:
+                        case Frame.PROFILE_ID_RESPONSE:
                             ms.callPrintToLogLn(MODULE + "SH: PROFILE_ID_RESPONSE");
                             frame = new ProfileIDResponse(data);
 
                             ms.callUpdateProfileIDs((ProfileIDResponse)frame);
 
                             break;
-                        case Constants.MESSAGE_RECEIVED:
+                        case Frame.MESSAGE_RECEIVED:
                             ms.callPrintToLogLn(MODULE + "SH: MESSAGE_RECEIVED");
                             frame = new MessageReceived(data);
 
@@ -454,12 +454,12 @@ namespace ZigBee_Console.Communications
                     break;
 
                 /** DEBUG **/
-                case Constants.DEBUG_HEADER:
+                case Frame.DEBUG_HEADER:
                     ms.callPrintToLogLn(MODULE + "PH: DEBUG_HEADER");
 
                     switch (SH)
                     {
-                        case Constants.DEBUG_SECONDARY_HEADER:
+                        case Frame.DEBUG_SECONDARY_HEADER:
                             ms.callPrintToLogLn(MODULE + "SH: DEBUG_SECONDARY_HEADER");
                             // Debug messages are parsed and returned, but no screen method is
                             // called for them.

@@ -62,15 +62,15 @@ namespace ZigBee_Console.Communications.Data
                 // The sub-error text is compared against the mapper's own text for each device
                 // table sub-error, so these three are matched by string rather than by code; any
                 // other text passes through unchanged.
-                if (subErrorString.Equals(UtilityFrame.mapSubErrorToString((int)ErrorConditions.DeviceTableProblem, (int)DeviceTableErrors.MACAddressNotFound)))
+                if (subErrorString.Equals(UtilityFrame.mapSubErrorToString(UtilityFrame.DEVICE_MANAGEMENT_ERROR, UtilityFrame.DEVICE_MAC_ADDRESS_NOT_FOUND)))
                 {
                     subErrorString = "MAC Address Not Found";
                 }
-                else if (subErrorString.Equals(UtilityFrame.mapSubErrorToString((int)ErrorConditions.DeviceTableProblem, (int)DeviceTableErrors.InvalidInstallCodeLength)))
+                else if (subErrorString.Equals(UtilityFrame.mapSubErrorToString(UtilityFrame.DEVICE_MANAGEMENT_ERROR, UtilityFrame.INVALID_INSTALL_CODE_LENGTH)))
                 {
                     subErrorString = "Invalid Install Code Length";
                 }
-                else if (subErrorString.Equals(UtilityFrame.mapSubErrorToString((int)ErrorConditions.DeviceTableProblem, (int)DeviceTableErrors.InvalidInstallCodeCRC)))
+                else if (subErrorString.Equals(UtilityFrame.mapSubErrorToString(UtilityFrame.DEVICE_MANAGEMENT_ERROR, UtilityFrame.INVALID_INSTALL_CODE_CRC)))
                 {
                     subErrorString = "Invalid Install Code CRC";
                 }

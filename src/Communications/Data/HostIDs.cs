@@ -67,6 +67,23 @@ namespace ZigBee_Console.Communications.Data
         }
 
         /// <summary>
+        /// Fills the host IDs with the hex MAC of every network interface, in the precedence the
+        /// sort gives, so index 0 is the same ID getHostID() returns.
+        /// </summary>
+        public void loadAllHostIDs()
+        {
+            Sort();
+            hIDs = new string[nics.Length];
+            for (int n = 0; n < nics.Length; n++)
+            {
+                hIDs[n] = "";
+                byte[] bytes = nics[n].GetPhysicalAddress().GetAddressBytes();
+                for (int i = 0; i < bytes.Length; i++)
+                    hIDs[n] += bytes[i].ToString("X2");
+            }
+        }
+
+        /// <summary>
         /// Bubble sort in ascending precedence, so the preferred interface ends up at index 0.
         /// </summary>
         private void Sort()

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using ZigBee_Console.Communications.Frames.Terminal;
 
 namespace ZigBee_Console.Communications.Data
 {

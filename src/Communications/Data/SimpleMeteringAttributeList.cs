@@ -192,5 +192,26 @@ namespace ZigBee_Console.Communications.Data
         {
             return attributeList;
         }
+
+        /// <summary>
+        /// One Simple Metering attribute: its ID and its description. Nested, as a top-level
+        /// Attribute would hide System.Attribute.
+        /// </summary>
+        public class Attribute
+        {
+            public Attribute()
+            {
+            }
+
+            public Attribute(int id, string description)
+            {
+                this.Id = id;
+                this.Description = description;
+            }
+
+            public int Id { get; private set; }
+
+            public string Description { get; private set; }
+        }
     }
 }

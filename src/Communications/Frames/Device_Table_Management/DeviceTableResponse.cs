@@ -27,14 +27,14 @@ namespace ZigBee_Console.Communications.Frames.Device_Table_Management
             // Get the length and count
             PayloadLength = frameData[3];
             // If the count byte exceeds what the frame holds, the loop reads past the data.
-            int deviceCount = (int)frameData[DEVICE_COUNT_INDEX + PRE_HEADER_LENGTH];
+            int deviceCount = (int)frameData[DEVICE_COUNT_INDEX + HEADER_LENGTH];
 
             // Get the devices
             DeviceEui64List = new List<EUI64>();
             for (int i = 0; i < deviceCount; i++)
             {
                 // Device i spans payload bytes 1 + 8i to 8 + 8i; for i = 1 that is bytes 9 to 16.
-                Byte[] eui64Bytes = unloadPayload(1 + i * 8, 8 + i * 8, PRE_HEADER_LENGTH, frameData);
+                Byte[] eui64Bytes = unloadPayload(1 + i * 8, 8 + i * 8, HEADER_LENGTH, frameData);
                 DeviceEui64List.Add(new EUI64(eui64Bytes));
             }
 	    }

@@ -1,8 +1,5 @@
 using ZigBee_Console.Communications;
 
-using ZAC = ZigBee_Console.Communications.Frames.ZCL.General.ZCLFrameAttributes;
-using ZA = ZigBee_Console.Communications.Frames.Zone_Access.ZoneAccessAttributes;
-using ZU = ZigBee_Console.Communications.Frames.ZigBee.Network.ZigBeeAttributes;
 
 namespace ZigBee_Console.Communications.Frames.Utility
 {

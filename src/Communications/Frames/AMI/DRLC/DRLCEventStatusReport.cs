@@ -89,7 +89,7 @@ namespace ZigBee_Console.Communications.Frames.AMI.DRLC
         #region Public Constructors
         public DRLCEventStatusReport(byte[] drlc_event_status_report)
         {
-            SecondaryHeader = (int)AMIFrameSecondaryHeader.DRLCEventStatusReport;
+            SecondaryHeader = DR_AND_LC_EVENT_STATUS_REPORT;
             PayloadLength = DRLCEventStatusReport.PAYLOAD_LENGTH;
             Payload = new int[DRLCEventStatusReport.PAYLOAD_LENGTH];
 

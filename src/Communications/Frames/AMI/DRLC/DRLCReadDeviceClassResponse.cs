@@ -40,7 +40,7 @@ namespace ZigBee_Console.Communications.Frames.AMI.DRLC
         #region Public Constructors
         public DRLCReadDeviceClassResponse(byte[] response)
         {
-            SecondaryHeader = (int)AMIFrameSecondaryHeader.DRLCReadDeviceClassResponse;
+            SecondaryHeader = DR_AND_LC_READ_DEVICE_CLASS_RESPONSE;
             PayloadLength = DRLCReadDeviceClassResponse.PAYLOAD_LENGTH;
             Payload = new int[DRLCReadDeviceClassResponse.PAYLOAD_LENGTH];
 

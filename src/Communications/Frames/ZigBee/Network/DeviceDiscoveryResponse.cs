@@ -34,7 +34,7 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network
 
         /// <summary>
         /// Parses a received discovery announcement; fields are read at their payload index plus
-        /// PRE_HEADER_LENGTH to skip the frame header.
+        /// HEADER_LENGTH to skip the frame header.
         /// </summary>
         public DeviceDiscoveryResponse(Byte[] device_discovery_response)
         {
@@ -43,10 +43,10 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network
             Payload = new int[PayloadLength];
 
             //read the cluster ID
-            ClusterID = unloadIntPayload(CLUSTER_ID_START_INDEX, CLUSTER_ID_END_INDEX, PRE_HEADER_LENGTH, device_discovery_response);
+            ClusterID = unloadIntPayload(CLUSTER_ID_START_INDEX, CLUSTER_ID_END_INDEX, HEADER_LENGTH, device_discovery_response);
             
             //read the cluster type
-            int clusterTypeInt = (int)device_discovery_response[CLUSTER_TYPE_INDEX + PRE_HEADER_LENGTH];
+            int clusterTypeInt = (int)device_discovery_response[CLUSTER_TYPE_INDEX + HEADER_LENGTH];
             // Any non-zero cluster type byte is treated as Client; only zero maps to Server.
             if (clusterTypeInt > 0)
             {
@@ -60,17 +60,17 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network
             }
 
             //read the node ID
-            Byte[] nodeIDBytes = unloadPayload(NODE_ID_START_INDEX, NODE_ID_END_INDEX, PRE_HEADER_LENGTH, device_discovery_response);
+            Byte[] nodeIDBytes = unloadPayload(NODE_ID_START_INDEX, NODE_ID_END_INDEX, HEADER_LENGTH, device_discovery_response);
             // Node ID comes from payload bytes 3 and 4.
             NodeID = new NodeID(nodeIDBytes);
 
             //read the EUI64 address
-            Byte[] eui64Bytes = unloadPayload(EUI64_START_INDEX, EUI64_END_INDEX, PRE_HEADER_LENGTH, device_discovery_response);
+            Byte[] eui64Bytes = unloadPayload(EUI64_START_INDEX, EUI64_END_INDEX, HEADER_LENGTH, device_discovery_response);
             // EUI64 occupies payload bytes 5 to 12 inclusive, 8 bytes.
             this.Eui64 = new EUI64(eui64Bytes);
 
             //read the end point
-            this.EndPoint = device_discovery_response[END_POINT_INDEX + PRE_HEADER_LENGTH];
+            this.EndPoint = device_discovery_response[END_POINT_INDEX + HEADER_LENGTH];
 
             //set the date time for the announcement
             this.DateTime = DateTime.Now;
