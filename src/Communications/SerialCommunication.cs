@@ -90,6 +90,29 @@ namespace ZigBee_Console.Communications
 
                 // Hook up to event handlers
                 sp.DataReceived += new SerialDataReceivedEventHandler(receive);
+
+                // Mono never raises DataReceived, so there a background reader feeds receive
+                // while the port is open.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    SerialPort port = sp;
+                    new System.Threading.Thread(() =>
+                    {
+                        while (port.IsOpen)
+                        {
+                            try
+                            {
+                                if (port.BytesToRead > 0)
+                                    receive(port, null);
+                            }
+                            catch (Exception e)
+                            {
+                                ms.callPrintToLogLn(MODULE + "Error! Failed to read Serial Port. [REASON]: " + e.Message);
+                            }
+                            System.Threading.Thread.Sleep(5);
+                        }
+                    }) { IsBackground = true }.Start();
+                }
                 ms.callPrintToLogLn(MODULE + "Port Open!");
 
             }
