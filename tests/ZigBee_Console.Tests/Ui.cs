@@ -105,5 +105,42 @@ namespace ZigBee_Console.Tests
         {
             return WaitUntil(() => { lock (Messages) return Messages.Exists(m => m != null && m.Contains(part)); }, ms);
         }
+
+        /// <summary>
+        /// Answers the next showing of the given file dialog (Mono's own dialog form): types path
+        /// into its file name box and presses Open. If the dialog stays open after that (it did not
+        /// take the file), or path is null, it presses Cancel. It gives up if the dialog is not
+        /// shown within 10 s.
+        /// </summary>
+        public static void AnswerFileDialog(FileDialog dialog, string path)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Timer answerer = new Timer();
+            bool busy = false, opened = path == null;
+            answerer.Interval = 50;
+            Stopwatch armed = Stopwatch.StartNew();
+            answerer.Tick += delegate
+            {
+                if (busy) return;
+                if (armed.ElapsedMilliseconds > 10000) { answerer.Stop(); return; }
+                Form form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dialog);
+                if (form == null || !form.Visible) return;
+                busy = true;
+                if (!opened)
+                {
+                    opened = true;
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+                else
+                {
+                    answerer.Stop();
+                    typeof(FileDialog).GetMethod("OnClickCancelButton", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+                if (!form.Visible) answerer.Stop();
+                busy = false;
+            };
+            answerer.Start();
+        }
     }
 }
