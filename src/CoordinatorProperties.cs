@@ -61,7 +61,7 @@ namespace ZigBee_Console
                     " HW Code: " + this.fir.HardwareCode;
                 string[] properties = new string[8];
                 // A PAN ID whose text is "FFFF" is treated as no network: the list is disabled and
-                // bound to eight null entries.
+                // left empty.
                 if (cir.PanID.ToString() != "FFFF")
                 {
                     this.properties.Enabled = true;
@@ -80,7 +80,10 @@ namespace ZigBee_Console
                     this.properties.Enabled = false;
                 }
 
-                this.properties.DataSource = properties;
+                // The lines are added as items: binding a DataSource selects a row, which Mono
+                // refuses for a list with SelectionMode.None.
+                this.properties.Items.Clear();
+                this.properties.Items.AddRange(properties.Where(s => s != null).ToArray());
 
             }
         }

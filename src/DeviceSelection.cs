@@ -47,7 +47,7 @@ namespace ZigBee_Console
 
         private void deviceSelectionCancel_Click(object sender, EventArgs e)
         {
-            Hide();
+            Close();
         }
 
         /// <summary>
@@ -74,9 +74,10 @@ namespace ZigBee_Console
             {
                 ms.setCancelDeviceSelection(selections);
             }
-            // The form is hidden rather than closed, so the same instance and its check states can
-            // be shown again.
-            Hide();
+            // Close, not Hide: the dialog is shown modally, and Mono gives the main window back only
+            // when a modal form closes. A modal form is not disposed on closing, so the same
+            // instance and its check states can be shown again.
+            Close();
 
         }
     }

@@ -181,7 +181,9 @@ namespace ZigBee_Console.Communications.Data
             // rewrites it.
             for (int i = 0; i < e.Length; i++)
             {
-                eventStatusList.Remove(e[i]);
+                // By reference: Equals matches every report of the same issuer event ID, so
+                // Remove would take the first of them rather than the selected one.
+                eventStatusList.RemoveAt(eventStatusList.ToList().FindIndex(entry => ReferenceEquals(entry, e[i])));
             }
         }
 
