@@ -92,7 +92,7 @@ namespace ZigBee_Console.Communications
                 sp.DataReceived += new SerialDataReceivedEventHandler(receive);
 
                 // Mono never raises DataReceived, so there a background reader feeds receive
-                // while the port is open.
+                // while the port is open. It waits while XModem holds the port for a reply.
                 if (Type.GetType("Mono.Runtime") != null)
                 {
                     SerialPort port = sp;
@@ -102,8 +102,9 @@ namespace ZigBee_Console.Communications
                         {
                             try
                             {
-                                if (port.BytesToRead > 0)
-                                    receive(port, null);
+                                lock (port)
+                                    if (port.BytesToRead > 0)
+                                        receive(port, null);
                             }
                             catch (Exception e)
                             {
@@ -294,10 +295,7 @@ namespace ZigBee_Console.Communications
                                 byte[] frame = serialProcessor.getBuffer();
                                 if (ms.isDevicesModule)
                                 {
-                                    // This test reads the raw bytes of the current read batch, not
-                                    // the assembled frame, so it only matches when the frame
-                                    // starts at the beginning of this batch.
-                                    if ((data[1] == 0x55) && (data[2] == 0x02))
+                                    if ((frame[1] == 0x55) && (frame[2] == 0x02))
                                     {
                                         ms.isDevicesModule = false;
                                         ms.isEspModule = true;

@@ -306,8 +306,11 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                 {
 
                     // ReadByte throws on timeout rather than returning a negative value, so a
-                    // silent receiver surfaces as an exception from this method.
-                    if ((c = port.ReadByte()) >= 0)
+                    // silent receiver surfaces as an exception from this method. Holding the port
+                    // keeps the receive poller (Mono) from taking the start byte.
+                    lock (port)
+                        c = port.ReadByte();
+                    if (c >= 0)
                     {
 
                         // C == 0x43 if Remote is using 16-bit CRC
@@ -463,10 +466,14 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                     for (retry = 0; retry < MAXRETRANS; ++retry)
                     {
                         // Send the prepared buffer of size dependent on if we are working with CRC
-                        writeBuffer(xbuff, bufsz + 4 + crc);
-
-                        // Read the response from the remote Xmodem
-                        if ((c = port.ReadByte()) >= 0)
+                        // and read the response from the remote Xmodem, holding the port so that
+                        // the receive poller (Mono) cannot take the reply
+                        lock (port)
+                        {
+                            writeBuffer(xbuff, bufsz + 4 + crc);
+                            c = port.ReadByte();
+                        }
+                        if (c >= 0)
                         {
                             // Only ACK advances packetno and len. A NAK, an unrecognised byte, or
                             // a lone CAN uses up a retry.
