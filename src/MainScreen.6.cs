@@ -197,14 +197,6 @@ namespace ZigBee_Console
                     dstend = Utilities.getAMITimeSpan(dstEndDate.Value, dstEndDate.Value);
                     dstshift = (int)dstShift.Value;
                 }
-                else
-                {
-                    // -1 in all three fields tells WriteTimeZone that DST is disabled. 0 would be
-                    // read as real values.
-                    dststart = -1;
-                    dstend = -1;
-                    dstshift = -1;
-                }
 
                 // The time zone is sent as the TimeZoneInfo object itself. Building the frame from
                 // it is left to WriteTimeZone.
@@ -617,9 +609,9 @@ namespace ZigBee_Console
             }
             else 
             {
-                // Tolerance is divided by 10 here, not 100. Because it is a spread, it uses the
-                // interval conversion, so 10 (1.0 °C) shows as 1.80 °F.
-                double finalTol = (double)response.Tolerance / 10;
+                // Tolerance is in hundredths of a degree, like the measured value. Because it is a
+                // spread, it uses the interval conversion, so 100 (1.00 °C) shows as 1.80 °F.
+                double finalTol = (double)response.Tolerance / 100;
                 if (p.EnableFahrenheitDisplay)
                 {
                     finalTol = Utilities.convertIntervalCtoF(finalTol);

@@ -23,8 +23,7 @@ namespace ZigBee_Console
         /// <summary>
         /// Builds the custom message payload from cPayload. Whitespace is stripped first, so "01 02
         /// 0A" becomes "01020A". Empty input gives an empty array. Invalid input shows an error box
-        /// and also returns an empty array, so the caller cannot tell it apart from an empty
-        /// payload.
+        /// and returns null, so the caller sends nothing.
         /// </summary>
         private byte[] getMessagePayload()
         {
@@ -38,7 +37,7 @@ namespace ZigBee_Console
                 if (!Communications.Frames.ZigBee.Network.Util.Utilities.isHexString(cPayloadText))
                 {
                     MessageBox.Show("Please enter valid hexidecimal values for the message payload.", "Invalid Message Payload", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return messagePayload;
+                    return null;
                 }
 
                 // After whitespace is removed, two hex characters make one byte, so 60 characters
@@ -46,7 +45,7 @@ namespace ZigBee_Console
                 if (cPayloadText.Length > 60) 
                 {
                     MessageBox.Show("The message payload cannot be greater than 30 bytes.\r\nEach byte should be separated by a single whitespace.", "Invalid Message Payload", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return messagePayload;                  
+                    return null;                  
                 }
 
                 messagePayload = Communications.Frames.ZigBee.Network.Util.Utilities.hexStringToByteArray(cPayloadText);
@@ -89,6 +88,10 @@ namespace ZigBee_Console
                 int clusterID = (int)cClusterID.Value;
                 
                 byte[] messagePayload = getMessagePayload();
+                if (messagePayload == null)
+                {
+                    return;
+                }
 
                 MessageTransmit mt = new MessageTransmit(txType, nodeID, eui64, endpoint, profileID, clusterID, messagePayload);
 
@@ -252,13 +255,13 @@ namespace ZigBee_Console
                 if (!Communications.Frames.ZigBee.Network.Util.Utilities.isHexString(qaPayloadText))
                 {
                     MessageBox.Show("Please enter valid hexidecimal values for the message payload.", "Invalid Message Payload", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return customPayload;
+                    return null;
                 }
 
                 if (qaPayloadText.Length > 80)
                 {
                     MessageBox.Show("The payload cannot be greater than 40 bytes.\r\nEach byte should be separated by a single whitespace.", "Invalid Message Payload", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return customPayload;
+                    return null;
                 }
 
                 customPayload = Communications.Frames.ZigBee.Network.Util.Utilities.hexStringToByteArray(qaPayloadText);
@@ -276,6 +279,10 @@ namespace ZigBee_Console
             if (portOpen)
             {
                 byte[] customPayload = getCustomPayload();
+                if (customPayload == null)
+                {
+                    return;
+                }
                 if (qaESP.Checked)
                 {
                     WELTATRODeveloperFrame f = new WELTATRODeveloperFrame((int)qaPrimaryHeader.Value, (int)qaSecondaryHeader.Value, customPayload);

@@ -83,7 +83,7 @@ namespace ZigBee_Console.Communications.Frames.ZCL.HVAC
             NodeID = new NodeID(nodeIDArray);
 
             //Local temperature calibration
-            LocalTempCalibration = read_thermostat_settings_response[14];
+            LocalTempCalibration = (sbyte)read_thermostat_settings_response[14];
 
             //OccupiedCoolingSetPoint
             OccupiedCoolingSetPoint = unloadIntPayload(OCCUPIED_COOLING_SETPOINT_START_INDEX, OCCUPIED_COOLING_SETPOINT_END_INDEX, HEADER_OFFSET, read_thermostat_settings_response);
