@@ -129,7 +129,9 @@ namespace ZigBee_Console {
                 ms.callUpdateEnableFormNetwork(false);
             }
 
-            this.Hide();
+            // Close, not Hide: the dialog is shown modally, and Mono gives the main window back
+            // only when a modal form closes.
+            this.Close();
         }
 
         /// <summary>

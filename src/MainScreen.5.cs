@@ -12,6 +12,9 @@ namespace ZigBee_Console {
     public partial class MainScreen : Form {
 
         private void clearDeviceDescriptors_Click(object sender, EventArgs e) {
+            // Deselect while the rows still match the list: rebinding deselects the last row,
+            // and Mono raises RowStateChanged for it while it still counts as selected.
+            deviceDescriptorEntries.ClearSelection();
             deviceDescriptorResponseList.Clear();
             deviceDescriptorEntries.DataSource = deviceDescriptorResponseList.getList();
             clearDeviceDescriptors.Enabled = false;
@@ -686,9 +689,9 @@ namespace ZigBee_Console {
         }
 
         private void devicePropertyGridRefresh() {
-            if(deviceTable.GetList().Count > 0) {
-                // Assumes CurrentRow is not null and its index is within the device table list
-                // whenever that list has entries.
+            // While a row is being removed it can still be the current row although the list no
+            // longer holds it, so its index is checked against the list.
+            if(deviceTableDataGrid.CurrentRow != null && deviceTableDataGrid.CurrentRow.Index < deviceTable.GetList().Count) {
                 DeviceTableEntry dr = deviceTable.GetList()[deviceTableDataGrid.CurrentRow.Index];
 
                 DevicePropertyDisplay newDev = new DevicePropertyDisplay(dr);

@@ -1119,6 +1119,8 @@ class ESI:
             for t in ev["timers"]:
                 self.cancel(t)
         self.event("device %s removed" % dev.text())
+        if dev.joined:      # it is told to leave: Device Left Network
+            self.send(DTM, 0x12, dev.eui + struct.pack("<H", dev.node) + bytes([0x04, 0x00]))
 
     def h_clear_table(self, p):
         for eui in list(self.devices):
