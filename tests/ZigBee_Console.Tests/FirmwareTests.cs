@@ -19,8 +19,11 @@ namespace ZigBee_Console.Tests
     public class FirmwareTests : IDisposable
     {
         private static readonly string Files = Path.Combine(Esi.Root, "stubs", "firmware", "files");
-        private static readonly string ConfigPath = Path.Combine(
-            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WELTATRO Research", "RSED ESP", "config.txt");
+        // Read after Ui.Init(), which points the program's data folder at the tests' own.
+        private static string ConfigPath
+        {
+            get { Ui.Init(); return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WELTATRO Research", "RSED ESP", "config.txt"); }
+        }
 
         private readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
         private readonly byte[] config;

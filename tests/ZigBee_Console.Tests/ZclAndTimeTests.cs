@@ -20,8 +20,11 @@ namespace ZigBee_Console.Tests
     {
         private const string Device = "0011223344556677";
         private static readonly DateTime AmiEpoch = new DateTime(2000, 1, 1);
-        private static readonly string ConfigPath = Path.Combine(
-            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WELTATRO Research", "RSED ESP", "config.txt");
+        // Read after Ui.Init(), which points the program's data folder at the tests' own.
+        private static string ConfigPath
+        {
+            get { Ui.Init(); return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WELTATRO Research", "RSED ESP", "config.txt"); }
+        }
         private readonly byte[] config;
 
         public ZclAndTimeTests()
