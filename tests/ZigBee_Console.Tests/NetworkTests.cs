@@ -54,29 +54,9 @@ namespace ZigBee_Console.Tests
                     }
                 };
                 t.Start();
-                ShowTabOf(Ui.Get<Control>(ms, button));
-                Ui.Click(ms, button);
+                Ui.Press(ms, button);
             }
             return status;
-        }
-
-        /// <summary>
-        /// Brings the control's tab pages to the front, as a user does before pressing it (a
-        /// button on a hidden tab cannot be clicked), then presses it.
-        /// </summary>
-        private static void Press(MainScreen ms, string name)
-        {
-            ShowTabOf(Ui.Get<Control>(ms, name));
-            Ui.Click(ms, name);
-        }
-
-        private static void ShowTabOf(Control c)
-        {
-            for (; c != null; c = c.Parent)
-            {
-                if (c is TabPage && c.Parent is TabControl) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            }
-            Ui.Pump(20);
         }
 
         /// <summary>The stand-in's log line for an ESI frame with this PH SH LEN payload (checksum added).</summary>
@@ -124,7 +104,7 @@ namespace ZigBee_Console.Tests
         private static void SelectRow(MainScreen ms, int row)
         {
             DataGridView grid = Ui.Get<DataGridView>(ms, "deviceTableDataGrid");
-            ShowTabOf(grid);
+            Ui.ShowTabOf(ms, "deviceTableDataGrid");
             grid.CurrentCell = grid[0, row];
             Ui.Pump(50);
         }
@@ -148,11 +128,11 @@ namespace ZigBee_Console.Tests
                 TextBox epan = Ui.Get<TextBox>(ms, "extendedPanId");
 
                 // The channel helpers: Clear, SE channels, All.
-                Press(ms, "clearChannelsButton");
+                Ui.Press(ms, "clearChannelsButton");
                 Assert.DoesNotContain(Enumerable.Range(11, 16), c => Ui.Get<CheckBox>(ms, "ch" + c).Checked);
-                Press(ms, "AMIChannelsButton");
+                Ui.Press(ms, "AMIChannelsButton");
                 Assert.Equal(new[] { 11, 14, 15, 19, 20, 24, 25 }, Enumerable.Range(11, 16).Where(c => Ui.Get<CheckBox>(ms, "ch" + c).Checked));
-                Press(ms, "checkAllChannels");
+                Ui.Press(ms, "checkAllChannels");
                 Assert.All(Enumerable.Range(11, 16), c => Assert.True(Ui.Get<CheckBox>(ms, "ch" + c).Checked));
 
                 // The Automatic boxes (ticked at start) only lock the text boxes.
@@ -171,15 +151,15 @@ namespace ZigBee_Console.Tests
                 // Harmless mistakes: nothing is sent.
                 pan.Text = "1G2B";
                 epan.Text = "0011223344556677";
-                Press(ms, "FormNetworkButton");
+                Ui.Press(ms, "FormNetworkButton");
                 Assert.Equal("The Short PAN ID must be a valid, 2-byte hexadecimal value.\r\n", Ui.LastMessage());
                 pan.Text = "1A2B";
                 epan.Text = "00112233445566";
-                Press(ms, "FormNetworkButton");
+                Ui.Press(ms, "FormNetworkButton");
                 Assert.Equal("The Extended PAN ID must be a valid, 8-byte hexadecimal value.\r\n", Ui.LastMessage());
                 epan.Text = "0011223344556677";
-                Press(ms, "clearChannelsButton");
-                Press(ms, "FormNetworkButton");
+                Ui.Press(ms, "clearChannelsButton");
+                Ui.Press(ms, "FormNetworkButton");
                 Assert.Equal("Please select at least one channel.\r\n", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 00 01", 300));
 
@@ -211,26 +191,26 @@ namespace ZigBee_Console.Tests
                 TextBox linkKey = Ui.Get<TextBox>(ms, "globalLinkKey");
 
                 networkKey.Text = "000102030405060708090A0B0C0D0E0";
-                Press(ms, "setNetworkKey");
+                Ui.Press(ms, "setNetworkKey");
                 Assert.Equal("The Network Key must be a valid, 16-byte hexadecimal value.\r\n", Ui.LastMessage());
                 networkKey.Text = "000102030405060708090A0B0C0D0E0X";
-                Press(ms, "setNetworkKey");
+                Ui.Press(ms, "setNetworkKey");
                 Assert.Equal("The Network Key must be a valid, 16-byte hexadecimal value.\r\n", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 00 15", 300));
                 networkKey.Text = "000102030405060708090a0b0c0d0e0f";
-                Press(ms, "setNetworkKey");
+                Ui.Press(ms, "setNetworkKey");
                 Assert.Equal(Rx("00 15 10 00 01 02 03 04 05 06 07 08 09 0A 0B 0C 0D 0E 0F"), esi.WaitReceived("FF 00 15"));
                 Assert.True(Ui.WaitForMessage("60 seconds to roll over"));
 
                 linkKey.Text = "5A6967426565416C6C69616E63653039Z";
-                Press(ms, "setGlobalLinkKey");
+                Ui.Press(ms, "setGlobalLinkKey");
                 Assert.Equal("The Link Key must be a valid, 16-byte hexadecimal value.\r\n", Ui.LastMessage());
                 linkKey.Text = "5A6967426565416C6C69616E636530";
-                Press(ms, "setGlobalLinkKey");
+                Ui.Press(ms, "setGlobalLinkKey");
                 Assert.Equal("The Link Key must be a valid, 16-byte hexadecimal value.\r\n", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 00 0D", 300));
                 linkKey.Text = "5a6967426565416c6c69616e63653039";
-                Press(ms, "setGlobalLinkKey");
+                Ui.Press(ms, "setGlobalLinkKey");
                 Assert.Equal(Rx("00 0D 10 5A 69 67 42 65 65 41 6C 6C 69 61 6E 63 65 30 39"), esi.WaitReceived("FF 00 0D"));
                 // The network is up, so the user is told to re-form it.
                 Assert.True(Ui.WaitForMessage("you must dissolve and reform your network"));
@@ -245,26 +225,26 @@ namespace ZigBee_Console.Tests
                 MainScreen ms = esi.Open();
                 NumericUpDown seconds = Ui.Get<NumericUpDown>(ms, "permitJoinTime");
 
-                ShowTabOf(seconds);
+                Ui.ShowTabOf(ms, "permitJoinTime");
                 seconds.Text = "";
-                Press(ms, "PermitJoiningButton");
+                Ui.Press(ms, "PermitJoiningButton");
                 Assert.Equal("Please enter a Permit Join Time.\r\n", Ui.LastMessage());
                 Assert.Equal(Color.Red, Ui.Get<Label>(ms, "permitJoinLabel").ForeColor);
                 Assert.Null(esi.WaitReceived("FF 00 02", 300));
 
                 seconds.Value = 60;
-                Press(ms, "PermitJoiningButton");
+                Ui.Press(ms, "PermitJoiningButton");
                 Assert.Equal(Rx("00 02 01 3C"), esi.WaitReceived("FF 00 02"));
                 Assert.Equal("Permit Joining: 60s", Status(ms, "ciPermitJoin"));
                 Assert.NotEqual(Color.Red, Ui.Get<Label>(ms, "permitJoinLabel").ForeColor);
 
-                Press(ms, "setMaxJoinTime");
-                Press(ms, "PermitJoiningButton");
+                Ui.Press(ms, "setMaxJoinTime");
+                Ui.Press(ms, "PermitJoiningButton");
                 Assert.Equal(Rx("00 02 01 FF"), esi.WaitReceived("FF 00 02 01 FF"));
                 Assert.Equal("Permit Joining: Forever", Status(ms, "ciPermitJoin"));
 
-                Press(ms, "setMinJoinTime");
-                Press(ms, "PermitJoiningButton");
+                Ui.Press(ms, "setMinJoinTime");
+                Ui.Press(ms, "PermitJoiningButton");
                 Assert.Equal(Rx("00 02 01 00"), esi.WaitReceived("FF 00 02 01 00"));
                 Assert.Equal("Permit Joining: Never", Status(ms, "ciPermitJoin"));
             }
@@ -282,7 +262,7 @@ namespace ZigBee_Console.Tests
 
                 // By node ID (the EUI64 box keeps its zeros).
                 nodeId.Value = Convert.ToInt32(node, 16);
-                Press(ms, "requestDescriptor");
+                Ui.Press(ms, "requestDescriptor");
                 Assert.Equal(Rx("00 20 0A " + node.Substring(2) + " " + node.Substring(0, 2) + " 00 00 00 00 00 00 00 00"), esi.WaitReceived("FF 00 20"));
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceDescriptorEntries").Length == 1));
                 Assert.StartsWith(node + " | " + Thermostat + " | 01 | 0109 | 0504 | 00 | 5 | 5 | ", Rows(ms, "deviceDescriptorEntries")[0]);
@@ -294,14 +274,14 @@ namespace ZigBee_Console.Tests
                 Assert.True(eui64.Enabled);
                 Assert.False(nodeId.Enabled);
                 eui64.Text = "00112233";
-                Press(ms, "requestDescriptor");
+                Ui.Press(ms, "requestDescriptor");
                 Assert.Equal("Please enter valid 8-byte EUI64 address.", Ui.LastMessage());
                 eui64.Text = Thermostat;
-                Press(ms, "requestDescriptor");
+                Ui.Press(ms, "requestDescriptor");
                 Assert.Equal(Rx("00 20 0A FF FF 77 66 55 44 33 22 11 00"), esi.WaitReceived("FF 00 20 0A FF FF"));
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceDescriptorEntries").Length == 2));
 
-                Press(ms, "clearDeviceDescriptors");
+                Ui.Press(ms, "clearDeviceDescriptors");
                 Assert.Empty(Rows(ms, "deviceDescriptorEntries"));
                 Assert.Empty(serverList.Items);
                 Assert.Empty(clientList.Items);
@@ -321,7 +301,7 @@ namespace ZigBee_Console.Tests
                 cluster.SelectedIndex = 13;     // ZCL Thermostat
                 Assert.Equal("0x0201", Ui.Get<Label>(ms, "ddClusterID").Text);
                 type.SelectedIndex = 0;         // Server
-                Press(ms, "ddRequest");
+                Ui.Press(ms, "ddRequest");
                 Assert.Equal(Rx("00 1A 03 01 02 00"), esi.WaitReceived("FF 00 1A"));
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "ddResponseEntries").Length == 1));
                 Assert.StartsWith("0201 | Server | " + node + " | " + Thermostat + " | 01 | ", Rows(ms, "ddResponseEntries")[0]);
@@ -329,27 +309,27 @@ namespace ZigBee_Console.Tests
                 cluster.SelectedIndex = 30;     // ZCL Price
                 Assert.Equal("0x0700", Ui.Get<Label>(ms, "ddClusterID").Text);
                 type.SelectedIndex = 1;         // Client
-                Press(ms, "ddRequest");
+                Ui.Press(ms, "ddRequest");
                 Assert.Equal(Rx("00 1A 03 00 07 01"), esi.WaitReceived("FF 00 1A 03 00 07"));
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "ddResponseEntries").Length == 2));
                 Assert.StartsWith("0700 | Client | " + node, Rows(ms, "ddResponseEntries")[1]);
 
                 cluster.SelectedIndex = 6;      // ZCL On/Off: nobody has it
                 Assert.Equal("0x0006", Ui.Get<Label>(ms, "ddClusterID").Text);
-                Press(ms, "ddRequest");
+                Ui.Press(ms, "ddRequest");
                 Assert.Equal(Rx("00 1A 03 06 00 01"), esi.WaitReceived("FF 00 1A 03 06 00"));
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "ddNegResponseEntries").Length == 1));
                 Assert.StartsWith("0006 | Client | ", Rows(ms, "ddNegResponseEntries")[0]);
 
                 // Clear: the negative list at once; the responses only after the user agrees.
-                Press(ms, "clearDdNegResponse");
+                Ui.Press(ms, "clearDdNegResponse");
                 Assert.Empty(Rows(ms, "ddNegResponseEntries"));
                 Ui.Answer = DialogResult.Cancel;
-                Press(ms, "clearDdReponse");
+                Ui.Press(ms, "clearDdReponse");
                 Assert.Contains("Are you sure you would like to proceed?", Ui.LastMessage());
                 Assert.Equal(2, Rows(ms, "ddResponseEntries").Length);
                 Ui.Answer = DialogResult.OK;
-                Press(ms, "clearDdReponse");
+                Ui.Press(ms, "clearDdReponse");
                 Assert.Empty(Rows(ms, "ddResponseEntries"));
             }
         }
@@ -361,7 +341,7 @@ namespace ZigBee_Console.Tests
             {
                 MainScreen ms = esi.Open();
                 Assert.True(Ui.WaitUntil(() => Status(ms, "ciChannel") == "Network Down"));
-                Press(ms, "qdHVAC");
+                Ui.Press(ms, "qdHVAC");
                 Assert.Equal("Network down! Please form a network to send commands.\r\n", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 02 04", 300));
 
@@ -373,7 +353,7 @@ namespace ZigBee_Console.Tests
                 Assert.Equal("Channel: 15 |", Status(ms, "ciChannel"));
                 Assert.False(Ui.Get<Button>(ms, "qdFormNetwork").Enabled);
                 // The network is up, but no device has joined to be chosen.
-                Press(ms, "qdHVAC");
+                Ui.Press(ms, "qdHVAC");
                 Assert.Equal("Please select a target device from the device list!\r\n", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 02 04", 300));
 
@@ -400,7 +380,7 @@ namespace ZigBee_Console.Tests
                 // 22.22 degC (72 degF) heat mode: both set points 2222 = AE 08, then the fixed limits.
                 Ui.Get<NumericUpDown>(ms, "qdSetPoint").Value = fahrenheit ? 72m : 22.22m;
                 Ui.Get<ComboBox>(ms, "qdMode").SelectedIndex = 3;
-                Press(ms, "qdHVAC");
+                Ui.Press(ms, "qdHVAC");
                 Assert.Equal(Rx("02 04 20 77 66 55 44 33 22 11 00 " + nodeWire + " 00 AE 08 AE 08 28 0A D0 07 BC 02 B8 0B BC 02 B8 0B 19 00 00 04 00"),
                     esi.WaitReceived("FF 02 04"));
 
@@ -408,7 +388,7 @@ namespace ZigBee_Console.Tests
                 // all devices (class 0FFF), started an hour ago for a day, no set points.
                 Ui.Get<NumericUpDown>(ms, "qdHeatOffset").Value = fahrenheit ? 9m : 5m;
                 Ui.Get<ComboBox>(ms, "qdCriticalityLevel").SelectedIndex = 2;
-                Press(ms, "qdDRLCSet");
+                Ui.Press(ms, "qdDRLCSet");
                 byte[] drlc = Payload(esi.WaitReceived("FF 10 00 17"));
                 Assert.InRange(BitConverter.ToInt32(drlc, 0), AmiNow() - 10, AmiNow() + 1);
                 Assert.Equal(new byte[] { 0xFF, 0x0F, 0x00 }, drlc.Skip(4).Take(3));
@@ -418,20 +398,20 @@ namespace ZigBee_Console.Tests
                 Assert.False(Ui.Get<Button>(ms, "qdHVAC").Enabled);
                 Assert.True(Ui.WaitUntil(() => esi.Lines().Any(l => l.StartsWith("TX FF 10 10"))));   // the thermostat reports the event
 
-                Press(ms, "qdDRLCCancel");
+                Ui.Press(ms, "qdDRLCCancel");
                 Assert.Equal(Rx("10 02 01 01"), esi.WaitReceived("FF 10 02"));
                 Assert.True(Ui.Get<Button>(ms, "qdHVAC").Enabled);
 
                 // A message without, then with, the confirmation bit; only the second is confirmed.
                 Ui.Get<TextBox>(ms, "qdMessage").Text = "Hello";
                 Ui.Get<CheckBox>(ms, "qdMessageConfirmation").Checked = false;
-                Press(ms, "qdWriteMessage");
+                Ui.Press(ms, "qdWriteMessage");
                 byte[] message = Payload(esi.WaitReceived("FF 10 06"));
                 Assert.Equal(0x00, message[4]);
                 Assert.Equal(new byte[] { 0xA0, 0x05, (byte)'H', (byte)'e', (byte)'l', (byte)'l', (byte)'o' }, message.Skip(9));
                 Ui.Get<CheckBox>(ms, "qdMessageConfirmation").Checked = true;
                 Ui.Pump(1100);      // message IDs are the time in seconds
-                Press(ms, "qdWriteMessage");
+                Ui.Press(ms, "qdWriteMessage");
                 Assert.True(Ui.WaitUntil(() => esi.Received().Count(l => l.StartsWith("RX FF 10 06")) == 2));
                 byte[] confirmed = Payload(esi.WaitReceived("FF 10 06"));
                 Assert.Equal(0x80, confirmed[4]);
@@ -493,14 +473,14 @@ namespace ZigBee_Console.Tests
                 Assert.False(key.Enabled);
                 eui64.Text = "00112233445566";
                 code.Text = "83FED3407A932B70";
-                Press(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.Equal("Please enter valid 8-byte EUI64 address.", Ui.LastMessage());
                 eui64.Text = Thermostat;
                 code.Text = "83FED3407A932BZ0";
-                Press(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.Equal("The Installation Code must be a valid hexadecimal value.\r\n", Ui.LastMessage());
                 code.Text = "83FED3407A932B70";
-                Press(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.Equal(Rx("40 02 11 77 66 55 44 33 22 11 00 08 83 FE D3 40 7A 93 2B 70"), esi.WaitReceived("FF 40 02"));
 
                 // By link key: the key must be 32 hex digits.
@@ -509,16 +489,16 @@ namespace ZigBee_Console.Tests
                 Assert.True(key.Enabled);
                 eui64.Text = Meter;
                 key.Text = "000102030405060708090A0B0C0D0E";
-                Press(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.Equal("The Link Key must be a valid, 16-byte hexadecimal value.\r\n", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 40 04", 300));
                 key.Text = MeterKey;
-                Press(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.Equal(Rx("40 04 18 88 77 66 55 44 33 22 11 " + string.Join(" ", Enumerable.Range(0, 16).Select(i => i.ToString("X2")))), esi.WaitReceived("FF 40 04"));
                 Assert.Equal(2, esi.Lines().Count(l => l.StartsWith("EVENT device ") && l.Contains(" added ")));
 
                 // Adding it again is refused by the coordinator: its Error frame is a pink row in the log.
-                Press(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.NotNull(esi.WaitReceived("FF 40 04 18 88"));
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventStatusLogDataGrid").Length == 1));
                 DataGridView log = Ui.Get<DataGridView>(ms, "deviceEventStatusLogDataGrid");
@@ -527,14 +507,14 @@ namespace ZigBee_Console.Tests
 
                 // Joining opens: both join, and their join events are logged.
                 Ui.Get<NumericUpDown>(ms, "permitJoinTime").Value = 30;
-                Press(ms, "PermitJoiningButton");
+                Ui.Press(ms, "PermitJoiningButton");
                 string node = NodeOf(esi, Thermostat), meterNode = NodeOf(esi, Meter);
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventStatusLogDataGrid").Length == 3));
                 string[] rows = Rows(ms, "deviceEventStatusLogDataGrid");
                 Assert.Contains(Thermostat + " | " + node + " | ", rows[1]);
                 Assert.Contains(Meter + " | " + meterNode + " | ", rows[2]);
 
-                Press(ms, "buttonClearDeviceEventLog");
+                Ui.Press(ms, "buttonClearDeviceEventLog");
                 Assert.Empty(Rows(ms, "deviceEventStatusLogDataGrid"));
             }
         }
@@ -550,12 +530,12 @@ namespace ZigBee_Console.Tests
 
                 SelectRow(ms, 1);
                 Ui.Answer = DialogResult.No;
-                Press(ms, "buttonRemoveDevice");
+                Ui.Press(ms, "buttonRemoveDevice");
                 Assert.Equal("Are you sure you want to remove the device " + Meter + "?", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 40 03", 300));
                 Assert.Equal(2, Rows(ms, "deviceTableDataGrid").Length);
                 Ui.Answer = DialogResult.Yes;
-                Press(ms, "buttonRemoveDevice");
+                Ui.Press(ms, "buttonRemoveDevice");
                 Assert.Equal(Rx("40 03 08 88 77 66 55 44 33 22 11"), esi.WaitReceived("FF 40 03"));
                 Assert.True(Ui.WaitUntil(() => esi.Lines().Contains("EVENT device " + Meter + " removed")));
                 Assert.Single(Rows(ms, "deviceTableDataGrid"));
@@ -563,12 +543,12 @@ namespace ZigBee_Console.Tests
                 Assert.Equal(new[] { Thermostat }, devices.Items.Cast<object>().Select(o => o.ToString()));
 
                 Ui.Answer = DialogResult.No;
-                Press(ms, "buttonClearDeviceTable");
+                Ui.Press(ms, "buttonClearDeviceTable");
                 Assert.StartsWith("Clearing the Device Table will remove all current Device entries", Ui.LastMessage());
                 Assert.Null(esi.WaitReceived("FF 40 05", 300));
                 Assert.Single(Rows(ms, "deviceTableDataGrid"));
                 Ui.Answer = DialogResult.Yes;
-                Press(ms, "buttonClearDeviceTable");
+                Ui.Press(ms, "buttonClearDeviceTable");
                 Assert.Equal(Rx("40 05 00"), esi.WaitReceived("FF 40 05"));
                 Assert.True(Ui.WaitUntil(() => esi.Lines().Contains("EVENT device " + Thermostat + " removed")));
                 Assert.Empty(Rows(ms, "deviceTableDataGrid"));
@@ -576,7 +556,7 @@ namespace ZigBee_Console.Tests
 
                 // Nothing left to remove.
                 Ui.Answer = DialogResult.OK;
-                Press(ms, "buttonRemoveDevice");
+                Ui.Press(ms, "buttonRemoveDevice");
                 Assert.Equal("No Device Selected", Ui.LastMessage());
             }
         }
@@ -591,16 +571,16 @@ namespace ZigBee_Console.Tests
                 Assert.True(Ui.WaitUntil(() => enforce.Checked));     // read when the port opened
 
                 enforce.Checked = false;
-                Press(ms, "writeSecurityOptions");
+                Ui.Press(ms, "writeSecurityOptions");
                 Assert.Equal(Rx("06 22 01 00"), esi.WaitReceived("FF 06 22"));
 
                 enforce.Checked = true;
-                Press(ms, "readSecurityOptions");
+                Ui.Press(ms, "readSecurityOptions");
                 Assert.True(Ui.WaitUntil(() => esi.Received().Count(l => l.StartsWith("RX FF 06 20")) == 2));
                 Assert.True(Ui.WaitUntil(() => !enforce.Checked));     // the coordinator now has 0
 
                 enforce.Checked = true;
-                Press(ms, "writeSecurityOptions");
+                Ui.Press(ms, "writeSecurityOptions");
                 Assert.Equal(Rx("06 22 01 01"), esi.WaitReceived("FF 06 22 01 01"));
             }
         }
@@ -632,26 +612,26 @@ namespace ZigBee_Console.Tests
                     Assert.Equal(16, code.MaxLength);
 
                     eui64.Text = "001122334455667";
-                    Press(ms, "cdAddDevice");
+                    Ui.Press(ms, "cdAddDevice");
                     Assert.Equal("Please enter valid 8-byte EUI64 address.", Ui.LastMessage());
                     eui64.Text = Thermostat;
                     size.SelectedItem = "18";
-                    Press(ms, "cdAddDevice");
+                    Ui.Press(ms, "cdAddDevice");
                     Assert.Equal("Please enter valid Installation Code of a length matching that of your selected size.", Ui.LastMessage());
                     code.Text = "83FED3407A939723A5C639B26916D505C3B5";
-                    Press(ms, "cdAddDevice");
+                    Ui.Press(ms, "cdAddDevice");
                     Assert.Equal(Rx("40 02 1B 77 66 55 44 33 22 11 00 12 83 FE D3 40 7A 93 97 23 A5 C6 39 B2 69 16 D5 05 C3 B5"), esi.WaitReceived("FF 40 02"));
                     Assert.True(Ui.WaitUntil(() => esi.Lines().Contains("EVENT device " + Thermostat + " added (install code)")));
 
                     // It joins: its event is listed; clicking it takes its EUI64 for the commission fields.
                     Ui.Get<NumericUpDown>(ms, "permitJoinTime").Value = 30;
-                    Press(ms, "PermitJoiningButton");
+                    Ui.Press(ms, "PermitJoiningButton");
                     string node = NodeOf(esi, Thermostat);
                     Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventEntries").Length == 1));
                     Assert.StartsWith(Thermostat + " | " + node + " | MAC Association | Approved | ", Rows(ms, "deviceEventEntries")[0]);
                     eui64.Text = "";
                     DataGridView events = Ui.Get<DataGridView>(ms, "deviceEventEntries");
-                    ShowTabOf(events);
+                    Ui.ShowTabOf(ms, "deviceEventEntries");
                     events.CurrentCell = events[0, 0];
                     typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(events, new object[] { new DataGridViewCellEventArgs(0, 0) });
@@ -662,7 +642,7 @@ namespace ZigBee_Console.Tests
                     // has left, the user is asked to power it off and joining opens again.
                     Ui.Get<CheckBox>(ms, "enableThemostatTestMode").Checked = true;
                     int before = esi.Received().Count;
-                    Press(ms, "cdRemoveDevice");
+                    Ui.Press(ms, "cdRemoveDevice");
                     Assert.NotNull(esi.WaitReceived("FF 40 03"));
                     Assert.True(Ui.WaitForMessage("Please physically remove your radio module from power."));
                     Assert.NotNull(esi.WaitReceived("FF 00 02 01 1E"));
@@ -672,7 +652,7 @@ namespace ZigBee_Console.Tests
                     Assert.StartsWith(Thermostat + " | " + node + " | Device Left Network | ", Rows(ms, "deviceEventEntries")[1]);
                     Assert.Equal("Permit Joining: 30s", Status(ms, "ciPermitJoin"));
 
-                    Press(ms, "clearDeviceEvents");
+                    Ui.Press(ms, "clearDeviceEvents");
                     Assert.Empty(Rows(ms, "deviceEventEntries"));
                     Assert.False(Ui.Get<Button>(ms, "clearDeviceEvents").Enabled);
                 }

@@ -78,27 +78,11 @@ namespace ZigBee_Console.Tests
             return esi.Received().Count(l => l.StartsWith("RX " + prefix));
         }
 
-        /// <summary>Brings the button's tab pages to the front, as a user does, and clicks it.</summary>
-        private static void Press(Form form, string button)
-        {
-            Control c = Ui.Get<object>(form, button) as Control;
-            for (Control p = c == null ? null : c.Parent; p != null; p = p.Parent)
-            {
-                TabPage page = p as TabPage;
-                if (page != null) ((TabControl)page.Parent).SelectedTab = page;
-            }
-            // A user's clicks are further apart than the worker's previous send (or the device-table
-            // poll) takes; the program does not check IsBusy before RunWorkerAsync.
-            if (form is MainScreen)
-                Ui.WaitUntil(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(form, "serialOpsWorker").IsBusy);
-            Ui.Click(form, button);
-        }
-
         /// <summary>Clicks the button and expects the program's MessageBox with this text.</summary>
         private static void ClickExpectingMessage(MainScreen ms, string button, string message)
         {
             lock (Ui.Messages) Ui.Messages.Clear();
-            Press(ms, button);
+            Ui.Press(ms, button);
             Assert.True(Ui.WaitForMessage(message), button + ": expected \"" + message + "\", got \"" + string.Join("|", Ui.Messages) + "\"");
         }
 
@@ -113,10 +97,10 @@ namespace ZigBee_Console.Tests
                 answerer.Stop();
                 CheckedListBox list = Ui.Get<CheckedListBox>(ds, "deviceCheckedListBox");
                 for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, items.Contains(i));
-                Press(ds, "deviceSelectionOK");
+                Ui.Press(ds, "deviceSelectionOK");
             };
             answerer.Start();
-            Press(ms, button);
+            Ui.Press(ms, button);
             answerer.Dispose();
             // Mono gives the main window back its input a moment after the modal dialog hides.
             Assert.True(Ui.WaitUntil(() => ms.Enabled));
@@ -186,19 +170,19 @@ namespace ZigBee_Console.Tests
                 Tick(ms, "enableDRLCDutyCyclePercentage");
                 Set(ms, "drLCDutyCycle", 40);
                 Tick(ms, "drLCRandomizeStart");
-                Press(ms, "sendLoadControlEvent");
+                Ui.Press(ms, "sendLoadControlEvent");
 
                 AssertReceived(esi, "FF 10 00 17 " + Le(4660, 4) + " 05 00 00 " + Le(Ami(start), 4) + " 1E 00 04 32 FF C4 09 00 80 80 28 01");
                 Assert.Equal(System.Drawing.Color.Black, Ui.Get<Label>(ms, "deviceSelectionLabel").ForeColor);
                 Assert.Equal("4660", Ui.Get<NumericUpDown>(ms, "cancelDRLCEventID").Text);
 
                 // "Now" sends start time 0; "Current UTC Time" makes the event ID.
-                Press(ms, "getCurrentUTCTime");
+                Ui.Press(ms, "getCurrentUTCTime");
                 int id = int.Parse(Ui.Get<NumericUpDown>(ms, "drLCIssuerEventID").Text);
                 Assert.InRange(id, Ami(DateTime.UtcNow) - 5, Ami(DateTime.UtcNow));
                 Tick(ms, "drlcStartTimeNow");
                 Assert.False(Ui.Get<DateTimePicker>(ms, "drLcStartDate").Enabled);
-                Press(ms, "sendLoadControlEvent");
+                Ui.Press(ms, "sendLoadControlEvent");
                 AssertReceived(esi, "FF 10 00 17 " + Le(id, 4) + " 05 00 00 00 00 00 00 1E 00 04 32 FF C4 09 00 80 80 28 01");
                 Assert.Equal(id.ToString(), Ui.Get<NumericUpDown>(ms, "cancelDRLCEventID").Text);
 
@@ -215,11 +199,11 @@ namespace ZigBee_Console.Tests
                 Assert.Contains(lines, l => l.StartsWith("4660," + Dev + ",Event Started,"));
                 Assert.Contains(lines, l => l.StartsWith(id + "," + Dev + ",Load Control Event Command Received,"));
 
-                Press(ms, "eventStatusLogToolStripMenuItem");
+                Ui.Press(ms, "eventStatusLogToolStripMenuItem");
                 EventStatusReportLog window = Ui.OpenForms().OfType<EventStatusReportLog>().Single();
                 DataGridView grid = Ui.Get<DataGridView>(window, "eventStatusEntries");
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.Equals(id) && (string)r.Cells[1].Value == Dev && (string)r.Cells[2].Value == "Event Started");
-                Press(window, "close");
+                Ui.Press(window, "close");
             }
         }
 
@@ -235,7 +219,7 @@ namespace ZigBee_Console.Tests
                 foreach (int id in new[] { 501, 502, 503 })
                 {
                     Set(ms, "drLCIssuerEventID", id);
-                    Press(ms, "sendLoadControlEvent");
+                    Ui.Press(ms, "sendLoadControlEvent");
                     AssertReceived(esi, "FF 10 00 17 " + Le(id, 4) + " 01 00 ...");
                 }
                 Func<int, string, bool> reported = (id, status) => ms.getEventStatusList().Any(r => r.IssuerEventID == id && r.EventStatus == status);
@@ -251,7 +235,7 @@ namespace ZigBee_Console.Tests
                 DateTime effective = new DateTime(2031, 3, 4, 5, 6, 7);
                 SetTime(ms, "drlcCancelDate", "drlcCancelTime", effective);
                 Tick(ms, "drlcCancelImmediately");
-                Press(ms, "cancelLoadControlEvent");
+                Ui.Press(ms, "cancelLoadControlEvent");
                 AssertReceived(esi, "FF 10 01 0C " + Le(501, 4) + " 03 00 00 01 " + Le(Ami(effective), 4));
                 Assert.True(Ui.WaitUntil(() => reported(501, "Event Cancelled")));
                 Assert.False(reported(502, "Event Cancelled"));
@@ -260,13 +244,13 @@ namespace ZigBee_Console.Tests
                 Set(ms, "cancelDRLCEventID", 502);
                 Tick(ms, "drlcCancelEffectiveNow");
                 Tick(ms, "drlcCancelImmediately", false);
-                Press(ms, "cancelLoadControlEvent");
+                Ui.Press(ms, "cancelLoadControlEvent");
                 AssertReceived(esi, "FF 10 01 0C " + Le(502, 4) + " 03 00 00 00 00 00 00 00");
                 Assert.True(Ui.WaitUntil(() => reported(502, "Event Cancelled")));
 
                 // Cancel all: the remaining event is cancelled.
                 Tick(ms, "drlcCancelAllImmediately");
-                Press(ms, "cancelAllDRLCButton");
+                Ui.Press(ms, "cancelAllDRLCButton");
                 AssertReceived(esi, "FF 10 02 01 01");
                 Assert.True(Ui.WaitUntil(() => reported(503, "Event Cancelled")));
             }
@@ -289,28 +273,28 @@ namespace ZigBee_Console.Tests
                 Ui.Get<ComboBox>(ms, "drlcDeviceDropdown").SelectedItem = Ui.Get<ComboBox>(ms, "drlcDeviceDropdown").Items.Cast<object>().First(o => o.ToString() == Dev);
 
                 Set(ms, "drLCAtUtilityEnrolmentGroup", 7);
-                Press(ms, "drLCAtWriteUtilityEnrolmentGroup");
+                Ui.Press(ms, "drLCAtWriteUtilityEnrolmentGroup");
                 AssertReceived(esi, "FF 10 12 09 " + DevWire + " 07");
-                Press(ms, "drLCAtReadUtilityEnrolmentGroup");
+                Ui.Press(ms, "drLCAtReadUtilityEnrolmentGroup");
                 AssertReceived(esi, "FF 10 13 08 " + DevWire);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "drLCAtUECRead").Text == "7"));
 
                 Set(ms, "drLCAtStartRandomizeMinutes", 12);
-                Press(ms, "drLCAtWriteStartRandomizeMinutes");
+                Ui.Press(ms, "drLCAtWriteStartRandomizeMinutes");
                 AssertReceived(esi, "FF 10 15 09 " + DevWire + " 0C");
-                Press(ms, "drLCAtReadStartRandomizeMinutes");
+                Ui.Press(ms, "drLCAtReadStartRandomizeMinutes");
                 AssertReceived(esi, "FF 10 16 08 " + DevWire);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "drLCAtStartRMRead").Text == "12"));
 
                 Set(ms, "drLCAtStopRandomizeMinutes", 45);
-                Press(ms, "drLCAtWriteStopRandomizeMinutes");
+                Ui.Press(ms, "drLCAtWriteStopRandomizeMinutes");
                 AssertReceived(esi, "FF 10 18 09 " + DevWire + " 2D");
-                Press(ms, "drLCAtReadStopRandomizeMinutes");
+                Ui.Press(ms, "drLCAtReadStopRandomizeMinutes");
                 AssertReceived(esi, "FF 10 19 08 " + DevWire);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "drLCAtStopRMRead").Text == "45"));
 
                 // The stand-in's device is an HVAC compressor/furnace (class 0x0001).
-                Press(ms, "drLCAtReadDeviceClass");
+                Ui.Press(ms, "drLCAtReadDeviceClass");
                 AssertReceived(esi, "FF 10 1B 08 " + DevWire);
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "drLCAtDeviceSelectionRead").Text.Trim() == "HVAC Compressor/Furnace"));
             }
@@ -335,7 +319,7 @@ namespace ZigBee_Console.Tests
                 Assert.False(Ui.Get<DateTimePicker>(ms, "AMIMessageStartTime").Enabled);
                 Set(ms, "AMIMessageDuration", 60);
                 Ui.Get<TextBox>(ms, "AMIMessageText").Text = "Peak hour";
-                Press(ms, "AMICreateMessage");
+                Ui.Press(ms, "AMICreateMessage");
                 AssertReceived(esi, "FF 10 06 14 4D 00 00 00 89 00 00 00 00 3C 00 50 65 61 6B 20 68 6F 75 72");
                 Assert.Equal("77", Ui.Get<NumericUpDown>(ms, "AMIMessageCancelID").Text);
                 Assert.True(Ui.WaitUntil(() => confirmations.Rows.Count == 1));
@@ -344,7 +328,7 @@ namespace ZigBee_Console.Tests
 
                 // At a time, no confirmation, until changed: no confirmation comes back.
                 DateTime at = new DateTime(2030, 6, 15, 12, 34, 56);
-                Press(ms, "getCurrentUTCTimeForMessaging");
+                Ui.Press(ms, "getCurrentUTCTimeForMessaging");
                 int id = int.Parse(Ui.Get<NumericUpDown>(ms, "AMIMessageID").Text);
                 Assert.InRange(id, Ami(DateTime.UtcNow) - 5, Ami(DateTime.UtcNow));
                 Ui.Get<ComboBox>(ms, "AMIMessageTransmissionType").SelectedIndex = 0;
@@ -352,9 +336,9 @@ namespace ZigBee_Console.Tests
                 Tick(ms, "AMIMessageConfirmation", false);
                 Tick(ms, "messagingStartTimeNow", false);
                 SetTime(ms, "AMIMessageStartDate", "AMIMessageStartTime", at);
-                Press(ms, "AMIMessageDurationMax");
+                Ui.Press(ms, "AMIMessageDurationMax");
                 Ui.Get<TextBox>(ms, "AMIMessageText").Text = "Hi";
-                Press(ms, "AMICreateMessage");
+                Ui.Press(ms, "AMICreateMessage");
                 AssertReceived(esi, "FF 10 06 0D " + Le(id, 4) + " 0C " + Le(Ami(at), 4) + " FF FF 48 69");
                 Ui.Pump(500);
                 Assert.Equal(1, confirmations.Rows.Count);
@@ -363,14 +347,14 @@ namespace ZigBee_Console.Tests
                 Set(ms, "AMIMessageCancelID", 77);
                 Ui.Get<ComboBox>(ms, "AMIMessageCancelTransmissionType").SelectedIndex = 2;
                 Ui.Get<ComboBox>(ms, "AMIMessageCancelImportance").SelectedIndex = 3;
-                Press(ms, "AMIMessageCancel");
+                Ui.Press(ms, "AMIMessageCancel");
                 AssertReceived(esi, "FF 10 07 05 4D 00 00 00 0E");
 
-                Press(ms, "clearMessageConfirmations");
+                Ui.Press(ms, "clearMessageConfirmations");
                 Assert.Equal(0, confirmations.Rows.Count);
                 Set(ms, "AMIMessageID", 79);
                 Tick(ms, "AMIMessageConfirmation");
-                Press(ms, "AMICreateMessage");
+                Ui.Press(ms, "AMICreateMessage");
                 Assert.True(Ui.WaitUntil(() => confirmations.Rows.Count == 1));
                 Assert.Equal(79, confirmations.Rows[0].Cells[0].Value);
             }
@@ -393,7 +377,7 @@ namespace ZigBee_Console.Tests
                 MainScreen ms = esi.Open();
 
                 Set(ms, "smCurrentSummationDelivered", 0x0102030405);
-                Press(ms, "smCreateReadingInformation");
+                Ui.Press(ms, "smCreateReadingInformation");
                 AssertReceived(esi, "FF 10 0A 2D 05 04 03 02 01 00" + string.Concat(Enumerable.Repeat(" 00", 24)) + " " + Le(PickedAmi(ms, "smDFTDate", "smDFTTime"), 2)
                     + " 00 " + Le(PickedAmi(ms, "smRSTDate", "smRSTTime"), 4) + " " + Le(PickedAmi(ms, "smCMDDTDate", "smCMDDTTime"), 4) + " " + Le(PickedAmi(ms, "smCMDRTDate", "smCMDRTTime"), 4));
 
@@ -401,7 +385,7 @@ namespace ZigBee_Console.Tests
                 Set(ms, "touCurrentTier2SummationDelivered", 0x0200);
                 Set(ms, "touCurrentTier3SummationDelivered", 0x030000);
                 Set(ms, "touCurrentTier4SummationDelivered", 0xFFFFFFFFFFFF);
-                Press(ms, "touCreateTOUInformation");
+                Ui.Press(ms, "touCreateTOUInformation");
                 string zero6 = " 00 00 00 00 00 00";
                 AssertReceived(esi, "FF 10 0B 48 " + Le(1, 6) + zero6 + " " + Le(0x0200, 6) + zero6 + " " + Le(0x030000, 6) + zero6
                     + " FF FF FF FF FF FF" + zero6 + zero6 + zero6 + zero6 + zero6);
@@ -409,18 +393,18 @@ namespace ZigBee_Console.Tests
                 Set(ms, "espHCInstantaneousDemand", -2);
                 Set(ms, "espHCCurrentDayConsumptionDelivered", 0x123456);
                 Set(ms, "espHCPreviousDayConsumptionDelivered", 0x0A0B0C);
-                Press(ms, "createESPHistoricalConsumption");
+                Ui.Press(ms, "createESPHistoricalConsumption");
                 AssertReceived(esi, "FF 10 0E 1D FE FF FF 56 34 12 00 00 00 0C 0B 0A 00 00 00 " + Le(PickedAmi(ms, "espHCPPIntervalStartTimeDeliveredDate", "espHCPPIntervalStartTimeDeliveredTime"), 4)
                     + " " + Le(PickedAmi(ms, "espHCPPIntervalStartTimeReceivedDate", "espHCPPIntervalStartTimeReceivedTime"), 4) + " 00 00 00 00 00 00");
 
                 Tick(ms, "msLowBattery");
                 Tick(ms, "msPowerFailure");
                 Tick(ms, "msServiceDisconnectOpen");
-                Press(ms, "msSetMeterStatus");
+                Ui.Press(ms, "msSetMeterStatus");
                 AssertReceived(esi, "FF 10 0C 01 4A");
 
                 Set(ms, "lpcMaxNumberOfPeriodsDelivered", 24);
-                Press(ms, "lpcSetLoadProfileConfiguration");
+                Ui.Press(ms, "lpcSetLoadProfileConfiguration");
                 AssertReceived(esi, "FF 10 0F 01 18");
             }
         }
@@ -438,24 +422,24 @@ namespace ZigBee_Console.Tests
                 Set(ms, "fSFNoDigToLeft", 5); Set(ms, "fSFNoDigToRight", 3); Tick(ms, "fSFSurpressZeros");
                 Set(ms, "fDFNoDigToLeft", 2); Set(ms, "fDFNoDigToRight", 1);
                 Set(ms, "fHCFNoDigToLeft", 7); Set(ms, "fHCFNoDigToRight", 0);
-                Press(ms, "fSetFormatting");
+                Ui.Press(ms, "fSetFormatting");
                 // summation 3 | 5 << 3 | 0x80, demand 1 | 2 << 3, historical 0 | 7 << 3
                 AssertReceived(esi, "FF 10 0D 0B 02 03 00 00 E8 03 00 AB 11 38 01");
 
                 string unit = Ui.Get<ComboBox>(ms, "fUnitOfMeasure").SelectedItem.ToString();
                 Set(ms, "sumFormattingTestValue", 1234567);                          // 3703.701
-                Press(ms, "generateSumFormatValue");
+                Ui.Press(ms, "generateSumFormatValue");
                 Assert.Equal("3703.701" + unit, Ui.Get<Label>(ms, "sumFormatGeneratedValue").Text);
                 Set(ms, "demandFormattingTestValue", 5);                              // 0.015
-                Press(ms, "generateDemandFormatValue");
+                Ui.Press(ms, "generateDemandFormatValue");
                 Assert.Equal("00.0" + unit, Ui.Get<Label>(ms, "demandFormatGeneratedValue").Text);
                 Set(ms, "hcFormattingTestValue", 123456);                             // 370.368
-                Press(ms, "generateHCFormatValue");
+                Ui.Press(ms, "generateHCFormatValue");
                 Assert.Equal("0000370" + unit, Ui.Get<Label>(ms, "hcFormatGeneratedValue").Text);
 
                 // A zero divisor leaves the value unscaled instead of failing.
                 Set(ms, "fDivisor", 0);
-                Press(ms, "generateSumFormatValue");
+                Ui.Press(ms, "generateSumFormatValue");
                 Assert.Equal("1234567.000" + unit, Ui.Get<Label>(ms, "sumFormatGeneratedValue").Text);
             }
         }
@@ -488,12 +472,12 @@ namespace ZigBee_Console.Tests
                 Assert.False(Ui.Get<NumericUpDown>(ms, "pGenerationPriceRatio").Enabled);
                 Set(ms, "pPriceRatio", 1.5m);
 
-                Press(ms, "pGeneratePrices");
+                Ui.Press(ms, "pGeneratePrices");
                 Assert.Equal("12.34 (USD)", Ui.Get<Label>(ms, "pGeneratedPrice").Text);
                 Assert.Equal("9.99 (USD)", Ui.Get<Label>(ms, "pGeneratedGenerationPrice").Text);
 
                 string zeros9 = string.Concat(Enumerable.Repeat(" 00", 9));
-                Press(ms, "pPublishPrice");
+                Ui.Press(ms, "pPublishPrice");
                 AssertReceived(esi, "FF 10 08 2F E8 03 00 00 04 50 65 61 6B E8 07 00 00 " + Le(Ami(current), 4) + " 00 48 03 23 42 "
                     + Le(Ami(start), 4) + " 78 00 D2 04 00 00 0F E7 03 00 00 FF" + zeros9);
 
@@ -503,10 +487,10 @@ namespace ZigBee_Console.Tests
                 Tick(ms, "pEnablePriceRatio", false);
                 Tick(ms, "pEnableGenerationPriceRatio");
                 Set(ms, "pGenerationPriceRatio", 25.5m);
-                Press(ms, "pGetCurrentUTCTimeForIEED");
+                Ui.Press(ms, "pGetCurrentUTCTimeForIEED");
                 int id = int.Parse(Ui.Get<NumericUpDown>(ms, "pIssuerEventID").Text);
                 Assert.InRange(id, Ami(DateTime.UtcNow) - 5, Ami(DateTime.UtcNow));
-                Press(ms, "pPublishPrice");
+                Ui.Press(ms, "pPublishPrice");
                 AssertReceived(esi, "FF 10 08 2F E8 03 00 00 04 50 65 61 6B " + Le(id, 4) + " " + Le(Ami(current), 4) + " 00 48 03 23 42 "
                     + "00 00 00 00 78 00 D2 04 00 00 FF E7 03 00 00 FF" + zeros9);
             }
@@ -534,8 +518,8 @@ namespace ZigBee_Console.Tests
                 ms.Show();
                 Ui.Pump(100);
                 Ui.Answer = DialogResult.Yes;
-                Press(ms, "clearSchedDRLC");
-                Press(ms, "clearSchedPrices");
+                Ui.Press(ms, "clearSchedDRLC");
+                Ui.Press(ms, "clearSchedPrices");
                 Ui.Answer = DialogResult.OK;
                 foreach (string f in new[] { "enableDE1", "enableDE2", "enableDE3", "enableDE4", "deSu", "deM", "deT", "deW", "deR", "deF", "deS",
                                              "enablePE1", "enablePE2", "enablePE3", "enablePE4", "enablePE5", "enablePE6", "peSu", "peM", "peT", "peW", "peR", "peF", "peS" })
@@ -555,7 +539,7 @@ namespace ZigBee_Console.Tests
                 Set(ms, "deDuration3", 90);
                 Choose(ms, "deCriticality3", 6);
                 Tick(ms, "deM"); Tick(ms, "deW"); Tick(ms, "deF");
-                Press(ms, "createSchedDRLC");
+                Ui.Press(ms, "createSchedDRLC");
                 DataGridView drlcGrid = Ui.Get<DataGridView>(ms, "scheduledDRLCEvents");
                 Assert.Equal(2, drlcGrid.Rows.Count);
                 Assert.Equal("M W F ", drlcGrid.Rows[0].Cells[2].Value);
@@ -571,7 +555,7 @@ namespace ZigBee_Console.Tests
                 Choose(ms, "peTier2", 2);
                 Set(ms, "peNumTier2", 3);
                 Tick(ms, "peSu"); Tick(ms, "peS");
-                Press(ms, "createSchedPrices");
+                Ui.Press(ms, "createSchedPrices");
                 DataGridView priceGrid = Ui.Get<DataGridView>(ms, "scheduledPriceEvents");
                 Assert.Equal(1, priceGrid.Rows.Count);
                 Assert.Equal(new[] { "2,9,45,2,3,65" },
@@ -643,7 +627,7 @@ namespace ZigBee_Console.Tests
                 Set(ms, "deDuration2", 15);
                 Choose(ms, "deCriticality2", 4);
                 Tick(ms, "de" + today);
-                Press(ms, "createSchedDRLC");
+                Ui.Press(ms, "createSchedDRLC");
                 // Price: event 1 at another hour, event 4 this hour, first on tomorrow only.
                 Tick(ms, "enablePE1");
                 Ui.Get<DateTimePicker>(ms, "peTime1").Value = AtHour((now.Hour + 3) % 24);
@@ -653,18 +637,18 @@ namespace ZigBee_Console.Tests
                 Choose(ms, "peTier4", 5);
                 Set(ms, "peNumTier4", 6);
                 Tick(ms, "pe" + tomorrow);
-                Press(ms, "createSchedPrices");
+                Ui.Press(ms, "createSchedPrices");
                 Ui.Call(ms, "executePriceEvents");
                 var frames = Ui.Get<System.ComponentModel.BindingList<Communications.Frames.Frame>>(ms, "scheduleFrames");
                 Assert.Empty(frames);
                 Tick(ms, "pe" + tomorrow, false);
                 Tick(ms, "pe" + today);
-                Press(ms, "createSchedPrices");
+                Ui.Press(ms, "createSchedPrices");
                 Assert.Equal(2, Ui.Get<DataGridView>(ms, "scheduledPriceEvents").Rows.Count);
 
                 Button control = Ui.Get<Button>(ms, "eventControl");
                 Timer timer = Ui.Get<Timer>(ms, "scheduleTimer");
-                Press(ms, "eventControl");
+                Ui.Press(ms, "eventControl");
                 Assert.Equal("Stop", control.Text);
                 Assert.True(timer.Enabled);
 
@@ -687,24 +671,24 @@ namespace ZigBee_Console.Tests
                 DataGridView executed = Ui.Get<DataGridView>(ms, "eventsExecutedList");
                 Assert.Equal(new[] { "Load Control 2", "Price 4" },
                     executed.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value));
-                Press(ms, "clearEventsExecuted");
+                Ui.Press(ms, "clearEventsExecuted");
                 Assert.Equal(0, executed.Rows.Count);
 
-                Press(ms, "eventControl");
+                Ui.Press(ms, "eventControl");
                 Assert.Equal("Start", control.Text);
                 Assert.False(timer.Enabled);
 
                 // Closing the port stops a running scheduler; with the port closed it cannot start.
-                Press(ms, "eventControl");
-                Press(ms, "openSerialButton");
+                Ui.Press(ms, "eventControl");
+                Ui.Press(ms, "openSerialButton");
                 Assert.False(timer.Enabled);
                 Assert.Equal("Start", control.Text);
                 ClickExpectingMessage(ms, "eventControl", "COM Port not open!");
                 Assert.False(timer.Enabled);
 
                 Ui.Answer = DialogResult.Yes;
-                Press(ms, "clearSchedDRLC");
-                Press(ms, "clearSchedPrices");
+                Ui.Press(ms, "clearSchedDRLC");
+                Ui.Press(ms, "clearSchedPrices");
             }
         }
 
@@ -740,8 +724,8 @@ namespace ZigBee_Console.Tests
                 // Their buttons do nothing.
                 int before = esi.Received().Count;
                 foreach (string b in new[] { "msSetMeterStatus", "fSetFormatting", "pPublishPrice", "createSchedDRLC", "eventControl" })
-                    Press(ms, b);
-                if (demo) { Press(ms, "AMICreateMessage"); Press(ms, "cancelAllDRLCButton"); }
+                    Ui.Press(ms, b);
+                if (demo) { Ui.Press(ms, "AMICreateMessage"); Ui.Press(ms, "cancelAllDRLCButton"); }
                 Ui.Pump(300);
                 Assert.DoesNotContain(esi.Received().Skip(before), l => l.StartsWith("RX FF 10"));
                 Assert.Empty(Ui.Messages);
@@ -750,7 +734,7 @@ namespace ZigBee_Console.Tests
                 // LITE keeps the DRLC tab.
                 if (!demo)
                 {
-                    Press(ms, "cancelAllDRLCButton");
+                    Ui.Press(ms, "cancelAllDRLCButton");
                     AssertReceived(esi, "FF 10 02 01 00");
                 }
             }

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace ZigBee_Console.Tests
 {
@@ -76,6 +77,32 @@ namespace ZigBee_Console.Tests
             else if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
             else throw new ArgumentException(button);
             Pump(50);
+        }
+
+        /// <summary>
+        /// Brings the tab pages holding the control to the front, as a user does before using it
+        /// (under Mono a button on a hidden tab page cannot be clicked).
+        /// </summary>
+        public static void ShowTabOf(Form form, string control)
+        {
+            for (Control c = Get<object>(form, control) as Control; c != null; c = c.Parent)
+            {
+                if (c is TabPage && c.Parent is TabControl) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            }
+            Pump(50);
+        }
+
+        /// <summary>
+        /// Shows the tab pages that hold the button, then presses it once the main form's serial
+        /// worker is free: a user's clicks are further apart than the worker's previous send (or
+        /// the device-table poll) takes, and the program does not check IsBusy before RunWorkerAsync.
+        /// </summary>
+        public static void Press(Form form, string button)
+        {
+            ShowTabOf(form, button);
+            if (form is MainScreen)
+                Assert.True(WaitUntil(() => !Get<System.ComponentModel.BackgroundWorker>(form, "serialOpsWorker").IsBusy));
+            Click(form, button);
         }
 
         public static void Pump(int ms)

@@ -48,24 +48,6 @@ namespace ZigBee_Console.Tests
             else if (File.Exists(path)) File.Delete(path);
         }
 
-        /// <summary>Brings the tab pages holding the control to the front, as a user does before using it.</summary>
-        private static void ShowTabOf(MainScreen ms, string control)
-        {
-            for (Control c = Ui.Get<Control>(ms, control); c != null; c = c.Parent)
-            {
-                if (c is TabPage && c.Parent is TabControl) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            }
-            Ui.Pump(50);
-        }
-
-        /// <summary>Clicks once the serial worker is idle (the device-table timer shares it).</summary>
-        private static void ClickWhenIdle(MainScreen ms, string button)
-        {
-            BackgroundWorker worker = Ui.Get<BackgroundWorker>(ms, "serialOpsWorker");
-            Assert.True(Ui.WaitUntil(() => !worker.IsBusy));
-            Ui.Click(ms, button);
-        }
-
         /// <summary>Opens the port of an already created MainScreen to the stand-in, as Esi.Open does.</summary>
         private static void OpenPort(Esi esi, MainScreen ms)
         {
@@ -103,7 +85,7 @@ namespace ZigBee_Console.Tests
 
                 Ui.Click(lw, "clearLog");
                 Assert.Equal("", log.Text);
-                ClickWhenIdle(ms, "coordRefresh");
+                Ui.Press(ms, "coordRefresh");
                 Assert.True(Ui.WaitUntil(() => log.Text.Contains("SH: COORD_INFO_RESPONSE")));
 
                 Ui.Click(lw, "hideLog");
@@ -138,10 +120,10 @@ namespace ZigBee_Console.Tests
                 Assert.False(colour.Visible);
 
                 // An install code with a wrong CRC: the stand-in answers Error 40/02.
-                ShowTabOf(ms, "AddDeviceButton");
+                Ui.ShowTabOf(ms, "AddDeviceButton");
                 Ui.Get<TextBox>(ms, "NewDeviceEui64TextBox").Text = "0011223344556677";
                 Ui.Get<TextBox>(ms, "NewDeviceInstallationCodeTextBox").Text = "0001020304050000";
-                ClickWhenIdle(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.True(Ui.WaitUntil(() => colour.Visible));
                 Assert.False(grey.Visible);
                 Assert.Contains(esi.Lines(), l => l.StartsWith("TX FF 55 E0 02 40 02"));
@@ -157,7 +139,7 @@ namespace ZigBee_Console.Tests
 
                 // While the log is open a new error is listed there and the icon stays grey.
                 Ui.Get<TextBox>(ms, "NewDeviceInstallationCodeTextBox").Text = "0102030405";
-                ClickWhenIdle(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.True(Ui.WaitUntil(() => grid.RowCount == 2));
                 Assert.Equal("Invalid Installation Code Length", grid[2, 1].FormattedValue);
                 Assert.False(colour.Visible);
@@ -168,7 +150,7 @@ namespace ZigBee_Console.Tests
                 Assert.False(Ui.OpenForms().OfType<ErrorLog>().Any());
 
                 // After Close, an error colours the icon again, and the icon opens the log.
-                ClickWhenIdle(ms, "AddDeviceButton");
+                Ui.Press(ms, "AddDeviceButton");
                 Assert.True(Ui.WaitUntil(() => colour.Visible));
                 Ui.Click(ms, "showErrorLog");
                 errorLog = Ui.OpenForms().OfType<ErrorLog>().Single();
@@ -191,7 +173,7 @@ namespace ZigBee_Console.Tests
                 MainScreen ms = esi.Open();
 
                 // A load control event for every device class; the device reports "received" and "started".
-                ShowTabOf(ms, "sendLoadControlEvent");
+                Ui.ShowTabOf(ms, "sendLoadControlEvent");
                 DeviceSelection ds = Ui.Get<DeviceSelection>(ms, "ds");
                 Timer answer = new Timer { Interval = 50 };
                 answer.Tick += delegate
@@ -206,7 +188,7 @@ namespace ZigBee_Console.Tests
                 answer.Dispose();
                 Ui.Get<NumericUpDown>(ms, "drLCIssuerEventID").Value = 1234;
                 Ui.Get<NumericUpDown>(ms, "drLCDurationMinutes").Value = 60;
-                ClickWhenIdle(ms, "sendLoadControlEvent");
+                Ui.Press(ms, "sendLoadControlEvent");
                 Assert.StartsWith("RX FF 10 00 17 D2 04 00 00 FF 0F", esi.WaitReceived("FF 10 00"));
 
                 Ui.Click(ms, "eventStatusLogToolStripMenuItem");
@@ -284,7 +266,7 @@ namespace ZigBee_Console.Tests
                 Ui.Click(ms, "incomingClearAll");
                 Assert.Equal("", outgoing.Text);
                 Assert.Equal("", incoming.Text);
-                ClickWhenIdle(ms, "coordRefresh");
+                Ui.Press(ms, "coordRefresh");
                 Assert.True(Ui.WaitUntil(() => incoming.Text.Contains("ASCII: ")));
                 string[] sent = Lines(outgoing);
                 Assert.Matches(HexLine, sent[0]);
@@ -294,7 +276,7 @@ namespace ZigBee_Console.Tests
                 Ui.Click(ms, "outgoingEnableASCII");
                 Assert.Equal("Enable ASCII", Ui.Get<ToolStripMenuItem>(ms, "outgoingEnableASCII").Text);
                 Ui.Click(ms, "outgoingClearAll");
-                ClickWhenIdle(ms, "coordRefresh");
+                Ui.Press(ms, "coordRefresh");
                 Assert.True(Ui.WaitUntil(() => outgoing.Text != ""));
                 Assert.DoesNotContain("ASCII", outgoing.Text);
 
@@ -361,7 +343,7 @@ namespace ZigBee_Console.Tests
                 ms.Show();
                 Ui.Pump(50);
                 Assert.True(Ui.Get<TabControl>(ms, "tabControl").TabPages.ContainsKey("weltatroDeveloper"));
-                ShowTabOf(ms, "enableFwCheck");
+                Ui.ShowTabOf(ms, "enableFwCheck");
                 foreach (string box in new[] { "enableFwCheck", "chkEnableApplicationLog", "chkEnableIncomingSerialData", "chkEnableOutgoingSerialData" })
                 {
                     Assert.True(Ui.Get<CheckBox>(ms, box).Checked);
@@ -394,7 +376,7 @@ namespace ZigBee_Console.Tests
                 Ui.Get<CheckBox>(ms, "chkEnableApplicationLog").Checked = true;
                 Ui.Get<CheckBox>(ms, "chkEnableIncomingSerialData").Checked = true;
                 Ui.Get<CheckBox>(ms, "chkEnableOutgoingSerialData").Checked = true;
-                ClickWhenIdle(ms, "coordRefresh");
+                Ui.Press(ms, "coordRefresh");
                 Assert.True(Ui.WaitUntil(() => incoming.Text.Contains("] 0xFF 0x00 0x08 ")));
                 Assert.Contains("] 0xFF 0x00 0x07 ", outgoing.Text);
                 Assert.Contains("SH: COORD_INFO_RESPONSE", log.Text);

@@ -61,13 +61,13 @@ namespace ZigBee_Console.Tests
                 dst.Checked = false;
                 Assert.False(Ui.Get<DateTimePicker>(ms, "dstStartDate").Enabled);
                 int mark = esi.Received().Count;
-                Press(ms, "writeTimeZone");
+                Ui.Press(ms, "writeTimeZone");
                 Assert.Equal(Frame("10 1F 10 " + Le(32400, 4) + " " + Le(0, 4) + " " + Le(0, 4) + " " + Le(0, 4)),
                     NextFrame(esi, mark, "FF 10 1F"));
                 zone.SelectedItem = Zone(zone, "Europe/Berlin");
                 Assert.True(dst.Checked);
                 Idle(ms);
-                Press(ms, "readTimeZone");
+                Ui.Press(ms, "readTimeZone");
                 Assert.True(Ui.WaitUntil(() => !dst.Checked), "DST still shown as on");
                 Assert.False(Ui.Get<NumericUpDown>(ms, "dstShift").Enabled);
 
@@ -79,12 +79,12 @@ namespace ZigBee_Console.Tests
                 Assert.Equal(3600m, Ui.Get<NumericUpDown>(ms, "dstShift").Value);
                 mark = esi.Received().Count;
                 Idle(ms);
-                Press(ms, "writeTimeZone");
+                Ui.Press(ms, "writeTimeZone");
                 Assert.Equal(Frame("10 1F 10 " + Le(3600, 4) + " " + Le(Ami(start), 4) + " " + Le(Ami(end), 4) + " " + Le(3600, 4)),
                     NextFrame(esi, mark, "FF 10 1F"));
                 zone.SelectedItem = Zone(zone, "Asia/Tokyo");
                 Idle(ms);
-                Press(ms, "readTimeZone");
+                Ui.Press(ms, "readTimeZone");
                 Assert.True(Ui.WaitUntil(() => dst.Checked && ((TimeZoneInfo)zone.SelectedItem).BaseUtcOffset == TimeSpan.FromHours(1)));
                 Assert.Equal(start, Ui.Get<DateTimePicker>(ms, "dstStartDate").Value);
                 Assert.Equal(end, Ui.Get<DateTimePicker>(ms, "dstEndDate").Value);
@@ -98,23 +98,23 @@ namespace ZigBee_Console.Tests
                 time.Value = new DateTime(2001, 2, 3, 5, 6, 7);
                 mark = esi.Received().Count;
                 Idle(ms);
-                Press(ms, "writeTimeButton");
+                Ui.Press(ms, "writeTimeButton");
                 Assert.Equal(Frame("10 05 05 " + Le(Ami(written), 4) + " 00"), NextFrame(esi, mark, "FF 10 05"));
                 Idle(ms);
-                Press(ms, "readTimeButton");
+                Ui.Press(ms, "readTimeButton");
                 Label utc = Ui.Get<Label>(ms, "readTimeResponse");
                 Assert.True(Ui.WaitUntil(() => utc.Text != ""));
                 AssertNear(written, utc.Text);
 
                 // Read ESI time: standard time = UTC + zone offset, local time adds the DST shift.
                 Idle(ms);
-                Press(ms, "readStandardLocalTime");
+                Ui.Press(ms, "readStandardLocalTime");
                 Label standard = Ui.Get<Label>(ms, "standardTime"), local = Ui.Get<Label>(ms, "localTime");
                 Assert.True(Ui.WaitUntil(() => Near(written.AddHours(1), standard.Text)), standard.Text);
                 AssertNear(written.AddHours(2), local.Text);
 
                 // Current UTC Time fills both pickers with the time now in UTC.
-                Press(ms, "timeCurrentTime");
+                Ui.Press(ms, "timeCurrentTime");
                 DateTime now = DateTime.UtcNow;
                 Assert.Equal(now.Date, date.Value.Date);
                 Assert.InRange((time.Value.TimeOfDay - now.TimeOfDay).Duration().TotalSeconds, 0, 5);
@@ -179,13 +179,13 @@ namespace ZigBee_Console.Tests
 
                 // No device chosen: refused with the program's message.
                 device.SelectedIndex = -1;
-                Press(ms, "readTemp");
+                Ui.Press(ms, "readTemp");
                 Assert.Contains("Please select a target device", Ui.LastMessage());
                 device.SelectedIndex = 0;
 
                 // Read temperature: 21.50, -20.00 and 50.00 °C, tolerance 0.50 °C.
                 int mark = esi.Received().Count;
-                Press(ms, "readTemp");
+                Ui.Press(ms, "readTemp");
                 Assert.Equal(Frame("03 00 0A " + target), NextFrame(esi, mark, "FF 03 00"));
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "tempMeasuredValue").Text == "70.70 °F"));
                 Assert.Equal("-4.00 °F", Ui.Get<Label>(ms, "tempMinMeasuredValue").Text);
@@ -195,7 +195,7 @@ namespace ZigBee_Console.Tests
                 // Read information: local 21.50 °C, no outdoor sensor, absolute limits, occupied.
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "readThermostatInfo");
+                Ui.Press(ms, "readThermostatInfo");
                 Assert.Equal(Frame("02 00 0A " + target), NextFrame(esi, mark, "FF 02 00"));
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "localTemperature").Text == "70.70 °F"));
                 Assert.Equal("N/A", Ui.Get<Label>(ms, "outdoorTemperature").Text);
@@ -226,13 +226,13 @@ namespace ZigBee_Console.Tests
                 Ui.Get<ComboBox>(ms, "systemMode").SelectedIndex = 2;                   // Cool = 3
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "writeThermostatSettings");
+                Ui.Press(ms, "writeThermostatSettings");
                 Assert.Equal(Frame("02 04 20 " + target + " 0A " + Le(2500, 2) + " " + Le(2000, 2) + " " + Le(2800, 2) + " " + Le(1600, 2)
                     + " " + Le(1000, 2) + " " + Le(3000, 2) + " " + Le(1500, 2) + " " + Le(3500, 2) + " 14 05 02 03 02"),
                     NextFrame(esi, mark, "FF 02 04"));
                 ResetHvacFields(ms);
                 Idle(ms);
-                Press(ms, "readThermostatSettings");
+                Ui.Press(ms, "readThermostatSettings");
                 Assert.True(Ui.WaitUntil(() => Ui.Get<ComboBox>(ms, "systemMode").SelectedIndex == 2));
                 AssertHvacFields(ms, 77m, 68m, 82.4m, 60.8m, 50m, 86m, 59m, 95m, 1.8m, 3.6m);
                 Assert.Equal(2, Ui.Get<ComboBox>(ms, "controlSequenceOfOperation").SelectedIndex);
@@ -249,22 +249,22 @@ namespace ZigBee_Console.Tests
                 Set(ms, "localTemperatureCalibration", -0.5m);
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "writeThermostatSettings");
+                Ui.Press(ms, "writeThermostatSettings");
                 Assert.Equal(Frame("02 04 20 " + target + " FB " + Le(2450, 2) + " " + Le(1925, 2) + " " + Le(2800, 2) + " " + Le(1600, 2)
                     + " " + Le(1000, 2) + " " + Le(3000, 2) + " " + Le(1500, 2) + " " + Le(3500, 2) + " 14 05 02 03 02"),
                     NextFrame(esi, mark, "FF 02 04"));
                 ResetHvacFields(ms);
                 Idle(ms);
-                Press(ms, "readThermostatSettings");
+                Ui.Press(ms, "readThermostatSettings");
                 Assert.True(Ui.WaitUntil(() => Ui.Get<NumericUpDown>(ms, "occupiedCoolingSetpoint").Value == 24.5m));
                 AssertHvacFields(ms, 24.5m, 19.25m, 28m, 16m, 10m, 30m, 15m, 35m, -0.5m, 2m);
                 Idle(ms);
-                Press(ms, "readTemp");
+                Ui.Press(ms, "readTemp");
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "tempMeasuredValue").Text == "21.50 °C"));
                 Assert.Equal("-20.00 °C", Ui.Get<Label>(ms, "tempMinMeasuredValue").Text);
                 Assert.Equal(".50 °C", Ui.Get<Label>(ms, "tempTolerance").Text);
                 Idle(ms);
-                Press(ms, "readThermostatInfo");
+                Ui.Press(ms, "readThermostatInfo");
                 Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(ms, "absMinHeatSetpointLimit").Text == "7.00 °C"));
                 Assert.Equal("21.00 °C", Ui.Get<Label>(ms, "localTemperature").Text);   // 21.50 - 0.5 calibration
             }
@@ -281,7 +281,7 @@ namespace ZigBee_Console.Tests
                 foreach (string button in new[] { "readTemp", "readThermostatInfo", "readThermostatSettings", "writeThermostatSettings" })
                 {
                     lock (Ui.Messages) Ui.Messages.Clear();
-                    Press(ms, button);
+                    Ui.Press(ms, button);
                     Assert.True(Ui.WaitForMessage("Network down!"), button);
                 }
                 Ui.Pump(300);
@@ -305,7 +305,7 @@ namespace ZigBee_Console.Tests
                 // Discover the thermostat cluster (Discovery tab); the device shows in ZCL General.
                 Ui.Get<ComboBox>(ms, "ddCluster").SelectedIndex = 13;      // 0x0201
                 Ui.Get<ComboBox>(ms, "ddClusterType").SelectedIndex = 0;   // server
-                Press(ms, "ddRequest");
+                Ui.Press(ms, "ddRequest");
                 DataGridView devices = Ui.Get<DataGridView>(ms, "zgDeviceEntries");
                 Assert.True(Ui.WaitUntil(() => devices.RowCount == 1));
                 devices.CurrentCell = devices[0, 0];
@@ -319,7 +319,7 @@ namespace ZigBee_Console.Tests
                 attribute.Value = 0x0012;
                 Idle(ms);
                 int mark = esi.Received().Count;
-                Press(ms, "zgRequestAttribute");
+                Ui.Press(ms, "zgRequestAttribute");
                 Assert.Equal(Frame("04 00 0F " + target + " 01 01 02 12 00"), NextFrame(esi, mark, "FF 04 00"));
                 Assert.True(Ui.WaitUntil(() => value.Text == "2000"), value.Text);
                 Assert.Equal("Int16", type.Text);
@@ -329,18 +329,18 @@ namespace ZigBee_Console.Tests
                 value.Text = "2150";
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "zgWriteAttribute");
+                Ui.Press(ms, "zgWriteAttribute");
                 Assert.Equal(Frame("04 02 12 " + target + " 01 01 02 12 00 29 " + Le(2150, 2)), NextFrame(esi, mark, "FF 04 02"));
                 Assert.True(Ui.WaitUntil(() => status.Text == "Write Success/Supported (0x00)"), status.Text);
                 value.Text = "";
                 Idle(ms);
-                Press(ms, "zgRequestAttribute");
+                Ui.Press(ms, "zgRequestAttribute");
                 Assert.True(Ui.WaitUntil(() => value.Text == "2150"), value.Text);
 
                 // An empty value is refused.
                 mark = esi.Received().Count;
                 value.Text = "";
-                Press(ms, "zgWriteAttribute");
+                Ui.Press(ms, "zgWriteAttribute");
                 Assert.Contains("You must enter an attribute value.", Ui.LastMessage());
 
                 // A custom address (the EUI64 is checked): Basic cluster, attribute 0x0012
@@ -353,23 +353,23 @@ namespace ZigBee_Console.Tests
                 attribute.Value = 0x0012;
                 TextBox eui = Ui.Get<TextBox>(ms, "zgEui64");
                 eui.Text = "00112233445566";
-                Press(ms, "zgRequestAttribute");
+                Ui.Press(ms, "zgRequestAttribute");
                 Assert.Contains("Please enter valid 8-byte EUI64 address.", Ui.LastMessage());
                 lock (Ui.Messages) Ui.Messages.Clear();
                 value.Text = "0";
                 type.SelectedIndex = ZCLDataTypeList.getIndexForZCLDataType(0x10);
-                Press(ms, "zgWriteAttribute");
+                Ui.Press(ms, "zgWriteAttribute");
                 Assert.Contains("Please enter valid 8-byte EUI64 address.", Ui.LastMessage());
                 Ui.Pump(200);
                 Assert.DoesNotContain(esi.Received().Skip(mark), l => l.StartsWith("RX FF 04"));
                 eui.Text = Device;
-                Press(ms, "zgWriteAttribute");
+                Ui.Press(ms, "zgWriteAttribute");
                 Assert.Equal(Frame("04 02 11 " + target + " 01 00 00 12 00 10 00"), NextFrame(esi, mark, "FF 04 02"));
                 Assert.True(Ui.WaitUntil(() => status.Text == "Write Success/Supported (0x00)"), status.Text);
                 value.Text = "";
                 type.SelectedIndex = 0;
                 Idle(ms);
-                Press(ms, "zgRequestAttribute");
+                Ui.Press(ms, "zgRequestAttribute");
                 Assert.Equal(Frame("04 00 0F " + target + " 01 00 00 12 00"), NextFrame(esi, mark, "FF 04 00"));
                 Assert.True(Ui.WaitUntil(() => value.Text == "0" && type.Text == "Boolean"), value.Text + " " + type.Text);
 
@@ -378,16 +378,16 @@ namespace ZigBee_Console.Tests
                 type.SelectedIndex = ZCLDataTypeList.getIndexForZCLDataType(0x30);
                 value.Text = "2";
                 Idle(ms);
-                Press(ms, "zgWriteAttribute");
+                Ui.Press(ms, "zgWriteAttribute");
                 Assert.True(Ui.WaitUntil(() => status.Text == "Write Failed/Unsupported (0x88)"), status.Text);
 
                 // Clear asks first: Cancel keeps the list, OK empties it.
                 Ui.Answer = DialogResult.Cancel;
-                Press(ms, "clearZgDeviceList");
+                Ui.Press(ms, "clearZgDeviceList");
                 Assert.Contains("Are you sure", Ui.LastMessage());
                 Assert.Equal(1, devices.RowCount);
                 Ui.Answer = DialogResult.OK;
-                Press(ms, "clearZgDeviceList");
+                Ui.Press(ms, "clearZgDeviceList");
                 Assert.Equal(0, devices.RowCount);
                 Assert.Equal(0, Ui.Get<DataGridView>(ms, "ddResponseEntries").RowCount);
                 Assert.False(Ui.Get<Button>(ms, "clearZgDeviceList").Enabled);
@@ -407,12 +407,12 @@ namespace ZigBee_Console.Tests
                 int mark = esi.Received().Count;
                 TextBox eui = Ui.Get<TextBox>(ms, "identifyEui64");
                 eui.Text = "not an eui64";
-                Press(ms, "identifyRequest");
+                Ui.Press(ms, "identifyRequest");
                 Assert.Contains("Please enter valid 8-byte EUI64 address.", Ui.LastMessage());
                 eui.Text = Device;
                 Ui.Get<NumericUpDown>(ms, "identifyNodeID").Value = Convert.ToInt32(node, 16);
                 Ui.Get<NumericUpDown>(ms, "identifyTime").Value = 2;
-                Press(ms, "identifyRequest");
+                Ui.Press(ms, "identifyRequest");
                 Assert.Equal(Frame("04 10 0C " + Wire(node) + " " + Wire(Device) + " 02 00"), NextFrame(esi, mark, "FF 04 10"));
                 Assert.Single(esi.Received().Skip(mark), l => l.StartsWith("RX FF 04"));
 
@@ -428,7 +428,7 @@ namespace ZigBee_Console.Tests
                 Assert.Equal("00:00:00", remaining.Text);
 
                 Assert.True(Ui.Get<Button>(ms, "clearIdentifyEntries").Enabled);
-                Press(ms, "clearIdentifyEntries");
+                Ui.Press(ms, "clearIdentifyEntries");
                 Assert.Equal(0, entries.RowCount);
                 Assert.False(Ui.Get<Button>(ms, "clearIdentifyEntries").Enabled);
             }
@@ -444,7 +444,7 @@ namespace ZigBee_Console.Tests
                 MainScreen ms = esi.Open();
                 Idle(ms);
                 int mark = esi.Received().Count;
-                Press(ms, "readProfileIDs");
+                Ui.Press(ms, "readProfileIDs");
                 Assert.Equal(Frame("0A 00 00"), NextFrame(esi, mark, "FF 0A 00"));
                 Assert.True(Ui.WaitUntil(() => Ui.Get<CheckBox>(ms, "enablePid1").Checked));
                 AssertProfiles(ms, 0x0109, 0xC05E, 0x0104, null);
@@ -455,13 +455,13 @@ namespace ZigBee_Console.Tests
                 Ui.Get<NumericUpDown>(ms, "cProfileID3").Value = 0x0000;
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "writeProfileIDs");
+                Ui.Press(ms, "writeProfileIDs");
                 Assert.Equal(Frame("0A 02 08 09 01 FF FF 00 00 B2 A1"), NextFrame(esi, mark, "FF 0A 02"));
 
                 Ui.Get<CheckBox>(ms, "enablePid1").Checked = false;
                 Ui.Get<CheckBox>(ms, "enablePid2").Checked = true;
                 Idle(ms);
-                Press(ms, "readProfileIDs");
+                Ui.Press(ms, "readProfileIDs");
                 Assert.True(Ui.WaitUntil(() => Ui.Get<CheckBox>(ms, "enablePid1").Checked && !Ui.Get<CheckBox>(ms, "enablePid2").Checked));
                 AssertProfiles(ms, 0x0109, null, 0x0000, 0xA1B2);
             }
@@ -492,7 +492,7 @@ namespace ZigBee_Console.Tests
                 Assert.False(eui.Enabled);
                 payload.Text = "01 02 0A";
                 int mark = esi.Received().Count;
-                Press(ms, "transmitMessage");
+                Ui.Press(ms, "transmitMessage");
                 Assert.Equal(Frame("0A 04 13 00 00 00 " + Wire(Device) + " 01 09 01 00 05 01 02 0A"), NextFrame(esi, mark, "FF 0A 04"));
                 Assert.True(Ui.WaitUntil(() => received.RowCount == 1));
                 Assert.Equal("01 02 0A", received.Rows[0].Cells.Cast<DataGridViewCell>().Last().FormattedValue);
@@ -505,7 +505,7 @@ namespace ZigBee_Console.Tests
                 payload.Text = "AB";
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "transmitMessage");
+                Ui.Press(ms, "transmitMessage");
                 Assert.Equal(Frame("0A 04 11 01 " + Wire(node) + " " + Wire(Device) + " 01 09 01 00 05 AB"), NextFrame(esi, mark, "FF 0A 04"));
                 Assert.True(Ui.WaitUntil(() => received.RowCount == 2));
 
@@ -516,7 +516,7 @@ namespace ZigBee_Console.Tests
                 payload.Text = "";
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "transmitMessage");
+                Ui.Press(ms, "transmitMessage");
                 Assert.Equal(Frame("0A 04 10 02 " + Wire(node) + " " + Wire(Device) + " 01 09 01 00 05"), NextFrame(esi, mark, "FF 0A 04"));
                 Assert.True(Ui.WaitUntil(() => received.RowCount == 3));
                 DataGridViewRow echo = received.Rows[2];
@@ -527,23 +527,23 @@ namespace ZigBee_Console.Tests
                 Idle(ms);
                 mark = esi.Received().Count;
                 payload.Text = string.Join(" ", Enumerable.Repeat("11", 31));
-                Press(ms, "transmitMessage");
+                Ui.Press(ms, "transmitMessage");
                 Assert.Contains("cannot be greater than 30 bytes", Ui.LastMessage());
                 payload.Text = "01 0G";
-                Press(ms, "transmitMessage");
+                Ui.Press(ms, "transmitMessage");
                 Assert.Contains("valid hexidecimal values", Ui.LastMessage());
                 eui.Text = "0011";
                 payload.Text = "01";
-                Press(ms, "transmitMessage");
+                Ui.Press(ms, "transmitMessage");
                 Assert.Contains("Please enter valid 8-byte EUI64 address.", Ui.LastMessage());
                 Ui.Pump(300);
                 Assert.DoesNotContain(esi.Received().Skip(mark), l => l.StartsWith("RX FF 0A 04"));
 
                 // Copy Payload copies the selected row's payload; Clear empties the list.
                 received.CurrentCell = received[0, 0];
-                Press(ms, "copyMessagePayload");
+                Ui.Press(ms, "copyMessagePayload");
                 Assert.Equal("01 02 0A", Clipboard.GetText());
-                Press(ms, "clearMessagesReceived");
+                Ui.Press(ms, "clearMessagesReceived");
                 Assert.Equal(0, received.RowCount);
                 Assert.False(Ui.Get<Button>(ms, "copyMessagePayload").Enabled);
                 Assert.False(Ui.Get<Button>(ms, "clearMessagesReceived").Enabled);
@@ -566,10 +566,10 @@ namespace ZigBee_Console.Tests
                 sh.Value = 0x02;
                 payload.Text = "04 01 FF FF 34 12 FF FF";
                 int mark = esi.Received().Count;
-                Press(ms, "qaTransmitFrame");
+                Ui.Press(ms, "qaTransmitFrame");
                 Assert.Equal(Frame("0A 02 08 04 01 FF FF 34 12 FF FF"), NextFrame(esi, mark, "FF 0A 02"));
                 Idle(ms);
-                Press(ms, "readProfileIDs");
+                Ui.Press(ms, "readProfileIDs");
                 Assert.True(Ui.WaitUntil(() => Ui.Get<NumericUpDown>(ms, "cProfileID3").Value == 0x1234));
                 Assert.False(Ui.Get<CheckBox>(ms, "enablePid2").Checked);
 
@@ -580,17 +580,17 @@ namespace ZigBee_Console.Tests
                 payload.Text = "";
                 Idle(ms);
                 mark = esi.Received().Count;
-                Press(ms, "qaTransmitFrame");
+                Ui.Press(ms, "qaTransmitFrame");
                 Assert.Equal(Frame("55 02 00", "FE"), NextFrame(esi, mark, "FE 55 02"));
 
                 // A payload over 40 bytes or not hex: the program's message, and nothing is sent.
                 Idle(ms);
                 mark = esi.Received().Count;
                 payload.Text = string.Join(" ", Enumerable.Repeat("00", 41));
-                Press(ms, "qaTransmitFrame");
+                Ui.Press(ms, "qaTransmitFrame");
                 Assert.Contains("cannot be greater than 40 bytes", Ui.LastMessage());
                 payload.Text = "XY";
-                Press(ms, "qaTransmitFrame");
+                Ui.Press(ms, "qaTransmitFrame");
                 Assert.Contains("valid hexidecimal values", Ui.LastMessage());
                 Ui.Pump(300);
                 Assert.DoesNotContain(esi.Received().Skip(mark), l => l.StartsWith("RX FE 55"));
@@ -615,16 +615,6 @@ namespace ZigBee_Console.Tests
             Assert.True(Ui.WaitUntil(quiet, 2000), "serial worker still busy");
         }
 
-        /// <summary>Shows the tab pages that hold the button (as a user does), then presses it.</summary>
-        private static void Press(MainScreen ms, string button)
-        {
-            for (Control c = Ui.Get<Control>(ms, button); c != null; c = c.Parent)
-            {
-                TabPage page = c as TabPage;
-                if (page != null) ((TabControl)page.Parent).SelectedTab = page;
-            }
-            Ui.Click(ms, button);
-        }
 
         /// <summary>The first frame the stand-in received after the first mark lines, starting with prefix (without "RX ").</summary>
         private static string NextFrame(Esi esi, int mark, string prefix, int ms = 5000)
