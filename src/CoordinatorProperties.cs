@@ -98,8 +98,9 @@ namespace ZigBee_Console
         private void closeCoordProperties_Click(object sender, EventArgs e)
         {
             ms.setCoordinatorPropertiesOpen(false);
-            // Hidden rather than closed, so this instance is kept and can be shown again.
-            Hide();
+            // Closed, not hidden: the window is shown modally, and Mono gives the main window back only
+            // when a modal form closes. A modal form is not disposed on Close, so it can be shown again.
+            Close();
         }
 
         

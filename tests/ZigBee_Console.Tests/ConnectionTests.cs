@@ -144,8 +144,10 @@ namespace ZigBee_Console.Tests
                 Assert.Contains("EUI64: 5AD1E50000000001", shown);
                 Assert.Contains(shown, s => s != null && s.StartsWith("Network Key: ") && s.Length == "Network Key: ".Length + 32);
                 Assert.Equal(frames, esi.Received().Count);     // shown from what is cached, nothing sent
-                // Close only hides the dialog; it shows again.
+                // Close gives the main window back, and the dialog shows again.
+                Assert.True(ms.Enabled);
                 Assert.Equal(shown, ShowProperties(ms, out enabled));
+                Assert.True(ms.Enabled);
             }
 
             // With the network down only the firmware is shown.
