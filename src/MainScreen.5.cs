@@ -568,6 +568,7 @@ namespace ZigBee_Console {
 
             // 2. for each device in table, refresh updated information
             else if(deviceTableRefreshState == DeviceTableRefreshState.REFRESH_EACH_DEVICE_STATUS) {
+                Boolean needSimpleDescriptor = false;
                 // loop through the device list and ask key elements that need updating
                 for(int i=0;i<deviceTable.GetList().Count;i++) {
                     DeviceTableEntry dte = deviceTable.GetList()[i];
@@ -585,16 +586,21 @@ namespace ZigBee_Console {
                         return;
                     }
                     List<Boolean> bList = dte.NeedRefreshSimpleDescriptor;
-                    // Any endpoint still flagged moves the state to the simple descriptor step,
-                    // but the loop goes on, so a later device needing a status refresh still gets
-                    // one on this tick.
+                    // An endpoint still flagged is only noted; the loop goes on, so a later device
+                    // needing a status refresh gets it first.
                     foreach(Boolean b in bList) {
                         if(b) {
-                            deviceTableRefreshState = DeviceTableRefreshState.REFRESH_EACH_SIMPLE_DESCRIPTOR;
+                            needSimpleDescriptor = true;
                         }
                     }
                     
 
+                }
+
+                // Reached only after a pass in which no device needed its status: the simple
+                // descriptors come next.
+                if(needSimpleDescriptor) {
+                    deviceTableRefreshState = DeviceTableRefreshState.REFRESH_EACH_SIMPLE_DESCRIPTOR;
                 }
             }
 

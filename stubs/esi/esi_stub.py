@@ -3,8 +3,9 @@
 """STAND-IN for the ESI device (the ZigBee coordinator module on a serial port).
 
 This is NOT part of the program. It is a test stand-in: it opens a pseudo-terminal, links the
-slave end as /dev/ttyUSB<n> so that SerialPort.GetPortNames() lists it, and speaks the serial
-frame protocol of shared/notes/protocol.md with a simulated device state (network, device
+slave end as /dev/ttyUSB<n> so that SerialPort.GetPortNames() lists it, and speaks the program's
+serial frame protocol (start byte, primary and secondary header, length, payload, two checksum
+bytes; see src/Communications/Frames/Frame.cs) with a simulated device state (network, device
 table, joined devices with ZCL/HVAC/DRLC state, time, keys, firmware, serial bootloader).
 
 Standard library only. See README.md beside this file for options and usage.
@@ -660,7 +661,10 @@ class ESI:
         self.net_up = False
         self.permit_until = 0.0
         for dev in self.devices.values():
+            changed = dev.status != 0
             dev.joined, dev.status, dev.node, dev.bindings = False, 0, 0xFFFF, 0
+            if changed:
+                self.send_status(dev)
             for ev in dev.events.values():
                 for t in ev["timers"]:
                     self.cancel(t)
@@ -743,6 +747,7 @@ class ESI:
             nid = struct.pack("<H", node)
             self.send(DTM, 0x12, dev.eui + nid + bytes([0x00, 0x01]))    # MAC association, approved
             self.send(ZIGBEE, 0x05, dev.eui + nid + struct.pack("<H", dev.parent))
+            self.send_status(dev)
 
     def h_ping(self, p):
         eui, node = bytes(p[0:8]), u16(p, 8)
@@ -1079,7 +1084,7 @@ class ESI:
         self.tier_labels = bytes(p)
 
     # ----- device table ---------------------------------------------------------------------
-    def _add_device(self, eui, key, ic=b""):
+    def _add_device(self, eui, key, ic=b"", report=True):
         if eui in self.devices:
             raise Refused(ERR_DEVICE_MGMT, ERR_DUPLICATE)
         if len(self.devices) >= self.args.table_size:
@@ -1088,6 +1093,8 @@ class ESI:
         self.devices[eui] = dev
         self.lkt[eui] = [0, 0, key]
         self.event("device %s added (%s)" % (dev.text(), "install code" if ic else "link key"))
+        if report:          # the program learns of a new entry by its unasked status
+            self.send_status(dev)
         if self.permit_open():
             self.schedule_joins()
         return dev
@@ -1131,7 +1138,11 @@ class ESI:
         self.send(DTM, 0x01, bytes([len(euis)]) + b"".join(euis))
 
     def h_status(self, p):
-        dev = self.find(p[0:8], joined=False)
+        self.send_status(self.find(p[0:8], joined=False))
+
+    def send_status(self, dev):
+        """DeviceStatusResponse (40/11): asked for, or unasked when an entry is added, joins or
+        changes status."""
         eps = dev.endpoints if dev.joined else []
         out = dev.eui + struct.pack("<HBBHBB", dev.node, dev.status, dev.node_type, dev.parent,
                                     dev.bindings, len(eps))
@@ -1166,7 +1177,7 @@ class ESI:
                     joined = True
                 else:
                     raise SystemExit("esi_stub: bad --device part %r" % part)
-            dev = self._add_device(eui, key, ic)
+            dev = self._add_device(eui, key, ic, report=False)
         except Refused as e:
             raise SystemExit("esi_stub: --device %s refused (%s)" % (spec, e))
         return dev if joined else None
@@ -1192,7 +1203,7 @@ class ESI:
 
 
 # ---------------------------------------------------------------------------------------------
-# Serial bootloader with XModem receive (protocol.md section 6)
+# Serial bootloader with XModem receive
 # ---------------------------------------------------------------------------------------------
 SOH, STX, EOT, ACK, NAK, CAN = 0x01, 0x02, 0x04, 0x06, 0x15, 0x18
 

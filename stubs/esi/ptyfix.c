@@ -5,7 +5,7 @@
  * Mono's native serial code makes modem-control ioctls (TIOCMGET, TIOCMSET, TIOCMBIS,
  * TIOCMBIC) when it opens a port (SerialPortStream.SetSignal for DTR); a Linux pty answers
  * them with ENOTTY, and Mono only tolerates EINVAL, so Open() throws
- * "IOException: Inappropriate ioctl for device" (shared/notes/protocol.md section 3.2).
+ * "IOException: Inappropriate ioctl for device".
  *
  * This wraps ioctl(): for those four requests on a pty (or on any tty whose real ioctl fails
  * with ENOTTY or EINVAL) it answers success. DTR/RTS set through TIOCMSET/TIOCMBIS/TIOCMBIC

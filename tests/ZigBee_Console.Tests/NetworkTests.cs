@@ -424,21 +424,27 @@ namespace ZigBee_Console.Tests
         [Fact]
         public void DeviceTableRefreshFillsTheTableAndSelectingADeviceShowsItAndReadsItsLinkKey()
         {
-            using (Esi esi = new Esi("--formed", "--device", Thermostat + ",joined", "--device", Meter + ",key=" + MeterKey))
+            const string Third = "2233445566778899", Fourth = "33445566778899AA", Added = "445566778899AABB";
+            using (Esi esi = new Esi("--formed", "--device", Thermostat + ",joined", "--device", Meter + ",key=" + MeterKey,
+                "--device", Third + ",joined", "--device", Fourth + ",joined"))
             {
                 MainScreen ms = esi.Open();
                 string node = NodeOf(esi, Thermostat);
                 Assert.NotNull(esi.WaitReceived("FF 40 00"));
                 Assert.Equal(Rx("40 10 08 77 66 55 44 33 22 11 00"), esi.WaitReceived("FF 40 10 08 77"));
                 Assert.Equal(Rx("40 10 08 88 77 66 55 44 33 22 11"), esi.WaitReceived("FF 40 10 08 88"));
-                Assert.Equal(Rx("40 40 09 77 66 55 44 33 22 11 00 01"), esi.WaitReceived("FF 40 40"));
-                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceTableDataGrid").Length == 2 && Rows(ms, "deviceTableDataGrid")[1].Contains("FFFF")));
+                // Every device gets its status, also those after a device with endpoints to describe.
+                Assert.NotNull(esi.WaitReceived("FF 40 10 08 99"));
+                Assert.NotNull(esi.WaitReceived("FF 40 10 08 AA"));
+                Assert.Equal(Rx("40 40 09 77 66 55 44 33 22 11 00 01"), esi.WaitReceived("FF 40 40 09 77"));
+                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceTableDataGrid").Length == 4 && Rows(ms, "deviceTableDataGrid")[3].Contains("Active")));
                 string[] rows = Rows(ms, "deviceTableDataGrid");
                 Assert.Equal(Thermostat + " | " + node + " | Active | Load Control Device", rows[0]);   // device ID 0504
                 Assert.Equal(Meter + " | FFFF | Preconfigured | N/A", rows[1]);
+                Assert.Equal(Third + " | " + NodeOf(esi, Third) + " | Active | Load Control Device", rows[2]);
                 // Its status also went to the event/status log, and its EUI64 to the device drop-downs.
                 Assert.Contains(Rows(ms, "deviceEventStatusLogDataGrid"), r => r.Contains(Thermostat) && r.Contains(node));
-                Assert.Equal(new[] { Thermostat, Meter }, Ui.Get<ComboBox>(ms, "hvacDeviceDropdown").Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal(new[] { Thermostat, Meter, Third, Fourth }, Ui.Get<ComboBox>(ms, "hvacDeviceDropdown").Items.Cast<object>().Select(o => o.ToString()));
 
                 SelectRow(ms, 1);
                 Assert.Equal(Meter, Shown(ms, "EUI64"));
@@ -452,6 +458,21 @@ namespace ZigBee_Console.Tests
                 Assert.NotNull(esi.WaitReceived("FF 40 30 08 77"));
                 // The thermostat's key is the stand-in's default link key.
                 Assert.True(Ui.WaitUntil(() => "5A6967426565416C6C69616E63653039" == Shown(ms, "LinkKey")));
+
+                // A device added while the port is open shows in the table, and so do the devices
+                // that join once joining is open.
+                Ui.Get<RadioButton>(ms, "radioBtnAddLinkKey").Checked = true;
+                Ui.Get<TextBox>(ms, "NewDeviceEui64TextBox").Text = Added;
+                Ui.Get<TextBox>(ms, "NewDeviceLinkKeyTextBox").Text = MeterKey;
+                Ui.Press(ms, "AddDeviceButton");
+                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceTableDataGrid").Length == 5), "the added device is not in the table");
+                Assert.Equal(Added + " | FFFF | Preconfigured | N/A", Rows(ms, "deviceTableDataGrid")[4]);
+                Ui.Get<NumericUpDown>(ms, "permitJoinTime").Value = 90;
+                Ui.Press(ms, "PermitJoiningButton");
+                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceTableDataGrid")[4].Contains("Active")), "the joined device is not shown active");
+                Assert.Equal(Meter + " | " + NodeOf(esi, Meter) + " | Active | Load Control Device", Rows(ms, "deviceTableDataGrid")[1]);
+                Assert.Equal(Added + " | " + NodeOf(esi, Added) + " | Active | Load Control Device", Rows(ms, "deviceTableDataGrid")[4]);
+                Assert.NotNull(esi.WaitReceived("FF 40 40 09 BB"));     // the joined device's endpoint is described
             }
         }
 
@@ -500,19 +521,20 @@ namespace ZigBee_Console.Tests
                 // Adding it again is refused by the coordinator: its Error frame is a pink row in the log.
                 Ui.Press(ms, "AddDeviceButton");
                 Assert.NotNull(esi.WaitReceived("FF 40 04 18 88"));
-                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventStatusLogDataGrid").Length == 1));
+                // (The rows before it are the statuses of the two devices added.)
+                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventStatusLogDataGrid").Length == 3));
                 DataGridView log = Ui.Get<DataGridView>(ms, "deviceEventStatusLogDataGrid");
-                Assert.Contains("Duplicate", Rows(ms, "deviceEventStatusLogDataGrid")[0]);
-                Assert.Equal(Color.MistyRose, log.Rows[0].DefaultCellStyle.BackColor);
+                Assert.Contains("Duplicate", Rows(ms, "deviceEventStatusLogDataGrid")[2]);
+                Assert.Equal(Color.MistyRose, log.Rows[2].DefaultCellStyle.BackColor);
 
-                // Joining opens: both join, and their join events are logged.
+                // Joining opens: both join, and their join events (each followed by its status) are logged.
                 Ui.Get<NumericUpDown>(ms, "permitJoinTime").Value = 30;
                 Ui.Press(ms, "PermitJoiningButton");
                 string node = NodeOf(esi, Thermostat), meterNode = NodeOf(esi, Meter);
-                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventStatusLogDataGrid").Length == 3));
+                Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventStatusLogDataGrid").Length == 7));
                 string[] rows = Rows(ms, "deviceEventStatusLogDataGrid");
-                Assert.Contains(Thermostat + " | " + node + " | ", rows[1]);
-                Assert.Contains(Meter + " | " + meterNode + " | ", rows[2]);
+                Assert.Contains(Thermostat + " | " + node + " | ", rows[3]);
+                Assert.Contains(Meter + " | " + meterNode + " | ", rows[5]);
 
                 Ui.Press(ms, "buttonClearDeviceEventLog");
                 Assert.Empty(Rows(ms, "deviceEventStatusLogDataGrid"));
