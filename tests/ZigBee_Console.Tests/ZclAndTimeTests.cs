@@ -53,16 +53,16 @@ namespace ZigBee_Console.Tests
                 Idle(ms);
 
                 // Time zone with DST switched off: the DST fields go out as 0 (as in the automatic
-                // write of a zone without DST) and read back as off.
+                // write of a zone without DST) and read back as a zone of that offset without DST.
                 ComboBox zone = Ui.Get<ComboBox>(ms, "timeZone");
                 CheckBox dst = Ui.Get<CheckBox>(ms, "enableDST");
-                zone.SelectedItem = Zone(zone, "Asia/Tokyo");
-                Assert.Equal("32400", Ui.Get<Label>(ms, "timeZoneOffset").Text);
+                zone.SelectedItem = Zone(zone, "Australia/Sydney");
+                Assert.Equal("36000", Ui.Get<Label>(ms, "timeZoneOffset").Text);
                 dst.Checked = false;
                 Assert.False(Ui.Get<DateTimePicker>(ms, "dstStartDate").Enabled);
                 int mark = esi.Received().Count;
                 Ui.Press(ms, "writeTimeZone");
-                Assert.Equal(Frame("10 1F 10 " + Le(32400, 4) + " " + Le(0, 4) + " " + Le(0, 4) + " " + Le(0, 4)),
+                Assert.Equal(Frame("10 1F 10 " + Le(36000, 4) + " " + Le(0, 4) + " " + Le(0, 4) + " " + Le(0, 4)),
                     NextFrame(esi, mark, "FF 10 1F"));
                 zone.SelectedItem = Zone(zone, "Europe/Berlin");
                 Assert.True(dst.Checked);
@@ -70,22 +70,33 @@ namespace ZigBee_Console.Tests
                 Ui.Press(ms, "readTimeZone");
                 Assert.True(Ui.WaitUntil(() => !dst.Checked), "DST still shown as on");
                 Assert.False(Ui.Get<NumericUpDown>(ms, "dstShift").Enabled);
+                TimeZoneInfo read = (TimeZoneInfo)zone.SelectedItem;
+                Assert.NotNull(read);
+                Assert.Equal(TimeSpan.FromHours(10), read.BaseUtcOffset);
+                Assert.DoesNotContain(Enumerable.Range(0, 366), d => read.IsDaylightSavingTime(new DateTime(DateTime.Now.Year, 1, 1).AddDays(d)));
 
-                // Time zone with DST: the zone's DST dates and shift go out and come back.
-                zone.SelectedItem = Zone(zone, "Europe/Berlin");
+                // Time zone with DST: this year's DST window of the zone and its shift go out and
+                // come back.
+                TimeZoneInfo chicago = Zone(zone, "America/Chicago");
+                zone.SelectedItem = chicago;
                 DateTime start = Ui.Get<DateTimePicker>(ms, "dstStartDate").Value;
                 DateTime end = Ui.Get<DateTimePicker>(ms, "dstEndDate").Value;
                 Assert.True(dst.Checked);
                 Assert.Equal(3600m, Ui.Get<NumericUpDown>(ms, "dstShift").Value);
+                Assert.Equal(DateTime.Now.Year, start.Year);
+                Assert.False(chicago.IsDaylightSavingTime(start.AddDays(-1)));
+                Assert.True(chicago.IsDaylightSavingTime(start.AddDays(1)));
+                Assert.True(chicago.IsDaylightSavingTime(end.AddDays(-1)));
+                Assert.False(chicago.IsDaylightSavingTime(end.AddDays(1)));
                 mark = esi.Received().Count;
                 Idle(ms);
                 Ui.Press(ms, "writeTimeZone");
-                Assert.Equal(Frame("10 1F 10 " + Le(3600, 4) + " " + Le(Ami(start), 4) + " " + Le(Ami(end), 4) + " " + Le(3600, 4)),
+                Assert.Equal(Frame("10 1F 10 " + Le(-21600, 4) + " " + Le(Ami(start), 4) + " " + Le(Ami(end), 4) + " " + Le(3600, 4)),
                     NextFrame(esi, mark, "FF 10 1F"));
                 zone.SelectedItem = Zone(zone, "Asia/Tokyo");
                 Idle(ms);
                 Ui.Press(ms, "readTimeZone");
-                Assert.True(Ui.WaitUntil(() => dst.Checked && ((TimeZoneInfo)zone.SelectedItem).BaseUtcOffset == TimeSpan.FromHours(1)));
+                Assert.True(Ui.WaitUntil(() => dst.Checked && ((TimeZoneInfo)zone.SelectedItem).BaseUtcOffset == TimeSpan.FromHours(-6)));
                 Assert.Equal(start, Ui.Get<DateTimePicker>(ms, "dstStartDate").Value);
                 Assert.Equal(end, Ui.Get<DateTimePicker>(ms, "dstEndDate").Value);
                 Assert.Equal(3600m, Ui.Get<NumericUpDown>(ms, "dstShift").Value);
@@ -110,8 +121,8 @@ namespace ZigBee_Console.Tests
                 Idle(ms);
                 Ui.Press(ms, "readStandardLocalTime");
                 Label standard = Ui.Get<Label>(ms, "standardTime"), local = Ui.Get<Label>(ms, "localTime");
-                Assert.True(Ui.WaitUntil(() => Near(written.AddHours(1), standard.Text)), standard.Text);
-                AssertNear(written.AddHours(2), local.Text);
+                Assert.True(Ui.WaitUntil(() => Near(written.AddHours(-6), standard.Text)), standard.Text);
+                AssertNear(written.AddHours(-5), local.Text);
 
                 // Current UTC Time fills both pickers with the time now in UTC.
                 Ui.Press(ms, "timeCurrentTime");

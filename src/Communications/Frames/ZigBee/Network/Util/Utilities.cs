@@ -342,8 +342,10 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
             DateTime end_date = new DateTime(2000, 1, 1);
             foreach (TimeZoneInfo.AdjustmentRule ar in adjustment_rules)
             {
-                //only latest matters...
-                if (ar.DateEnd >= DateTime.Now)
+                //only the rule in force this year (rules span whole years, but Mono splits them at
+                //each transition) with a daylight shift matters (standard time has a zero shift)
+                if (ar.DateStart.Year <= DateTime.Now.Year && ar.DateEnd.Year >= DateTime.Now.Year
+                    && ar.DaylightDelta != TimeSpan.Zero)
                 {
                     int year_start = DateTime.Now.Year;
                     int year_end = DateTime.Now.Year;
@@ -379,8 +381,9 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
             TimeZoneInfo.AdjustmentRule[] adjustment_rules = tzi.GetAdjustmentRules();
             foreach (TimeZoneInfo.AdjustmentRule ar in adjustment_rules)
             {
-                //only latest matters...
-                if (ar.DateEnd >= DateTime.Now)
+                //only the rule in force this year with a daylight shift matters
+                if (ar.DateStart.Year <= DateTime.Now.Year && ar.DateEnd.Year >= DateTime.Now.Year
+                    && ar.DaylightDelta != TimeSpan.Zero)
                 {
                     offset = (int)ar.DaylightDelta.TotalSeconds;
                 }
