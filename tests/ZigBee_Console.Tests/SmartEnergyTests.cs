@@ -169,10 +169,12 @@ namespace ZigBee_Console.Tests
                 Set(ms, "drLCCoolingTempSetpoint", fahrenheit ? 77 : 25);           // 25 °C -> 2500
                 Tick(ms, "enableDRLCDutyCyclePercentage");
                 Set(ms, "drLCDutyCycle", 40);
+                Tick(ms, "enableDRLCAvgLoadAdjustmentPercentage");
+                Set(ms, "drLCLoadAdjustment", -20);                                 // signed byte EC
                 Tick(ms, "drLCRandomizeStart");
                 Ui.Press(ms, "sendLoadControlEvent");
 
-                AssertReceived(esi, "FF 10 00 17 " + Le(4660, 4) + " 05 00 00 " + Le(Ami(start), 4) + " 1E 00 04 32 FF C4 09 00 80 80 28 01");
+                AssertReceived(esi, "FF 10 00 17 " + Le(4660, 4) + " 05 00 00 " + Le(Ami(start), 4) + " 1E 00 04 32 FF C4 09 00 80 EC 28 01");
                 Assert.Equal(System.Drawing.Color.Black, Ui.Get<Label>(ms, "deviceSelectionLabel").ForeColor);
                 Assert.Equal("4660", Ui.Get<NumericUpDown>(ms, "cancelDRLCEventID").Text);
 
@@ -182,6 +184,7 @@ namespace ZigBee_Console.Tests
                 Assert.InRange(id, Ami(DateTime.UtcNow) - 5, Ami(DateTime.UtcNow));
                 Tick(ms, "drlcStartTimeNow");
                 Assert.False(Ui.Get<DateTimePicker>(ms, "drLcStartDate").Enabled);
+                Tick(ms, "enableDRLCAvgLoadAdjustmentPercentage", false);          // 0x80: not applied
                 Ui.Press(ms, "sendLoadControlEvent");
                 AssertReceived(esi, "FF 10 00 17 " + Le(id, 4) + " 05 00 00 00 00 00 00 1E 00 04 32 FF C4 09 00 80 80 28 01");
                 Assert.Equal(id.ToString(), Ui.Get<NumericUpDown>(ms, "cancelDRLCEventID").Text);
@@ -195,14 +198,17 @@ namespace ZigBee_Console.Tests
                 Assert.Equal("25.00", started.CoolingTemperatureSetPointApplied);
                 Assert.Equal("N/A", started.HeatingTemperatureSetPointApplied);
                 Assert.Equal("40", started.DutyCycleApplied);
+                Assert.Equal("-20", started.AverageLoadAdjustmentPercentage);
+                Assert.Equal("N/A", ms.getEventStatusList().Last(r => r.IssuerEventID == id).AverageLoadAdjustmentPercentage);
                 string[] lines = File.ReadAllLines(log);
-                Assert.Contains(lines, l => l.StartsWith("4660," + Dev + ",Event Started,"));
+                Assert.Contains(lines, l => l.StartsWith("4660," + Dev + ",Event Started,") && l.Split(',')[7] == "-20");
                 Assert.Contains(lines, l => l.StartsWith(id + "," + Dev + ",Load Control Event Command Received,"));
 
                 Ui.Press(ms, "eventStatusLogToolStripMenuItem");
                 EventStatusReportLog window = Ui.OpenForms().OfType<EventStatusReportLog>().Single();
                 DataGridView grid = Ui.Get<DataGridView>(window, "eventStatusEntries");
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.Equals(id) && (string)r.Cells[1].Value == Dev && (string)r.Cells[2].Value == "Event Started");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.Equals(4660) && (string)r.Cells[7].Value == "-20");
                 Ui.Press(window, "close");
             }
         }

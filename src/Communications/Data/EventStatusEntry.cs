@@ -78,8 +78,8 @@ namespace ZigBee_Console.Communications.Data
                 HeatingTemperatureSetPointApplied = (((decimal)((double)((double)e.HeatingTempSetPointApplied / 100)))).ToString("###.00");
             }
 
-            // 0x80 marks the percentage as not applied.
-            if (e.AverageLoadAdjustmentPercentage == 0x80)
+            // 0x80, read as the signed byte -128, marks the percentage as not applied.
+            if (e.AverageLoadAdjustmentPercentage == -128)
             {
                 AverageLoadAdjustmentPercentage = "N/A";
             }

@@ -99,7 +99,8 @@ namespace ZigBee_Console.Communications.Frames.AMI.DRLC
             IssuerEventID =
                 unloadIntPayload(DRLCEventStatusReport.ISSUER_EVENT_ID_START_INDEX, DRLCEventStatusReport.ISSUER_EVENT_ID_END_INDEX, this.HEADER_OFFSET, drlc_event_status_report);
 
-            // A byte widens to an int, so single-byte fields always fall between 0 and 255.
+            // A byte widens to an int, so single-byte fields fall between 0 and 255, all but the
+            // average load adjustment, which is signed and read through sbyte.
             EventStatus = drlc_event_status_report[this.HEADER_OFFSET + DRLCEventStatusReport.EVENT_STATUS_INDEX];
 
             EventStatusTime =
@@ -113,7 +114,7 @@ namespace ZigBee_Console.Communications.Frames.AMI.DRLC
             HeatingTempSetPointApplied =
                 unloadIntPayload(DRLCEventStatusReport.HEATING_TEMP_SETPOINT_APPLIED_START_INDEX, DRLCEventStatusReport.HEATING_TEMP_SETPOINT_APPLIED_END_INDEX, this.HEADER_OFFSET, drlc_event_status_report);
 
-            AverageLoadAdjustmentPercentage = drlc_event_status_report[this.HEADER_OFFSET + DRLCEventStatusReport.AVERAGE_LOAD_ADJUSTMENT_PERCENTAGE_INDEX];
+            AverageLoadAdjustmentPercentage = (sbyte)drlc_event_status_report[this.HEADER_OFFSET + DRLCEventStatusReport.AVERAGE_LOAD_ADJUSTMENT_PERCENTAGE_INDEX];
 
             DutyCycleApplied = drlc_event_status_report[this.HEADER_OFFSET + DRLCEventStatusReport.DUTY_CYCLE_APPLIED_INDEX];
 
