@@ -342,10 +342,8 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
             DateTime end_date = new DateTime(2000, 1, 1);
             foreach (TimeZoneInfo.AdjustmentRule ar in adjustment_rules)
             {
-                //only the rule in force this year (rules span whole years, but Mono splits them at
-                //each transition) with a daylight shift matters (standard time has a zero shift)
-                if (ar.DateStart.Year <= DateTime.Now.Year && ar.DateEnd.Year >= DateTime.Now.Year
-                    && ar.DaylightDelta != TimeSpan.Zero)
+                //only the rule in force this year with a daylight shift matters
+                if (isDSTRuleInForce(ar))
                 {
                     int year_start = DateTime.Now.Year;
                     int year_end = DateTime.Now.Year;
@@ -382,14 +380,23 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
             foreach (TimeZoneInfo.AdjustmentRule ar in adjustment_rules)
             {
                 //only the rule in force this year with a daylight shift matters
-                if (ar.DateStart.Year <= DateTime.Now.Year && ar.DateEnd.Year >= DateTime.Now.Year
-                    && ar.DaylightDelta != TimeSpan.Zero)
+                if (isDSTRuleInForce(ar))
                 {
                     offset = (int)ar.DaylightDelta.TotalSeconds;
                 }
             }
 
             return offset;
+        }
+
+        /*
+         * A rule is in force if its years hold this year (rules span whole years, but Mono splits
+         * them at each transition) and it shifts the clock (standard time has a zero shift)
+         */
+        private static bool isDSTRuleInForce(TimeZoneInfo.AdjustmentRule ar)
+        {
+            return ar.DateStart.Year <= DateTime.Now.Year && ar.DateEnd.Year >= DateTime.Now.Year
+                && ar.DaylightDelta != TimeSpan.Zero;
         }
 
         public static int getOffsetForTimeZone(TimeZoneInfo tzi)
