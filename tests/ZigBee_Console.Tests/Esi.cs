@@ -71,11 +71,12 @@ namespace ZigBee_Console.Tests
             catch (IOException) { return new List<string>(); }
         }
 
-        /// <summary>Waits for a received frame starting with the given hex (e.g. "FF 00 07").</summary>
-        public string WaitReceived(string prefix, int ms = 5000)
+        /// <summary>Waits for a received frame starting with the given hex (e.g. "FF 00 07"), among
+        /// the frames after the first <paramref name="after"/>.</summary>
+        public string WaitReceived(string prefix, int ms = 5000, int after = 0)
         {
             string found = null;
-            Ui.WaitUntil(() => (found = Received().LastOrDefault(l => l.StartsWith("RX " + prefix))) != null, ms);
+            Ui.WaitUntil(() => (found = Received().Skip(after).LastOrDefault(l => l.StartsWith("RX " + prefix))) != null, ms);
             return found;
         }
 

@@ -519,8 +519,9 @@ namespace ZigBee_Console.Tests
                 Assert.Equal(2, esi.Lines().Count(l => l.StartsWith("EVENT device ") && l.Contains(" added ")));
 
                 // Adding it again is refused by the coordinator: its Error frame is a pink row in the log.
+                int sent = esi.Received().Count;
                 Ui.Press(ms, "AddDeviceButton");
-                Assert.NotNull(esi.WaitReceived("FF 40 04 18 88"));
+                Assert.NotNull(esi.WaitReceived("FF 40 04 18 88", after: sent));
                 // (The rows before it are the statuses of the two devices added.)
                 Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventStatusLogDataGrid").Length == 3));
                 DataGridView log = Ui.Get<DataGridView>(ms, "deviceEventStatusLogDataGrid");
@@ -662,12 +663,15 @@ namespace ZigBee_Console.Tests
 
                     // Thermostat test mode: joining is closed before the remove; when the device
                     // has left, the user is asked to power it off and joining opens again.
+                    // (Its join started a device-table refresh; it ends before the remove.)
+                    Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceTableDataGrid").SequenceEqual(new[] { Thermostat + " | " + node + " | Active | Load Control Device" })
+                        && Ui.Get<object>(ms, "deviceTableRefreshState").ToString() == "REFRESH_COMPLETED"));
                     Ui.Get<CheckBox>(ms, "enableThemostatTestMode").Checked = true;
                     int before = esi.Received().Count;
                     Ui.Press(ms, "cdRemoveDevice");
                     Assert.NotNull(esi.WaitReceived("FF 40 03"));
                     Assert.True(Ui.WaitForMessage("Please physically remove your radio module from power."));
-                    Assert.NotNull(esi.WaitReceived("FF 00 02 01 1E"));
+                    Assert.NotNull(esi.WaitReceived("FF 00 02 01 1E", after: before));
                     Assert.Equal(new[] { Rx("00 02 01 00"), Rx("40 03 08 77 66 55 44 33 22 11 00"), Rx("00 02 01 1E") },
                         esi.Received().Skip(before).Where(l => !l.StartsWith("RX FF 00 07")));
                     Assert.True(Ui.WaitUntil(() => Rows(ms, "deviceEventEntries").Length == 2));
