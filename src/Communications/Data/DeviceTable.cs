@@ -83,9 +83,9 @@ namespace ZigBee_Console.Communications.Data
 
         public void UpdateDeviceTableSimpleDescriptor(DeviceSimpleDescriptorResponse dsdr)
         {
-            // Throws if the device is not in the table, because the result is not checked for
-            // null.
+            // Ignores the response if the device is not in the table.
             DeviceTableEntry dte = getTableEntryByEui64(dsdr.Eui64);
+            if (dte == null) return;
             bool found = false;
 
             for (int i = 0; i < dte.DeviceSimpleDescriptors.Count; i++)
@@ -106,9 +106,9 @@ namespace ZigBee_Console.Communications.Data
 
             for (int i = 0; i < dte.DeviceStatus.EndpointCount; i++)
             {
-                // Relies on the flag list holding at least EndpointCount items, which only happens
-                // after a status with value 1 has been received.
-                if (dte.DeviceStatus.EndpointIdList[i] == dsdr.EndpointID) dte.NeedRefreshSimpleDescriptor[i] = false;
+                // The flag list holds EndpointCount items only after a status with value 1 has
+                // been received, so endpoints without a flag are skipped.
+                if (i < dte.NeedRefreshSimpleDescriptor.Count && dte.DeviceStatus.EndpointIdList[i] == dsdr.EndpointID) dte.NeedRefreshSimpleDescriptor[i] = false;
             }
         }
 
