@@ -29,30 +29,31 @@ namespace ZigBee_Console.Communications.Data
         private int txFailCount;
 
         /// <summary>
-        /// Parses the text that ToString writes. A name that contains a comma adds a token, so the
-        /// count check fails and the entry is left with all fields at their defaults.
+        /// Parses the text that ToString writes. A name that contains a comma adds tokens, which are
+        /// joined back into the name.
         /// </summary>
         public EUI64Entry(String entry)
         {
             char[] delimiter = { ',' };
             String[] tokens = entry.Split(delimiter);
 
-            if (tokens.Length != ENTRY_ITEM_COUNT)
+            if (tokens.Length < ENTRY_ITEM_COUNT)
             {
                 Console.WriteLine(MODULE + "Invalid entry. [ITEM COUNT]: " + tokens.Length);
-                // Returning early leaves Eui64 null, so GetHashCode and Equals on this entry will
-                // throw.
-                return;
+                // An entry without all of its fields cannot be used, so construction fails here.
+                throw new FormatException(MODULE + "Invalid entry. [ITEM COUNT]: " + tokens.Length);
             }
+
+            int extra = tokens.Length - ENTRY_ITEM_COUNT;
 
             Eui64 = new EUI64(tokens[EUI64_INDEX]);
             NodeID = new NodeID(tokens[NODE_ID_INDEX]);
             DeviceType = int.Parse(tokens[DEVICE_TYPE_INDEX]);
-            Name = tokens[NAME_INDEX];
+            Name = String.Join(",", tokens, NAME_INDEX, extra + 1);
             // DateTime.Parse uses the current culture, the same culture ToString uses when
             // writing, so entries written under one culture may fail to parse under another.
-            AuthenticationTime = DateTime.Parse(tokens[AUTHENTICATION_TIME_INDEX]);
-            TxFailCount = int.Parse(tokens[TX_FAIL_COUNT_INDEX]);
+            AuthenticationTime = DateTime.Parse(tokens[AUTHENTICATION_TIME_INDEX + extra]);
+            TxFailCount = int.Parse(tokens[TX_FAIL_COUNT_INDEX + extra]);
         }
 
         public EUI64Entry(EUI64 eui64, NodeID nodeID, int deviceType, String name, DateTime authenticationTime, int txFailCount)

@@ -74,15 +74,21 @@ namespace ZigBee_Console.Communications.Data
                     }
                 }
                 
-                // Each line must parse as an EUI64Entry; a line that fails to parse throws out of
-                // the constructor, because only the IO exceptions below are caught.
+                // Each line must parse as an EUI64Entry; a line that fails to parse is skipped.
                 StreamReader reader = new StreamReader(filePath);
                 String line;
 
                 while ((line = reader.ReadLine()) != null)
                 {
-                    EUI64Entry entry = new EUI64Entry(line);
-                    eui64List.Add(entry);
+                    try
+                    {
+                        EUI64Entry entry = new EUI64Entry(line);
+                        eui64List.Add(entry);
+                    }
+                    catch (FormatException e)
+                    {
+                        Console.WriteLine(MODULE + "Skipping unreadable entry. [REASON]: " + e.ToString());
+                    }
                 }
 
                 reader.Close();
