@@ -111,8 +111,8 @@ namespace ZigBee_Console.Communications.Data
                     switch (index)
                     {
                         case (int)Indexes.INCOMING_ASCII_DISPLAY_INDEX:
-                            // bool.Parse and int.Parse throw FormatException on a bad line; the IO
-                            // handlers below do not catch it, so it leaves the constructor.
+                            // bool.Parse and int.Parse throw FormatException on a bad line; the
+                            // handler below then restores all defaults.
                             EnableIncomingASCIIDisplay = bool.Parse(line);
                             break;
 
@@ -184,6 +184,11 @@ namespace ZigBee_Console.Communications.Data
             catch (IOException e)
             {
                 Console.WriteLine(MODULE + "Error reading file! IO Exception. [REASON]: " + e.ToString());
+            }
+            catch (FormatException e)
+            {
+                Console.WriteLine(MODULE + "Error reading file! Invalid value. [REASON]: " + e.ToString());
+                initDefaults();
             }            
         }
 
