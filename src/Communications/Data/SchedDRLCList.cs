@@ -54,9 +54,16 @@ namespace ZigBee_Console.Communications.Data
                 {
                     // A line without exactly five comma-separated fields yields an entry with
                     // default values. A field that fails to parse raises FormatException from the
-                    // entry constructor.
-                    SchedDRLCEntry e = new SchedDRLCEntry(entry);
-                    schedDRLCList.Add(e);
+                    // entry constructor, and that line is skipped.
+                    try
+                    {
+                        SchedDRLCEntry e = new SchedDRLCEntry(entry);
+                        schedDRLCList.Add(e);
+                    }
+                    catch (FormatException fe)
+                    {
+                        System.Console.WriteLine(MODULE + "Skipping unreadable entry. [REASON]: " + fe.ToString());
+                    }
                 }
 
                 file.Close();
