@@ -125,9 +125,9 @@ namespace ZigBee_Console.Communications.Frames.AMI.DRLC
             // Sized from SIGNATURE_LENGTH, not from the two index constants, so all three must
             // stay in step.
             Signature = new int[DRLCEventStatusReport.SIGNATURE_LENGTH];
-            // The loop runs from raw index 30 up to but not including 71, copying 41 bytes and
-            // leaving the final slot of the array at 0.
-            for (int i = DRLCEventStatusReport.SIGNATURE_START_INDEX+this.HEADER_OFFSET; i < DRLCEventStatusReport.SIGNATURE_END_INDEX+this.HEADER_OFFSET; i++)
+            // The loop runs from raw index 30 up to and including 71, copying all 42 bytes
+            // into the array.
+            for (int i = DRLCEventStatusReport.SIGNATURE_START_INDEX+this.HEADER_OFFSET; i <= DRLCEventStatusReport.SIGNATURE_END_INDEX+this.HEADER_OFFSET; i++)
                 Signature[i - (DRLCEventStatusReport.SIGNATURE_START_INDEX + this.HEADER_OFFSET)] = drlc_event_status_report[i];
         }
         #endregion
