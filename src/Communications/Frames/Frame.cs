@@ -807,7 +807,7 @@ namespace ZigBee_Console.Communications.Frames
 
             if (values.Length < 0x04)
             {
-                returnedValue = BitConverter.ToInt16(values, 0x00);
+                returnedValue = (values.Length == 0x02) ? BitConverter.ToInt16(values, 0x00) : BitConverter.ToInt32(values.Concat(new byte[0x04 - values.Length]).ToArray(), 0x00);
             }
             else
             {
@@ -839,7 +839,7 @@ namespace ZigBee_Console.Communications.Frames
 
             if (values.Length < 0x04)
             {
-                returnedValue = BitConverter.ToUInt16(values, 0x00);
+                returnedValue = BitConverter.ToUInt32(values.Concat(new byte[0x04 - values.Length]).ToArray(), 0x00);
             }
             else
             {
@@ -898,7 +898,7 @@ namespace ZigBee_Console.Communications.Frames
             }
             else if (values.Length > 0x04 && values.Length <= 0x08)
             {
-                returnedValue = (ulong)BitConverter.ToUInt32(values, 0x00);
+                returnedValue = BitConverter.ToUInt64(values, 0x00);
             }
             else
             {
