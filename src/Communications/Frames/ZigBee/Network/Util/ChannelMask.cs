@@ -20,13 +20,15 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
         private int intValue = 0;
 
         /// <summary>
-        /// Only the string form is filled in here; ByteValue and IntValue keep their zero defaults.
+        /// The string form, ByteValue and IntValue are all filled in from the least significant byte first data.
         /// </summary>
         public ChannelMask(byte[] data)
         {
             if (data != null && data.Length == ChannelMask.CHANNEL_MASK_BYTE_LENGTH)
             {
                 this.stringValue = Utilities.LsbByteArrayToMsbHexString(data);
+                this.byteValue = data;
+                this.intValue = data[0] | (data[1] << 8) | (data[2] << 16) | (data[3] << 24);
             }
             else
             {
