@@ -225,6 +225,7 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                         stream.Close();
                         response.Close();
                         MessageBox.Show("Invalid EBL file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return new byte[0];
                     }
                     fs.Close();
                     File.Delete(path);
