@@ -63,6 +63,7 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
             if (address != null && address.Length == LINK_KEY_BYTE_LENGTH)
             {
                 this.stringValue = Utilities.LsbByteArrayToLsbHexString(address);
+                this.ByteValue = address;
             }
             else Console.WriteLine(MODULE + "Error! Incorrect byte length.");
 
