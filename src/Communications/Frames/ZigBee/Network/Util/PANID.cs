@@ -46,8 +46,9 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
         {
             if (address != null && address.Length == PANID.PAN_ID_BYTE_LENGTH)
             {
-                // Only the string form is set here; ByteValue keeps its 2-byte all-zero default.
+                // The bytes are already in wire order, so they are stored as given.
                 this.stringValue = Utilities.LsbByteArrayToMsbHexString(address);
+                this.ByteValue = address;
             }
             else
             {
