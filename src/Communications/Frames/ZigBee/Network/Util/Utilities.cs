@@ -129,7 +129,7 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
 
         public static string convertDecimalToFormattedString(decimal value, int digits_to_left, int digits_to_right, bool surpress_leading_zeros)
         {
-            string temp = value.ToString();
+            string temp = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             //no radix, pad left and right
             if (!temp.Contains('.'))
@@ -354,13 +354,13 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                     }
 
                     start_date = new DateTime(year_start, ar.DaylightTransitionStart.Month,
-                        ar.DaylightTransitionStart.Day,
+                        getTransitionDay(ar.DaylightTransitionStart, year_start),
                         ar.DaylightTransitionStart.TimeOfDay.Hour,
                         ar.DaylightTransitionStart.TimeOfDay.Minute,
                         ar.DaylightTransitionStart.TimeOfDay.Second);
 
                     end_date = new DateTime(year_end, ar.DaylightTransitionEnd.Month,
-                        ar.DaylightTransitionEnd.Day,
+                        getTransitionDay(ar.DaylightTransitionEnd, year_end),
                         ar.DaylightTransitionEnd.TimeOfDay.Hour,
                         ar.DaylightTransitionEnd.TimeOfDay.Minute,
                         ar.DaylightTransitionEnd.TimeOfDay.Second);
@@ -369,6 +369,21 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
 
             DateTime[] results = new DateTime[2] { start_date, end_date };
             return results;
+        }
+
+        private static int getTransitionDay(TimeZoneInfo.TransitionTime t, int year)
+        {
+            if (t.IsFixedDateRule)
+            {
+                return t.Day;
+            }
+            int first = (int)new DateTime(year, t.Month, 1).DayOfWeek;
+            int day = 1 + ((int)t.DayOfWeek - first + 7) % 7 + (t.Week - 1) * 7;
+            if (day > DateTime.DaysInMonth(year, t.Month))
+            {
+                day -= 7;
+            }
+            return day;
         }
 
         public static int getDSTShiftForTimeZone(TimeZoneInfo tzi)
@@ -467,6 +482,12 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                     bytes[i / 2] = Convert.ToByte(HexString.Substring(i, 2), 16);
                 }
                 catch (FormatException)
+                {
+                    //create an empty byte array instead
+                    bytes = new byte[0];
+                    break;
+                }
+                catch (ArgumentOutOfRangeException)
                 {
                     //create an empty byte array instead
                     bytes = new byte[0];
