@@ -134,8 +134,12 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
             // a 16-bit CRC.
             byte s = XM_NAK;
 
-            // An extra NAK goes out before the loop, so the sender sees two NAKs on the first pass
-            // because the loop sends another.
+            // Set when the next pass must ask for a block with a NAK; the first NAK goes out
+            // before the loop.
+            bool sendNak = false;
+
+            // The first NAK goes out before the loop; the loop sends another only after a
+            // rejected block.
             writeByte(XM_NAK);
 
             // Try to call the Host
@@ -145,11 +149,15 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                 // blocks keep arriving; any other byte or a timeout ends it after one pass.
                 tries++;
 
-                // flush receive buffer
-                flushinput();
+                if (sendNak)
+                {
+                    // flush receive buffer
+                    flushinput();
 
-                // Send the NAK in order to request a checksum transfer from the Host
-                writeByte(s);
+                    // Send the NAK in order to request a checksum transfer from the Host
+                    writeByte(s);
+                }
+                sendNak = true;
 
                 // Read serial byte, handle timeout
                 try
@@ -199,6 +207,7 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                         // An invalid or out-of-order block is not answered here; a block that
                         // fails the checks is silently dropped.
                         writeByte(ACK);
+                        sendNak = false;
 
                         // Size of transfer in KBytes
                         double sizeTransferedKB = 128;
@@ -371,9 +380,10 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
             // Sends src in 128-byte blocks until all srcsz bytes are acknowledged, then sends EOT.
             // Returns the rounded-up byte count on success, -1 when cancelled, -4 after retries
             // are exhausted, and -5 when EOT is not acknowledged. packetno and len are instance
-            // fields that are never reset here, so a second transfer on the same instance
-            // continues from their previous values.
+            // fields that are reset here, so each transfer starts from block 1 and offset 0.
             System.Console.WriteLine(MODULE + "Starting transmission...");
+            packetno = 1;
+            len = 0;
 
             for (;;)
             {
