@@ -4,12 +4,12 @@ using ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
 namespace ZigBee_Console.Communications.Frames.ZigBee.Network
 {
     /// <summary>
-    /// Write Link Key Table Entry frame. The 25-byte payload is laid out as type (1 byte), status
+    /// Write Link Key Table Entry frame. The 26-byte payload is laid out as type (1 byte), status
     /// (1 byte), EUI64 (8 bytes at 2..9) and link key (16 bytes at 10..25).
     /// </summary>
     public class WriteLinkKeyTableEntry : ZigBeeFrame
     {
-        private const int PAYLOAD_LENGTH = 25;
+        private const int PAYLOAD_LENGTH = 26;
 
         private const int TYPE_INDEX = 0;
         private const int STATUS_INDEX = 1;
@@ -17,8 +17,8 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network
         private const int EUI64_END_INDEX = 9;
         private const int LINK_KEY_START_INDEX = 10;
         /// <summary>
-        /// Index 25 is one past the end of a 25-byte payload; the 16-byte key spans 10 to 25 only
-        /// if loadPayload treats the end index inclusively.
+        /// Index 25 is the last byte of the 26-byte payload; the 16-byte key spans 10 to 25 with
+        /// loadPayload treating the end index inclusively.
         /// </summary>
         private const int LINK_KEY_END_INDEX = 25;
 
