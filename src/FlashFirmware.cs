@@ -1025,7 +1025,7 @@ namespace ZigBee_Console
         {
             // Only failure is handled here. On success the progress timer keeps running until the
             // bar fills, unless stop() is called elsewhere.
-            if (!((bool)e.Result))
+            if (e.Error != null || !((bool)e.Result))
             {
                 this.uploadStatus.Text = UPLOAD_STATUS_FAILED;
                 stop();
