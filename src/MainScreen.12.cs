@@ -947,7 +947,7 @@ namespace ZigBee_Console
          this.scheduledPriceEvents.RowHeadersDefaultCellStyle = dataGridViewCellStyle23;
          this.scheduledPriceEvents.RowHeadersVisible = false;
          this.scheduledPriceEvents.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-         this.scheduledPriceEvents.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
+         this.scheduledPriceEvents.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
          this.scheduledPriceEvents.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
          this.scheduledPriceEvents.Size = new System.Drawing.Size(367, 295);
          this.scheduledPriceEvents.TabIndex = 5;
