@@ -667,9 +667,12 @@ namespace ZigBee_Console
             {
                 //Create a frame for the coordinator info command
                 Frame[] commands = new Frame[1] { new CoordinatorInfo() };
-                // There is no IsBusy check here, unlike the timer path. A click while the worker
-                // is running makes RunWorkerAsync throw InvalidOperationException.
-                serialOpsWorker.RunWorkerAsync(commands);
+                // As in the timer path, the worker is skipped while it is busy, because
+                // RunWorkerAsync on a busy BackgroundWorker throws InvalidOperationException.
+                if (!serialOpsWorker.IsBusy)
+                {
+                    serialOpsWorker.RunWorkerAsync(commands);
+                }
             }
             else
             {
