@@ -18,6 +18,19 @@ namespace ZigBee_Console
     {
         #region Time Event Functions
         /**
+         * Start a background send of the given frames unless a previous send is still running
+         */
+        private void sendFrames(Frame[] frameArray)
+        {
+            if (serialOpsWorker.IsBusy)
+            {
+                updateLogBox("The previous command is still being sent.");
+                MessageBox.Show("The previous command is still being sent.");
+                return;
+            }
+            serialOpsWorker.RunWorkerAsync(frameArray);
+        }
+        /**
          * Send a read standard local time AMI command
          */
         private void readStandardLocalTime_Click(object sender, EventArgs e)
@@ -28,9 +41,9 @@ namespace ZigBee_Console
 
                 Frame[] frameArray = { rsltc };
                 // BackgroundWorker.RunWorkerAsync throws InvalidOperationException while the
-                // worker is still busy. A second click before the previous send finishes will
-                // raise that exception.
-                serialOpsWorker.RunWorkerAsync(frameArray);
+                // worker is still busy. A second click before the previous send finishes is
+                // reported to the user instead.
+                sendFrames(frameArray);
             }
             else
             {
@@ -58,7 +71,7 @@ namespace ZigBee_Console
                 ReadTime readTime = new ReadTime();
 
                 Frame[] frameArray = { readTime };
-                serialOpsWorker.RunWorkerAsync(frameArray);
+                sendFrames(frameArray);
             }
             else
             {
@@ -89,7 +102,7 @@ namespace ZigBee_Console
                 WriteTime wt = new WriteTime(writeTime, 0);
 
                 Frame[] frameArray = { wt };
-                serialOpsWorker.RunWorkerAsync(frameArray);
+                sendFrames(frameArray);
             }
             else
             {
@@ -142,7 +155,7 @@ namespace ZigBee_Console
 
                 // run the command in the background
                 Frame[] frameArray = { rtz };
-                serialOpsWorker.RunWorkerAsync(frameArray);
+                sendFrames(frameArray);
             }
             else
             {
@@ -209,7 +222,7 @@ namespace ZigBee_Console
                     dstshift);
 
                 Frame[] frameArray = { wtz };
-                serialOpsWorker.RunWorkerAsync(frameArray);
+                sendFrames(frameArray);
             }
             else
             {
@@ -301,7 +314,7 @@ namespace ZigBee_Console
                         ReadThermostatInfoCommand readThermostatInfoCommand = new ReadThermostatInfoCommand(euistr, nodestr);
 
                         Frame[] frameArray = { readThermostatInfoCommand };
-                        serialOpsWorker.RunWorkerAsync(frameArray);
+                        sendFrames(frameArray);
                     }
                     else
                     {
@@ -351,7 +364,7 @@ namespace ZigBee_Console
                         ReadThermostatSettingsCommand readThermostatSettingsCommand = new ReadThermostatSettingsCommand(euistr, nodestr);
 
                         Frame[] frameArray = { readThermostatSettingsCommand };
-                        serialOpsWorker.RunWorkerAsync(frameArray);
+                        sendFrames(frameArray);
                     }
                     else
                     {
@@ -495,7 +508,7 @@ namespace ZigBee_Console
                             );
 
                         Frame[] frameArray = { WriteThermostatSettingsCommand };
-                        serialOpsWorker.RunWorkerAsync(frameArray);
+                        sendFrames(frameArray);
                     }
                     else
                     {
@@ -546,7 +559,7 @@ namespace ZigBee_Console
                         ReadTempMeasurementAttributesCommand readTempMeasurementAttributesCommand = new ReadTempMeasurementAttributesCommand(euistr, nodestr);
 
                         Frame[] frameArray = { readTempMeasurementAttributesCommand };
-                        serialOpsWorker.RunWorkerAsync(frameArray);
+                        sendFrames(frameArray);
                     }
                     else
                     {
@@ -900,16 +913,23 @@ namespace ZigBee_Console
                         cancelControl = 1;
                     }
 
+                    int cancelEventId;
+                    if (!Int32.TryParse(cancelDRLCEventID.Text, out cancelEventId))
+                    {
+                        MessageBox.Show("The cancel event ID must be a number.");
+                        return;
+                    }
+
                     // create the command
                     DRLCCancelCommand drlcc = new DRLCCancelCommand(
-                        Int32.Parse(cancelDRLCEventID.Text),
+                        cancelEventId,
                         selectedCancelDevices,
                         (Int32)cancelDRLCUtilityEnrolmentGroup.Value,
                         cancelControl,
                         effectiveTime);
 
                     Frame[] frameArray = { drlcc };
-                    serialOpsWorker.RunWorkerAsync(frameArray);
+                    sendFrames(frameArray);
                 }
             }
             else
