@@ -275,10 +275,15 @@ namespace ZigBee_Console
                 }
                 else
                 {
-                    // Int32.Parse throws FormatException on empty or non-numeric text, so both ID
-                    // boxes must hold whole numbers.
-                    int providerID = Int32.Parse(pProviderID.Text);
-                    int issuerEventID = Int32.Parse(pIssuerEventID.Text);
+                    // Both ID boxes must hold whole numbers, or nothing is sent.
+                    int providerID;
+                    int issuerEventID;
+                    if (!Int32.TryParse(pProviderID.Text, out providerID) || !Int32.TryParse(pIssuerEventID.Text, out issuerEventID))
+                    {
+                        MessageBox.Show("Please enter whole numbers for the provider ID and issuer event ID.",
+                            "Invalid ID", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
                     string rateLabel = pRateLabel.Text;
                     int currTime = Utilities.getAMITimeSpan(pCurrentTimeDate.Value, pCurrentTimeTime.Value);
                     int duration = (int)pDuration.Value;
