@@ -55,9 +55,16 @@ namespace ZigBee_Console.Communications.Data
                 while ((line = Reader.ReadLine()) != null)
                 {
                     // Each line must parse as a single SchedPriceEntry, in the format that
-                    // writeToFile produces.
-                    SchedPriceEntry e = new SchedPriceEntry(line);
-                    schedPriceList.Add(e);
+                    // writeToFile produces; a line that does not is skipped.
+                    try
+                    {
+                        SchedPriceEntry e = new SchedPriceEntry(line);
+                        schedPriceList.Add(e);
+                    }
+                    catch (FormatException fe)
+                    {
+                        Console.WriteLine(MODULE + "Skipping unreadable entry. [REASON]: " + fe.ToString());
+                    }
                 }
                 Reader.Close();
             }
