@@ -194,6 +194,7 @@ namespace ZigBee_Console.Utility
                         stream.Close();
                         response.Close();
                         MessageBox.Show("Invalid EBL file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return new byte[0];
                     }
                     file.Close();
                     File.Delete(path);
