@@ -131,7 +131,7 @@ namespace ZigBee_Console
                             new Communications.Frames.Frame[] { format_request };
 
                         // Send messages
-                        serialOpsWorker.RunWorkerAsync(fa);
+                        if (!sendFrames(fa)) return;
 
                         // Disable form network widgets, excluding scan for
                         // networks.

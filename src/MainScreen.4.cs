@@ -55,7 +55,7 @@ namespace ZigBee_Console
 
                 FormNetworkCommand fnc = new FormNetworkCommand(cm, epid, spid, 3, boostMode.Checked);
                 Frame[] frames = { fnc };
-                serialOpsWorker.RunWorkerAsync(frames);
+                if (!sendFrames(frames)) return;
 
                 enableFormNetwork(false);
 
@@ -85,7 +85,7 @@ namespace ZigBee_Console
             if (portOpen)
             {
                 Frame[] fnc = { new LeaveNetworkCommand() };
-                serialOpsWorker.RunWorkerAsync(fnc);
+                if (!sendFrames(fnc)) return;
 
                 // The form buttons are re-enabled immediately, before the leave has actually
                 // finished.
@@ -176,7 +176,7 @@ namespace ZigBee_Console
                             (int)(coolSetpointCeiling), (int)outdoorTemperature, overrideType, systemMode,
                             ZCLHVACFrame.getSystemModeValueForIndex(qdMode.SelectedIndex), duration);
                         Frame[] frames = { wtsc };
-                        serialOpsWorker.RunWorkerAsync(frames);
+                        sendFrames(frames);
                     } // End if()
                     else
                     {
@@ -242,7 +242,7 @@ namespace ZigBee_Console
                     DRLCCommand drlc = new DRLCCommand(currentAMITime, providerId, issuerId, drlcStartTime, drlcDuration, // Start Now, and do it for a day
                                                      loadControlCriticality, (int)coolOffset, (int)heatOffset, duration, randomizeStart, randomizeEnd, drlcDescription, utilityEnrollmentGroup);
                     Frame[] frames = { drlc };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                     // HVAC writes stay disabled while a DRLC event is active and are re-enabled
                     // only by the cancel button; nothing else here restores them.
                     qdHVAC.Enabled = false;
@@ -272,7 +272,7 @@ namespace ZigBee_Console
                     int cmd = 1; // Send to ALL
                     DRLCCancelAllCommand drlc = new DRLCCancelAllCommand(cmd);
                     Frame[] frames = { drlc };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                     qdHVAC.Enabled = true;
                 } // End else()
             } // End if(portOpen)
@@ -310,7 +310,7 @@ namespace ZigBee_Console
                     } // End if()
                     DisplayMessageCommand dm = new DisplayMessageCommand(messageSendTime, messageConfirmationControl, messageStartTime, messageDurationInMinites, qdMessage.Text);
                     Frame[] frames = { dm };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 } // End else()
             } // End if(portOpen)
             else
@@ -383,7 +383,7 @@ namespace ZigBee_Console
                 if (result == DialogResult.Yes)
                 {
                     Frame[] frames = { new ClearBindingTable() };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 } // End if()
             } // End if(portOpen)
             else
@@ -401,7 +401,7 @@ namespace ZigBee_Console
             if (portOpen)
             {
                 Frame[] fnc = { new LeaveNetworkCommand() };
-                serialOpsWorker.RunWorkerAsync(fnc);
+                if (!sendFrames(fnc)) return;
 
                 enableFormNetwork(true);
 
@@ -438,7 +438,7 @@ namespace ZigBee_Console
                 else
                 {
                     Frame[] frames = { new SetGlobalLinkKey(globalLinkKey.Text.ToUpper()) };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
 
                     // The reminder appears only while a network is up, because a new link key
                     // takes effect only after the network is formed again.
@@ -472,7 +472,7 @@ namespace ZigBee_Console
                 else
                 {
                     Frame[] frames = { new SetNetworkKey(networkKey.Text.ToUpper()) };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
 
                     MessageBox.Show("Please note that it will take the ESI 60 seconds to roll over to the new Network Key.\r\n",
                                     "Network Key Reset", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -616,7 +616,7 @@ namespace ZigBee_Console
 
                         FormNetworkCommand fnc = new FormNetworkCommand(cm, epid, spid, 3, boostMode.Checked);
                         Frame[] frames = { fnc };
-                        serialOpsWorker.RunWorkerAsync(frames);
+                        if (!sendFrames(frames)) return;
 
                         enableFormNetwork(false);
 
@@ -665,7 +665,7 @@ namespace ZigBee_Console
                     // range used below.
                     PermitJoiningCommand pjc = new PermitJoiningCommand((int)permitJoinTime.Value);
                     Frame[] frames = { pjc };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    if (!sendFrames(frames)) return;
                     permitJoinLabel.ForeColor = textNormalColor;
 
                     string permitString = "";
@@ -748,7 +748,7 @@ namespace ZigBee_Console
                     eui64 = new EUI64(descriptorRequestEui64.Text);
                     DeviceDescriptorRequest deviceDescriptorRequest = new DeviceDescriptorRequest(nID, eui64);
                     Frame[] frames = { deviceDescriptorRequest };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 } // End else()
             } // End if(portOpen)
             else

@@ -238,8 +238,8 @@ namespace ZigBee_Console {
                 Frame dd = new DeviceDiscoveryRequest(cluster, isClusterIDSpecific);
                 Frame[] queuedFarmes = new Frame[] { dd };
                 // Each request queues a one-frame array; a second click while the worker is busy
-                // will throw from RunWorkerAsync.
-                serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                // is reported to the user instead.
+                sendFrames(queuedFarmes);
             }
             else {
                 updateLogBox(PORT_NOT_OPEN_ERROR);
@@ -542,7 +542,7 @@ namespace ZigBee_Console {
             }
 
             Frame[] queuedFarmes = new Frame[] { addDeviceFrame };
-            serialOpsWorker.RunWorkerAsync(queuedFarmes);
+            sendFrames(queuedFarmes);
         }
 
         private void deviceTableRefreshTimer_Tick(object sender,EventArgs e) {
@@ -769,7 +769,7 @@ namespace ZigBee_Console {
 
                 RemoveDevice removeDevice = new RemoveDevice(eui64);
                 Frame[] queuedFarmes = new Frame[] { removeDevice };
-                serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                if (!sendFrames(queuedFarmes)) return;
 
 
                 // Immediately remove this device from the device table (regardless of actual device response
@@ -796,7 +796,7 @@ namespace ZigBee_Console {
 
                 ClearDeviceTable remove = new ClearDeviceTable();
                 Frame[] queuedFarmes = new Frame[] { remove };
-                serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                if (!sendFrames(queuedFarmes)) return;
                 // clear the device table (we're not waiting for a response here)
                 deviceTable.Clear();
 
@@ -826,7 +826,7 @@ namespace ZigBee_Console {
             if(portOpen) {
                 SecurityOptionsRequest so = new SecurityOptionsRequest();
                 Frame[] queuedFarmes = new Frame[] { so };
-                serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                sendFrames(queuedFarmes);
             }
             else {
                 updateLogBox(PORT_NOT_OPEN_ERROR);
@@ -839,7 +839,7 @@ namespace ZigBee_Console {
                 int options = getSecurityOptionsForSelections();
                 SecurityOptionsWrite so = new SecurityOptionsWrite(options);
                 Frame[] queuedFarmes = new Frame[] { so };
-                serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                sendFrames(queuedFarmes);
             }
             else {
                 updateLogBox(PORT_NOT_OPEN_ERROR);

@@ -18,17 +18,19 @@ namespace ZigBee_Console
     {
         #region Time Event Functions
         /**
-         * Start a background send of the given frames unless a previous send is still running
+         * Start a background send of the given frames unless a previous send is still running;
+         * returns whether the send was started
          */
-        private void sendFrames(Frame[] frameArray)
+        private bool sendFrames(Frame[] frameArray)
         {
             if (serialOpsWorker.IsBusy)
             {
                 updateLogBox("The previous command is still being sent.");
                 MessageBox.Show("The previous command is still being sent.");
-                return;
+                return false;
             }
             serialOpsWorker.RunWorkerAsync(frameArray);
+            return true;
         }
         /**
          * Send a read standard local time AMI command

@@ -196,9 +196,9 @@ namespace ZigBee_Console
                         // The worker is given an array of frames, so a single command is wrapped
                         // in a one-element array.
                         Frame[] fa = { frame };
-                        // RunWorkerAsync throws if the worker is still busy from an earlier send.
-                        // This applies to every send button on this screen.
-                        serialOpsWorker.RunWorkerAsync(fa);
+                        // A click while the worker is still busy from an earlier send is reported
+                        // to the user instead, as on every send button on this screen.
+                        if (!sendFrames(fa)) return;
 
                         // Update the cancel tab with the same information as was
                         // just entered into the control module.
@@ -240,7 +240,7 @@ namespace ZigBee_Console
 
                     DRLCCancelAllCommand frame = new DRLCCancelAllCommand( cancelControl );
                     Frame[] fa = { frame };
-                    serialOpsWorker.RunWorkerAsync(fa);
+                    sendFrames(fa);
 
                 }
             }
@@ -296,7 +296,7 @@ namespace ZigBee_Console
 						DRLCReadUtilityEnrolmentGroup frame = new DRLCReadUtilityEnrolmentGroup(sendMacAddress);
 
 						Frame[] fa = { frame };
-						serialOpsWorker.RunWorkerAsync(fa);
+						sendFrames(fa);
 					}
 					else
 					{
@@ -348,7 +348,7 @@ namespace ZigBee_Console
 						DRLCWriteUtilityEnrolmentGroup frame = new DRLCWriteUtilityEnrolmentGroup(sendMacAddress, (int)drLCAtUtilityEnrolmentGroup.Value);
 
 						Frame[] fa = { frame };
-						serialOpsWorker.RunWorkerAsync(fa);
+						sendFrames(fa);
 					}
 					else
 					{
@@ -403,7 +403,7 @@ namespace ZigBee_Console
 						DRLCReadStartRandomizeMinutes frame = new DRLCReadStartRandomizeMinutes(sendMacAddress);
 
 						Frame[] fa = { frame };
-						serialOpsWorker.RunWorkerAsync(fa);
+						sendFrames(fa);
 					}
 					else
 					{
@@ -455,7 +455,7 @@ namespace ZigBee_Console
 						DRLCWriteStartRandomizeMinutes frame = new DRLCWriteStartRandomizeMinutes(sendMacAddress, (int)drLCAtStartRandomizeMinutes.Value);
 
 						Frame[] fa = { frame };
-						serialOpsWorker.RunWorkerAsync(fa);
+						sendFrames(fa);
 					}
 					else
 					{
@@ -510,7 +510,7 @@ namespace ZigBee_Console
 						DRLCReadStopRandomizeMinutes frame = new DRLCReadStopRandomizeMinutes(sendMacAddress);
 
 						Frame[] fa = { frame };
-						serialOpsWorker.RunWorkerAsync(fa);
+						sendFrames(fa);
 					}
 					else
 					{
@@ -562,7 +562,7 @@ namespace ZigBee_Console
 						DRLCWriteStopRandomizeMinutes frame = new DRLCWriteStopRandomizeMinutes(sendMacAddress, (int)drLCAtStopRandomizeMinutes.Value);
 
 						Frame[] fa = { frame };
-						serialOpsWorker.RunWorkerAsync(fa);
+						sendFrames(fa);
 					}
 					else
 					{
@@ -617,7 +617,7 @@ namespace ZigBee_Console
 						DRLCReadDeviceClass frame = new DRLCReadDeviceClass(sendMacAddress);
 
 						Frame[] fa = { frame };
-						serialOpsWorker.RunWorkerAsync(fa);
+						sendFrames(fa);
 					}
 					else
 					{
@@ -796,7 +796,7 @@ namespace ZigBee_Console
                                                                               (int)AMIMessageDuration.Value,
                                                                               this.AMIMessageText.Text);
                     Frame[] fa = { frame };
-                    serialOpsWorker.RunWorkerAsync(fa);
+                    sendFrames(fa);
                 }
                 
             }
@@ -834,7 +834,7 @@ namespace ZigBee_Console
                     CancelMessage frame = new CancelMessage(Int32.Parse(this.AMIMessageCancelID.Text), cnl);
 
                     Frame[] fa = { frame };
-                    serialOpsWorker.RunWorkerAsync(fa);
+                    sendFrames(fa);
 
                 }
                 
@@ -960,7 +960,7 @@ namespace ZigBee_Console
                         maxDemandReceivedTime);
 
                     Frame[] fa = { frame };
-                    serialOpsWorker.RunWorkerAsync(fa);
+                    sendFrames(fa);
                 }
                 
             }
@@ -1002,7 +1002,7 @@ namespace ZigBee_Console
                         (long)this.touCurrentTier6SummationReceived.Value);
 
                     Frame[] fa = { frame };
-                    serialOpsWorker.RunWorkerAsync(fa);
+                    sendFrames(fa);
                 }
 
             }
@@ -1040,7 +1040,7 @@ namespace ZigBee_Console
                     // Create Frame
                     MeterStatus frame = new MeterStatus(msBitField);
                     Frame[] fa = { frame };
-                    serialOpsWorker.RunWorkerAsync(fa);
+                    sendFrames(fa);
                 }
 
             }

@@ -44,7 +44,7 @@ namespace ZigBee_Console
                     Frame[] frames = { prepAmtCommand };
                     // The frames are handed to the background worker, so the serial I/O runs off
                     // the UI thread.
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -69,7 +69,7 @@ namespace ZigBee_Console
                     LoadProfileConfiguration lpcCommand = new LoadProfileConfiguration((int)lpcMaxNumberOfPeriodsDelivered.Value);
 
                     Frame[] frames = { lpcCommand };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -174,7 +174,7 @@ namespace ZigBee_Console
                     Formatting formatCommand = new Formatting(unitOfMeasure, (int)fMultiplier.Value, (int)fDivisor.Value, summationFormatting, demandFormatting, hcFormatting, metDevType);
 
                     Frame[] frames = { formatCommand };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -348,7 +348,7 @@ namespace ZigBee_Console
                         trailDigitTier, priceTierNumberRegisterTier, startTime, duration, price, priceRatio, genPrice, genPriceRatio);
 
                     Frame[] frames = { publishPriceCmd };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -381,7 +381,7 @@ namespace ZigBee_Console
                         tierFourPriceLabel, tierFivePriceLabel, tierSixPriceLabel);
 
                     Frame[] frames = { setTierCommand };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -527,7 +527,7 @@ namespace ZigBee_Console
                     ZCLAttributeRequest attrReq = new ZCLAttributeRequest(nodeID, eui64, endpoint, clusterID, attributeID);
 
                     Frame[] frames = { attrReq  };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -612,7 +612,7 @@ namespace ZigBee_Console
                     ZCLAttributeWrite attrWrite = new ZCLAttributeWrite(nodeID, eui64, endpoint, clusterID, attributeID, dataType, attributeValue);
 
                     Frame[] frames = { attrWrite };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -682,7 +682,7 @@ namespace ZigBee_Console
                     Identify identReq = new Identify(eui64, nodeID, identTime);
 
                     Frame[] frames = { identReq };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else

@@ -97,8 +97,8 @@ namespace ZigBee_Console
 
                 Frame[] frames = { mt };
 
-                // RunWorkerAsync throws if the worker is still busy with an earlier send.
-                serialOpsWorker.RunWorkerAsync(frames);
+                // A click while the worker is still busy with an earlier send is reported instead.
+                sendFrames(frames);
             }
             else
             {
@@ -287,13 +287,13 @@ namespace ZigBee_Console
                 {
                     WELTATRODeveloperFrame f = new WELTATRODeveloperFrame((int)qaPrimaryHeader.Value, (int)qaSecondaryHeader.Value, customPayload);
                     Frame[] frames = { f };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
                 else
                 {
                     WELTATRODevicesDeveloperFrame f = new WELTATRODevicesDeveloperFrame((int)qaPrimaryHeader.Value, (int)qaSecondaryHeader.Value, customPayload);
                     Frame[] frames = { f };
-                    serialOpsWorker.RunWorkerAsync(frames);
+                    sendFrames(frames);
                 }
             }
             else
@@ -336,7 +336,7 @@ namespace ZigBee_Console
 
                 Frame[] frames = { aic };
 
-                serialOpsWorker.RunWorkerAsync(frames);
+                sendFrames(frames);
             }
             else
             {
@@ -364,7 +364,7 @@ namespace ZigBee_Console
 
                     Frame[] pjFrames = { pj};
 
-                    serialOpsWorker.RunWorkerAsync(pjFrames);
+                    if (!sendFrames(pjFrames)) return;
                 }
 
 

@@ -1262,7 +1262,7 @@ namespace ZigBee_Console
                 Communications.Frames.Frame[] frames = { pidReq };
                 // The request is sent on the background worker. This handler does not update the
                 // fields; refreshProfileIDs fills them in from the ProfileIDResponse.
-                this.serialOpsWorker.RunWorkerAsync(frames);
+                this.sendFrames(frames);
             }
             else
             {
@@ -1375,7 +1375,7 @@ namespace ZigBee_Console
                 Communications.Frames.Frame[] frames = { pidWrite };
                 // The frame is handed to the background worker and the serial I/O runs off the UI
                 // thread.
-                this.serialOpsWorker.RunWorkerAsync(frames);
+                this.sendFrames(frames);
             }
             else
             {
