@@ -179,8 +179,15 @@ namespace ZigBee_Console
                             LoadControlDutyCyclePercentage = (int)drLCDutyCycle.Value;
                         }
 
+                        int issuerEventId;
+                        if (!Int32.TryParse(this.drLCIssuerEventID.Text, out issuerEventId))
+                        {
+                            MessageBox.Show("The issuer event ID must be a number.");
+                            return;
+                        }
+
                         // Create the frame
-                        DRLCCommand frame = new DRLCCommand(Int32.Parse(this.drLCIssuerEventID.Text),
+                        DRLCCommand frame = new DRLCCommand(issuerEventId,
                                                                 selectedDevices,
                                                                 (int)drLCUtilityEnrolmentGroup.Value,
                                                                 LoadControlStartTime,
@@ -787,10 +794,17 @@ namespace ZigBee_Console
                     // Confirmation bit is set when requested only
                     if (AMIMessageConfirmation.Checked) { cnfrm += 0x80; }
 
+                    int messageId;
+                    if (!Int32.TryParse(this.AMIMessageID.Text, out messageId))
+                    {
+                        MessageBox.Show("The message ID must be a number.");
+                        return;
+                    }
+
                     // When sending do a few things:
                     //   1. Reset the Cancel ID tab to current value of Message ID
                     this.AMIMessageCancelID.Text = AMIMessageID.Text;
-                    DisplayMessageCommand frame = new DisplayMessageCommand(Int32.Parse(this.AMIMessageID.Text),
+                    DisplayMessageCommand frame = new DisplayMessageCommand(messageId,
                                                                               cnfrm,
                                                                               StartTime,
                                                                               (int)AMIMessageDuration.Value,
@@ -831,7 +845,13 @@ namespace ZigBee_Console
                     // Importance is encoded in the next 2 bits (2-3) of the option byte.
                     cnl += (AMIMessageCancelImportance.SelectedIndex << 2);
 
-                    CancelMessage frame = new CancelMessage(Int32.Parse(this.AMIMessageCancelID.Text), cnl);
+                    int cancelMessageId;
+                    if (!Int32.TryParse(this.AMIMessageCancelID.Text, out cancelMessageId))
+                    {
+                        MessageBox.Show("The cancel message ID must be a number.");
+                        return;
+                    }
+                    CancelMessage frame = new CancelMessage(cancelMessageId, cnl);
 
                     Frame[] fa = { frame };
                     sendFrames(fa);
