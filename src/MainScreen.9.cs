@@ -34,7 +34,7 @@ namespace ZigBee_Console
             {
                 cPayloadText = ZigBee_Console.Communications.Frames.ZigBee.Network.Util.Utilities.removeWhitespace(cPayloadText);
 
-                if (!Communications.Frames.ZigBee.Network.Util.Utilities.isHexString(cPayloadText))
+                if (!Communications.Frames.ZigBee.Network.Util.Utilities.isHexString(cPayloadText) || cPayloadText.Length % 2 != 0)
                 {
                     MessageBox.Show("Please enter valid hexidecimal values for the message payload.", "Invalid Message Payload", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;
@@ -252,7 +252,7 @@ namespace ZigBee_Console
             {
                 qaPayloadText = ZigBee_Console.Communications.Frames.ZigBee.Network.Util.Utilities.removeWhitespace(qaPayloadText);
 
-                if (!Communications.Frames.ZigBee.Network.Util.Utilities.isHexString(qaPayloadText))
+                if (!Communications.Frames.ZigBee.Network.Util.Utilities.isHexString(qaPayloadText) || qaPayloadText.Length % 2 != 0)
                 {
                     MessageBox.Show("Please enter valid hexidecimal values for the message payload.", "Invalid Message Payload", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;
