@@ -205,6 +205,13 @@ namespace ZigBee_Console.Tests
                 Assert.Equal(9, new Preferences().MaxMessageTXResponseFailCount);
                 restarted.Close();
             }
+
+            // A hand-edited line that does not parse: the program starts with the defaults.
+            File.WriteAllText(backups.Last().Key, "yes\n");
+            using (MainScreen edited = new MainScreen("STANDARD_MODE"))
+            {
+                Assert.Equal(5, edited.getPreferences().MaxMessageTXResponseFailCount);
+            }
         }
 
         [Fact]

@@ -567,7 +567,10 @@ namespace ZigBee_Console.Tests
                 Assert.Equal(new[] { "2,9,45,2,3,65" },
                     File.ReadAllLines(priceFile).Select(l => l.Split(',')).Select(p => string.Join(",", p[0], DateTime.Parse(p[1]).Hour, p[2], p[3], p[4], p[5])));
 
-                // A restart shows both schedules again, in the grids and in the fields.
+                // A restart shows both schedules again, in the grids and in the fields; a saved
+                // line that does not parse is left out.
+                File.AppendAllText(drlcFile, "4,not a time,10,1,42\n");
+                File.AppendAllText(priceFile, "5,not a time,10,1,3,65\n");
                 ms.Close(); ms.Dispose();
                 ms = new MainScreen("STANDARD_MODE");
                 ms.Show();

@@ -540,6 +540,9 @@ namespace ZigBee_Console.Tests
                 payload.Text = string.Join(" ", Enumerable.Repeat("11", 31));
                 Ui.Press(ms, "transmitMessage");
                 Assert.Contains("cannot be greater than 30 bytes", Ui.LastMessage());
+                payload.Text = "01 0";      // a digit short of whole bytes
+                Ui.Press(ms, "transmitMessage");
+                Assert.Contains("valid hexidecimal values", Ui.LastMessage());
                 payload.Text = "01 0G";
                 Ui.Press(ms, "transmitMessage");
                 Assert.Contains("valid hexidecimal values", Ui.LastMessage());
