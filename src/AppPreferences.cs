@@ -122,7 +122,7 @@ namespace ZigBee_Console
         /// Converts the temperatures shown on the Main Screen when the unit changes. The
         /// preference must already hold the new unit: the Fahrenheit conversion does nothing
         /// unless EnableFahrenheitDisplay is set. The unit labels are updated when this form
-        /// closes (MainScreen.setAppPreferecesOpen).
+        /// closes (MainScreen.setAppPreferencesOpen).
         /// </summary>
         private void convertTemperatures(bool wasFahrenheit, bool isFahrenheit)
         {
@@ -216,7 +216,7 @@ namespace ZigBee_Console
         {
             if (ms != null)
             {
-                ms.setAppPreferecesOpen(false);
+                ms.setAppPreferencesOpen(false);
             }
         }
     }

@@ -672,12 +672,12 @@ namespace ZigBee_Console
         {
             // Invoke marshals the status update onto the UI thread and blocks the caller until it
             // completes.
-            this.Invoke(new updateXModemSendStatus(refereshXModemSendStatus), new object[] { status });
+            this.Invoke(new updateXModemSendStatus(refreshXModemSendStatus), new object[] { status });
         }
 
         private delegate void updateXModemSendStatus(bool status);
 
-        private void refereshXModemSendStatus(bool status)
+        private void refreshXModemSendStatus(bool status)
         {
             if (status)
             {

@@ -16,7 +16,7 @@ namespace ZigBee_Console {
         private const String STATUS_JOIN_FAILED = "Could not join network!";
         private const String STATUS_LEAVE_FAILED = "Could not leave network!";
         private const String FORM_NETWORK_TITLE = "Forming Network";
-        private const String DISOLVING_NETWORK_TITLE = "Dissolving Network";
+        private const String DISSOLVING_NETWORK_TITLE = "Dissolving Network";
         private const String JOIN_NETWORK_TITLE = "Joining Network";
         private const String LEAVE_NETWORK_TITLE = "Leaving Network";
 
@@ -46,7 +46,7 @@ namespace ZigBee_Console {
             if (mode) {
                 this.Text = FORM_NETWORK_TITLE;
             } else {
-                this.Text = DISOLVING_NETWORK_TITLE;
+                this.Text = DISSOLVING_NETWORK_TITLE;
             }
         }
 

@@ -236,10 +236,10 @@ namespace ZigBee_Console {
                     isClusterIDSpecific = true;
                 }
                 Frame dd = new DeviceDiscoveryRequest(cluster, isClusterIDSpecific);
-                Frame[] queuedFarmes = new Frame[] { dd };
+                Frame[] queuedFrames = new Frame[] { dd };
                 // Each request queues a one-frame array; a second click while the worker is busy
                 // is reported to the user instead.
-                sendFrames(queuedFarmes);
+                sendFrames(queuedFrames);
             }
             else {
                 updateLogBox(PORT_NOT_OPEN_ERROR);
@@ -541,8 +541,8 @@ namespace ZigBee_Console {
                 addDeviceFrame = new AddDeviceByLinkKey(eui64, linkKey);
             }
 
-            Frame[] queuedFarmes = new Frame[] { addDeviceFrame };
-            sendFrames(queuedFarmes);
+            Frame[] queuedFrames = new Frame[] { addDeviceFrame };
+            sendFrames(queuedFrames);
         }
 
         private void deviceTableRefreshTimer_Tick(object sender,EventArgs e) {
@@ -557,8 +557,8 @@ namespace ZigBee_Console {
             // 1. request the device table list
             if(deviceTableRefreshState == DeviceTableRefreshState.SEND_DEVICE_TABLE_REQUEST) {
                 DeviceTableRequest dt = new DeviceTableRequest();
-                Frame[] queuedFarmes = new Frame[] { dt };
-                serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                Frame[] queuedFrames = new Frame[] { dt };
+                serialOpsWorker.RunWorkerAsync(queuedFrames);
 
                 // After sending, the state waits for the device table response; this method never
                 // leaves that state itself.
@@ -579,8 +579,8 @@ namespace ZigBee_Console {
                     if(dte.NeedRefreshStatus) {
                         // set one call at a time - wait for Device Status response
                         DeviceStatusRequest ss = new DeviceStatusRequest(dte.Eui64);
-                        Frame[] queuedFarmes = new Frame[] { ss };
-                        serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                        Frame[] queuedFrames = new Frame[] { ss };
+                        serialOpsWorker.RunWorkerAsync(queuedFrames);
 
                         // return as soon as we request a device status
                         return;
@@ -619,8 +619,8 @@ namespace ZigBee_Console {
                             // NeedRefresh bit is set
 
                             DeviceSimpleDescriptorRequest ssd = new DeviceSimpleDescriptorRequest(dte.Eui64, dte.DeviceStatus.EndpointIdList[j]);
-                            Frame[] queuedFarmes = new Frame[] { ssd };
-                            serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                            Frame[] queuedFrames = new Frame[] { ssd };
+                            serialOpsWorker.RunWorkerAsync(queuedFrames);
 
                             // The state moves to waiting before the response arrives;
                             // deviceTableSimpleDescriptorResponseReceived or the tick timeout
@@ -682,7 +682,7 @@ namespace ZigBee_Console {
                 EUI64 eui64 = ((DevicePropertyDisplay)devicePropertyGrid.SelectedObject).EUI64;
 
                 DeviceLinkKeyRequest dlk = new DeviceLinkKeyRequest(eui64);
-                Frame[] queuedFarmes = new Frame[] { dlk };
+                Frame[] queuedFrames = new Frame[] { dlk };
 
                 // wait for serial bus to clear
                 // (not sure why serialOpsWorker busy - but sometimes it is and blocks this path)
@@ -690,7 +690,7 @@ namespace ZigBee_Console {
                     Application.DoEvents();
                 }
                 // this call is async
-                serialOpsWorker.RunWorkerAsync(queuedFarmes);
+                serialOpsWorker.RunWorkerAsync(queuedFrames);
             }
         }
 
@@ -768,8 +768,8 @@ namespace ZigBee_Console {
                  "Confirm Remove", MessageBoxButtons.YesNo) == DialogResult.Yes) {
 
                 RemoveDevice removeDevice = new RemoveDevice(eui64);
-                Frame[] queuedFarmes = new Frame[] { removeDevice };
-                if (!sendFrames(queuedFarmes)) return;
+                Frame[] queuedFrames = new Frame[] { removeDevice };
+                if (!sendFrames(queuedFrames)) return;
 
 
                 // Immediately remove this device from the device table (regardless of actual device response
@@ -795,8 +795,8 @@ namespace ZigBee_Console {
 
 
                 ClearDeviceTable remove = new ClearDeviceTable();
-                Frame[] queuedFarmes = new Frame[] { remove };
-                if (!sendFrames(queuedFarmes)) return;
+                Frame[] queuedFrames = new Frame[] { remove };
+                if (!sendFrames(queuedFrames)) return;
                 // clear the device table (we're not waiting for a response here)
                 deviceTable.Clear();
 
@@ -825,8 +825,8 @@ namespace ZigBee_Console {
         private void readSecurityOptions_Click(object sender, EventArgs e) {
             if(portOpen) {
                 SecurityOptionsRequest so = new SecurityOptionsRequest();
-                Frame[] queuedFarmes = new Frame[] { so };
-                sendFrames(queuedFarmes);
+                Frame[] queuedFrames = new Frame[] { so };
+                sendFrames(queuedFrames);
             }
             else {
                 updateLogBox(PORT_NOT_OPEN_ERROR);
@@ -838,8 +838,8 @@ namespace ZigBee_Console {
             if(portOpen) {
                 int options = getSecurityOptionsForSelections();
                 SecurityOptionsWrite so = new SecurityOptionsWrite(options);
-                Frame[] queuedFarmes = new Frame[] { so };
-                sendFrames(queuedFarmes);
+                Frame[] queuedFrames = new Frame[] { so };
+                sendFrames(queuedFrames);
             }
             else {
                 updateLogBox(PORT_NOT_OPEN_ERROR);

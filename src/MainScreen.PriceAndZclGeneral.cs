@@ -37,11 +37,11 @@ namespace ZigBee_Console
                     int currDayConsumptionStartTime = Utilities.getAMITimeSpan(espHCPPIntervalStartTimeDeliveredDate.Value, espHCPPIntervalStartTimeDeliveredTime.Value);
                     int currDayProdStartTime = Utilities.getAMITimeSpan(espHCPPIntervalStartTimeReceivedDate.Value, espHCPPIntervalStartTimeReceivedTime.Value);
 
-                    ESPHistoricalConsumption prepAmtCommand = new ESPHistoricalConsumption((int)espHCInstantaneousDemand.Value, (int)espHCCurrentDayConsumptionDelivered.Value, (int)espHCCurrentDayConsumptionReceived.Value,
+                    ESPHistoricalConsumption historicalConsumptionCommand = new ESPHistoricalConsumption((int)espHCInstantaneousDemand.Value, (int)espHCCurrentDayConsumptionDelivered.Value, (int)espHCCurrentDayConsumptionReceived.Value,
                         (int)espHCPreviousDayConsumptionDelivered.Value, (int)espHCPreviousDayConsumptionReceived.Value, currDayConsumptionStartTime, currDayProdStartTime,
                         (int)espHCCurrentPartialProfileIntervalValueDelivered.Value, (int)espHCCurrentPartialProfileIntervalValueReceived.Value);
 
-                    Frame[] frames = { prepAmtCommand };
+                    Frame[] frames = { historicalConsumptionCommand };
                     // The frames are handed to the background worker, so the serial I/O runs off
                     // the UI thread.
                     sendFrames(frames);
@@ -96,9 +96,9 @@ namespace ZigBee_Console
 
             int noDigToLeft = (int)fSFNoDigToLeft.Value;
             int noDigToRight = (int)fSFNoDigToRight.Value;
-            bool surppressZeros = fSFSurpressZeros.Checked;
+            bool suppressZeros = fSFSurpressZeros.Checked;
 
-            string generatedValue = Utilities.convertDecimalToFormattedString(rawValue, noDigToLeft, noDigToRight, surppressZeros);
+            string generatedValue = Utilities.convertDecimalToFormattedString(rawValue, noDigToLeft, noDigToRight, suppressZeros);
             // The preview appends the unit text, so a unit must be selected, or SelectedItem is
             // null.
             sumFormatGeneratedValue.Text = generatedValue + fUnitOfMeasure.SelectedItem.ToString();
@@ -121,9 +121,9 @@ namespace ZigBee_Console
 
             int noDigToLeft = (int)fDFNoDigToLeft.Value;
             int noDigToRight = (int)fDFNoDigToRight.Value;
-            bool surppressZeros = fDFSurpressZeros.Checked;
+            bool suppressZeros = fDFSurpressZeros.Checked;
 
-            string generatedValue = Utilities.convertDecimalToFormattedString(rawValue, noDigToLeft, noDigToRight, surppressZeros);
+            string generatedValue = Utilities.convertDecimalToFormattedString(rawValue, noDigToLeft, noDigToRight, suppressZeros);
             demandFormatGeneratedValue.Text = generatedValue + fUnitOfMeasure.SelectedItem.ToString();
         }
 
@@ -144,9 +144,9 @@ namespace ZigBee_Console
 
             int noDigToLeft = (int)fHCFNoDigToLeft.Value;
             int noDigToRight = (int)fHCFNoDigToRight.Value;
-            bool surppressZeros = fHCFSurpressZeros.Checked;
+            bool suppressZeros = fHCFSurpressZeros.Checked;
 
-            string generatedValue = Utilities.convertDecimalToFormattedString(rawValue, noDigToLeft, noDigToRight, surppressZeros);
+            string generatedValue = Utilities.convertDecimalToFormattedString(rawValue, noDigToLeft, noDigToRight, suppressZeros);
             hcFormatGeneratedValue.Text = generatedValue + fUnitOfMeasure.SelectedItem.ToString();
         }
 

@@ -299,7 +299,7 @@ namespace ZigBee_Console
                 {
                     int messageSendTime = Utilities.getCurrentAMIUTCTime();
                     int messageConfirmationControl = 0;             // No confirmation required from user
-                    int messageDurationInMinites = 1440;            // 24 hours
+                    int messageDurationInMinutes = 1440;            // 24 hours
                     int messageStartTime = Utilities.getAMITimeSpan(DateTime.Now.Subtract(new TimeSpan(1, 0, 0)), System.DateTime.Now.Subtract(new TimeSpan(1, 0, 0)));
 
                     if (qdMessageConfirmation.Checked)
@@ -308,7 +308,7 @@ namespace ZigBee_Console
                         // control value stays 0.
                         messageConfirmationControl += 128;     // Sets the "Confirmation Needed" bit
                     } // End if()
-                    DisplayMessageCommand dm = new DisplayMessageCommand(messageSendTime, messageConfirmationControl, messageStartTime, messageDurationInMinites, qdMessage.Text);
+                    DisplayMessageCommand dm = new DisplayMessageCommand(messageSendTime, messageConfirmationControl, messageStartTime, messageDurationInMinutes, qdMessage.Text);
                     Frame[] frames = { dm };
                     sendFrames(frames);
                 } // End else()

@@ -249,7 +249,7 @@ namespace ZigBee_Console
             buildMessageReceivedList();
 
             //Set C/F dropdown for thermostat
-            setTempertureUnitsInZclHvacLabels();
+            setTemperatureUnitsInZclHvacLabels();
 
             // Init coordinator info on main screen
             initializeCoordinatorInfo();
@@ -1161,7 +1161,7 @@ namespace ZigBee_Console
             }
         }
 
-        public void setAppPreferecesOpen(Boolean b)
+        public void setAppPreferencesOpen(Boolean b)
         {
             appPreferencesOpen = b;
 
@@ -1169,11 +1169,11 @@ namespace ZigBee_Console
             // that is when a Fahrenheit change takes effect.
             if(!appPreferencesOpen)
             {
-                setTempertureUnitsInZclHvacLabels();
+                setTemperatureUnitsInZclHvacLabels();
             }
         }
 
-        public void setTempertureUnitsInZclHvacLabels()
+        public void setTemperatureUnitsInZclHvacLabels()
         {
             string tempUnit = "C";
             if(p.EnableFahrenheitDisplay)

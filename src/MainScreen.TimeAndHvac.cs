@@ -39,9 +39,9 @@ namespace ZigBee_Console
         {
             if (portOpen)
             {
-                ReadStandardLocalTime rsltc = new ReadStandardLocalTime();
+                ReadStandardLocalTime readStandardLocalTimeCommand = new ReadStandardLocalTime();
 
-                Frame[] frameArray = { rsltc };
+                Frame[] frameArray = { readStandardLocalTimeCommand };
                 // BackgroundWorker.RunWorkerAsync throws InvalidOperationException while the
                 // worker is still busy. A second click before the previous send finishes is
                 // reported to the user instead.
@@ -175,11 +175,11 @@ namespace ZigBee_Console
             timeZone.SelectedItem = r.TimeZone;
 
             // set DST
-            DateTime SE19800 = new DateTime(2000, 1, 1);
+            DateTime amiEpoch = new DateTime(2000, 1, 1);
             // Dates after 2000-01-01 count as real DST dates; earlier ones mean the hub has no DST
             // set. The shift is also checked against the control's Maximum, because assigning a
             // NumericUpDown a value above its Maximum throws ArgumentOutOfRangeException.
-            if (r.DstStart > SE19800 && r.DstEnd > SE19800 && (decimal)r.DstShift <= dstShift.Maximum)
+            if (r.DstStart > amiEpoch && r.DstEnd > amiEpoch && (decimal)r.DstShift <= dstShift.Maximum)
             {
                 enableDST.Checked = true;
                 dstStartDate.Value = r.DstStart;
@@ -490,7 +490,7 @@ namespace ZigBee_Console
                         minSetpointDeadb = (Int32)(minSetpointDeadb * 10.0);
 
                         // write the thermostat settings with the selected knobs and values
-                        WriteThermostatSettingsCommand WriteThermostatSettingsCommand = new WriteThermostatSettingsCommand(
+                        WriteThermostatSettingsCommand writeThermostatSettingsCommand = new WriteThermostatSettingsCommand(
                             euistr,                                                       // EUI64
                             nodestr,                                                      // NodeId
                             (Int32)(locTempCalibration),                                  // LocalTempCalibration
@@ -509,7 +509,7 @@ namespace ZigBee_Console
                             alarmMask                                                     // AlarmMask
                             );
 
-                        Frame[] frameArray = { WriteThermostatSettingsCommand };
+                        Frame[] frameArray = { writeThermostatSettingsCommand };
                         sendFrames(frameArray);
                     }
                     else

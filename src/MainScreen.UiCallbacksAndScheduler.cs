@@ -99,14 +99,14 @@ namespace ZigBee_Console
             {
                 // The DST start and end dates of the local zone are converted to AMI time spans,
                 // with each date passed as both arguments, and sent with the zone's DST shift.
-                DateTime[] dleDates = Utilities.getDSTDatesForTimeZone(TimeZoneInfo.Local);
-                int dleStart = Utilities.getAMITimeSpan(dleDates[0], dleDates[0]);
-                int dleEnd = Utilities.getAMITimeSpan(dleDates[1], dleDates[1]);
-                int dleShift = Utilities.getDSTShiftForTimeZone(TimeZoneInfo.Local);
+                DateTime[] dstDates = Utilities.getDSTDatesForTimeZone(TimeZoneInfo.Local);
+                int dstStart = Utilities.getAMITimeSpan(dstDates[0], dstDates[0]);
+                int dstEnd = Utilities.getAMITimeSpan(dstDates[1], dstDates[1]);
+                int dstShift = Utilities.getDSTShiftForTimeZone(TimeZoneInfo.Local);
 
                 Frame[] frames = 
                 {
-                    new WriteTimeZone(TimeZoneInfo.Local, dleStart, dleEnd, dleShift),
+                    new WriteTimeZone(TimeZoneInfo.Local, dstStart, dstEnd, dstShift),
                     new ReadStandardLocalTime()
                 };
 
@@ -184,7 +184,7 @@ namespace ZigBee_Console
 
         #region Ping Methods
 
-        public void appendToPingReponseList(PingResponse p)
+        public void appendToPingResponseList(PingResponse p)
         {
             prs.Add(p);
         }
@@ -194,7 +194,7 @@ namespace ZigBee_Console
             prs.Remove(p);
         }
 
-        public BindingList<PingResponse> getPingReponseList()
+        public BindingList<PingResponse> getPingResponseList()
         {
             return prs.getList();
         }
@@ -340,7 +340,7 @@ namespace ZigBee_Console
 
         public void callUpdatePingResponseList(PingResponse p)
         {
-            updatePingResponseList uprl = new updatePingResponseList(appendToPingReponseList);
+            updatePingResponseList uprl = new updatePingResponseList(appendToPingResponseList);
             Object[] param = { p };
             this.BeginInvoke(uprl, param);
         }

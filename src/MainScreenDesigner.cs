@@ -51,8 +51,8 @@ namespace ZigBee_Console
         {
             // The executed-list entry is built from the expired scheduled entry, and the scheduled
             // entry itself is not added to eel.
-            Communications.Data.ExecutedEventEntry eee = new Communications.Data.ExecutedEventEntry(sde);
-            this.eel.Add(eee);
+            Communications.Data.ExecutedEventEntry executedEntry = new Communications.Data.ExecutedEventEntry(sde);
+            this.eel.Add(executedEntry);
             scrollToBottomOfEventsExecutedList();
         }
 
@@ -62,8 +62,8 @@ namespace ZigBee_Console
         /// <param name="spe">The SchedPriceEntry that has expired.</param>
         public void addPriceEventToEventsExecutedList(Communications.Data.SchedPriceEntry spe)
         {
-            Communications.Data.ExecutedEventEntry eee = new Communications.Data.ExecutedEventEntry(spe);
-            this.eel.Add(eee);
+            Communications.Data.ExecutedEventEntry executedEntry = new Communications.Data.ExecutedEventEntry(spe);
+            this.eel.Add(executedEntry);
             scrollToBottomOfEventsExecutedList();
         }
 

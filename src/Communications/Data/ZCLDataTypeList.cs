@@ -429,9 +429,9 @@ namespace ZigBee_Console.Communications.Data
                         // gives 3 but a two-byte character such as "é" counts as 2. No length
                         // prefix or terminator is added, and a null string throws
                         // ArgumentNullException.
-                        int length_without_null_delimeter = System.Text.Encoding.UTF8.GetByteCount(attribute_value_string); 
+                        int length_without_null_delimiter = System.Text.Encoding.UTF8.GetByteCount(attribute_value_string); 
                         
-                        return length_without_null_delimeter;
+                        return length_without_null_delimiter;
                     }
 
                 //Time

@@ -39,12 +39,12 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
         /// <summary>
         /// Packet received callback
         /// </summary>
-        public event EventHandler PaketReceived;
+        public event EventHandler PacketReceived;
 
         /// <summary>
         /// Packet sent callback
         /// </summary>
-        public event EventHandler PaketSent;
+        public event EventHandler PacketSent;
 
         /// <summary>
         /// Reference to the serial com port used by the local device.
@@ -210,13 +210,13 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                         sendNak = false;
 
                         // Size of transfer in KBytes
-                        double sizeTransferedKB = 128;
+                        double sizeTransferredKB = 128;
                         // 128 / 1024 = 0.125 KB added per accepted block.
-                        sizeTransferedKB = sizeTransferedKB / 1024;
-                        amount = amount + sizeTransferedKB;
+                        sizeTransferredKB = sizeTransferredKB / 1024;
+                        amount = amount + sizeTransferredKB;
 
-                        if (PaketReceived != null)
-                            PaketReceived(this, null);
+                        if (PacketReceived != null)
+                            PacketReceived(this, null);
 
                         blocknum++;
                         // Wraps to 0 after 255, for example blocks 254, 255, 0, 1.
@@ -492,8 +492,8 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                                 System.Console.WriteLine(MODULE + "ACK");
 
                                 // Notify the GUI that we have sent a packet
-                                if (this.PaketSent != null)
-                                    PaketSent(this, null);
+                                if (this.PacketSent != null)
+                                    PacketSent(this, null);
 
                                 // packetno is a byte, so it wraps from 255 to 0, matching the
                                 // receiver side.
