@@ -14,7 +14,6 @@ using ZigBee_Console.Communications.Frames.Custom;
 using ZigBee_Console.Communications.Frames.ZigBee.Network;
 using ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
 using ZigBee_Console.Communications.Frames.Device_Table_Management;
-using SEGen = ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
 
 namespace ZigBee_Console
 {
@@ -323,14 +322,14 @@ namespace ZigBee_Console
                 int installationCodeSize = int.Parse(cdInstallationCodeSize.SelectedItem.ToString());
 
 
-                if(!SEGen.InstallationCode.validate(cdInstallationCode.Text, installationCodeSize))
+                if(!InstallationCode.validate(cdInstallationCode.Text, installationCodeSize))
                 {
                     MessageBox.Show("Please enter valid Installation Code of a length matching that of your selected size.", "Invalid Installation Code", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
 
-                SEGen.InstallationCode installCode = new SEGen.InstallationCode(cdInstallationCode.Text, installationCodeSize);
+                InstallationCode installCode = new InstallationCode(cdInstallationCode.Text, installationCodeSize);
 
                 AddDeviceByInstallCode aic = new AddDeviceByInstallCode(eui64, installationCodeSize, installCode);
 

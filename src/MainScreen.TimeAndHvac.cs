@@ -10,7 +10,6 @@ using ZigBee_Console.Communications.Frames.ZCL;
 using ZigBee_Console.Communications.Frames.ZCL.Measurement;
 using ZigBee_Console.Communications.Frames.ZCL.HVAC;
 using ZigBee_Console.Communications.Frames.ZigBee.Network.Util;
-using StringS = System.String;
 
 namespace ZigBee_Console
 {
@@ -289,15 +288,15 @@ namespace ZigBee_Console
                 else
                 {
                     // get the eui64
-                    StringS itemvalue = "";
+                    string itemvalue = "";
                     if (hvacDeviceDropdown.SelectedItem != null)
                     {
                         itemvalue = hvacDeviceDropdown.SelectedItem.ToString();
 
                         // check to see if eui64 is a string
                         // if not get it from the local device table
-                        StringS euistr = "";
-                        StringS nodestr = "";
+                        string euistr = "";
+                        string nodestr = "";
                         // A dropdown entry that is not a valid EUI64 leaves euistr empty. That
                         // empty string is then passed both to the node lookup and to the command.
                         if (!EUI64.validate(itemvalue))
@@ -343,15 +342,15 @@ namespace ZigBee_Console
                 else
                 {
                     // get the eui64
-                    StringS itemvalue = "";
+                    string itemvalue = "";
                     if (hvacDeviceDropdown.SelectedItem != null)
                     {
                         itemvalue = hvacDeviceDropdown.SelectedItem.ToString();
 
                         // check to see if eui64 is a string
                         // if not get it from the local device table
-                        StringS euistr = "";
-                        StringS nodestr = "";
+                        string euistr = "";
+                        string nodestr = "";
                         if (!EUI64.validate(itemvalue))
                         {
                             euistr = "";
@@ -393,7 +392,7 @@ namespace ZigBee_Console
                 else
                 {
                     // get the eui64
-                    StringS itemvalue = "";
+                    string itemvalue = "";
                     if (hvacDeviceDropdown.SelectedItem != null)
                     {
                         // compute remote sensing
@@ -433,8 +432,8 @@ namespace ZigBee_Console
 
                         // check to see if eui64 is a string
                         // if not get it from the local device table
-                        StringS euistr = "";
-                        StringS nodestr = "";
+                        string euistr = "";
+                        string nodestr = "";
                         if (!EUI64.validate(itemvalue))
                         {
                             euistr = "";
@@ -537,15 +536,15 @@ namespace ZigBee_Console
                 else
                 {
                     // get the eui64
-                    StringS itemvalue = "";
+                    string itemvalue = "";
                     if (hvacDeviceDropdown.SelectedItem != null)
                     {
                         itemvalue = hvacDeviceDropdown.SelectedItem.ToString();
 
                         // check to see if eui64 is a string
                         // if not get it from the local device table
-                        StringS euistr = "";
-                        StringS nodestr = "";
+                        string euistr = "";
+                        string nodestr = "";
                         if (!EUI64.validate(itemvalue))
                         {
                             euistr = "";
@@ -578,7 +577,7 @@ namespace ZigBee_Console
 
         public void refreshThermostatTemperature(ReadTempMeasurementAttributesReponse response)
         {
-            StringS tempchar = "C";
+            string tempchar = "C";
             if (p.EnableFahrenheitDisplay)
             {
                 tempchar = "F";
@@ -646,7 +645,7 @@ namespace ZigBee_Console
 
         public void refreshThermostatInfo(ReadThermostatInfoResponse response)
         {
-            StringS tempchar = "C";
+            string tempchar = "C";
             if (p.EnableFahrenheitDisplay)
             {
                 tempchar = "F";
