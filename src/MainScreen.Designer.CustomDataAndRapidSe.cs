@@ -238,7 +238,7 @@ namespace ZigBee_Console
             0});
             this.cProfileID3.Name = "cProfileID3";
             this.cProfileID3.Size = new System.Drawing.Size(65, 20);
-            this.cProfileID3.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.cProfileID3.TabIndex = 10;
             this.cProfileID3.Value = new decimal(new int[] {
             65535,
             0,
@@ -582,7 +582,7 @@ namespace ZigBee_Console
             0});
             this.cProfileID.Name = "cProfileID";
             this.cProfileID.Size = new System.Drawing.Size(57, 20);
-            this.cProfileID.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.cProfileID.TabIndex = 10;
             // 
             // label417
             // 
@@ -781,7 +781,7 @@ namespace ZigBee_Console
             // label201
             // 
             this.label201.AutoSize = true;
-            this.label201.Location = new System.Drawing.Point(40, DEVICE_REFRESH_MAX_WAIT_TICKS);
+            this.label201.Location = new System.Drawing.Point(40, 24);
             this.label201.Name = "label201";
             this.label201.Size = new System.Drawing.Size(79, 13);
             this.label201.TabIndex = 0;
@@ -797,7 +797,7 @@ namespace ZigBee_Console
             this.quickDemo.Location = new System.Drawing.Point(4, 23);
             this.quickDemo.Name = "quickDemo";
             this.quickDemo.Size = new System.Drawing.Size(997, 360);
-            this.quickDemo.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.quickDemo.TabIndex = 10;
             this.quickDemo.Text = "Quick Demo";
             this.quickDemo.UseVisualStyleBackColor = true;
             // 
@@ -898,7 +898,7 @@ namespace ZigBee_Console
             this.ihdPrice.Location = new System.Drawing.Point(356, 94);
             this.ihdPrice.Name = "ihdPrice";
             this.ihdPrice.Size = new System.Drawing.Size(90, 29);
-            this.ihdPrice.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.ihdPrice.TabIndex = 10;
             this.ihdPrice.Text = "$0.00";
             this.ihdPrice.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
@@ -926,7 +926,7 @@ namespace ZigBee_Console
             this.ihdPreviousDayConsumption.Location = new System.Drawing.Point(42, 94);
             this.ihdPreviousDayConsumption.Name = "ihdPreviousDayConsumption";
             this.ihdPreviousDayConsumption.Size = new System.Drawing.Size(133, 29);
-            this.ihdPreviousDayConsumption.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.ihdPreviousDayConsumption.TabIndex = 10;
             this.ihdPreviousDayConsumption.Text = "0";
             // 
             // ihdCurrentDayConsumption
@@ -952,7 +952,7 @@ namespace ZigBee_Console
             "Yesterday"});
             this.ihdConsumptionDisplay.Location = new System.Drawing.Point(40, 59);
             this.ihdConsumptionDisplay.Name = "ihdConsumptionDisplay";
-            this.ihdConsumptionDisplay.Size = new System.Drawing.Size(107, DEVICE_REFRESH_MAX_WAIT_TICKS);
+            this.ihdConsumptionDisplay.Size = new System.Drawing.Size(107, 24);
             this.ihdConsumptionDisplay.TabIndex = 8;
             // 
             // ihdInstantDemand
@@ -1137,7 +1137,7 @@ namespace ZigBee_Console
             // thermostatDown
             // 
             this.thermostatDown.Enabled = false;
-            this.thermostatDown.Location = new System.Drawing.Point(DEVICE_REFRESH_MAX_WAIT_TICKS, 252);
+            this.thermostatDown.Location = new System.Drawing.Point(24, 252);
             this.thermostatDown.Name = "thermostatDown";
             this.thermostatDown.Size = new System.Drawing.Size(97, 41);
             this.thermostatDown.TabIndex = 3;
@@ -1146,7 +1146,7 @@ namespace ZigBee_Console
             // thermostatUp
             // 
             this.thermostatUp.Enabled = false;
-            this.thermostatUp.Location = new System.Drawing.Point(DEVICE_REFRESH_MAX_WAIT_TICKS, 212);
+            this.thermostatUp.Location = new System.Drawing.Point(24, 212);
             this.thermostatUp.Name = "thermostatUp";
             this.thermostatUp.Size = new System.Drawing.Size(97, 41);
             this.thermostatUp.TabIndex = 3;

@@ -147,7 +147,7 @@ namespace ZigBee_Console
             this.drLCRandomizeEnd.Location = new System.Drawing.Point(557, 264);
             this.drLCRandomizeEnd.Name = "drLCRandomizeEnd";
             this.drLCRandomizeEnd.Size = new System.Drawing.Size(127, 17);
-            this.drLCRandomizeEnd.TabIndex = COORDINATOR_REFRESH_TIMER_INTERVAL;
+            this.drLCRandomizeEnd.TabIndex = 30;
             this.drLCRandomizeEnd.Text = "Randomize End Time";
             this.drLCRandomizeEnd.UseVisualStyleBackColor = true;
             // 
@@ -309,7 +309,7 @@ namespace ZigBee_Console
             this.label55.Location = new System.Drawing.Point(346, 240);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(69, 13);
-            this.label55.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.label55.TabIndex = 10;
             this.label55.Text = "Duty Cycle %";
             // 
             // label49
@@ -422,7 +422,7 @@ namespace ZigBee_Console
             this.drLcStartDate.MinDate = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             this.drLcStartDate.Name = "drLcStartDate";
             this.drLcStartDate.Size = new System.Drawing.Size(200, 20);
-            this.drLcStartDate.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+            this.drLcStartDate.TabIndex = 24;
             // 
             // label51
             // 
@@ -831,7 +831,7 @@ namespace ZigBee_Console
             // 
             // drLCAtReadDeviceClass
             // 
-            this.drLCAtReadDeviceClass.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 19);
+            this.drLCAtReadDeviceClass.Location = new System.Drawing.Point(10, 19);
             this.drLCAtReadDeviceClass.Name = "drLCAtReadDeviceClass";
             this.drLCAtReadDeviceClass.Size = new System.Drawing.Size(165, 23);
             this.drLCAtReadDeviceClass.TabIndex = 103;
@@ -842,7 +842,7 @@ namespace ZigBee_Console
             // drLCAtDeviceSelectionRead
             // 
             this.drLCAtDeviceSelectionRead.AutoSize = true;
-            this.drLCAtDeviceSelectionRead.Location = new System.Drawing.Point(184, DEVICE_REFRESH_MAX_WAIT_TICKS);
+            this.drLCAtDeviceSelectionRead.Location = new System.Drawing.Point(184, 24);
             this.drLCAtDeviceSelectionRead.Name = "drLCAtDeviceSelectionRead";
             this.drLCAtDeviceSelectionRead.Size = new System.Drawing.Size(53, 13);
             this.drLCAtDeviceSelectionRead.TabIndex = 92;
@@ -874,7 +874,7 @@ namespace ZigBee_Console
             // drLCAtStopRMRead
             // 
             this.drLCAtStopRMRead.AutoSize = true;
-            this.drLCAtStopRMRead.Location = new System.Drawing.Point(182, DEVICE_REFRESH_MAX_WAIT_TICKS);
+            this.drLCAtStopRMRead.Location = new System.Drawing.Point(182, 24);
             this.drLCAtStopRMRead.Name = "drLCAtStopRMRead";
             this.drLCAtStopRMRead.Size = new System.Drawing.Size(13, 13);
             this.drLCAtStopRMRead.TabIndex = 88;
@@ -950,7 +950,7 @@ namespace ZigBee_Console
             // drLCAtStartRMRead
             // 
             this.drLCAtStartRMRead.AutoSize = true;
-            this.drLCAtStartRMRead.Location = new System.Drawing.Point(182, DEVICE_REFRESH_MAX_WAIT_TICKS);
+            this.drLCAtStartRMRead.Location = new System.Drawing.Point(182, 24);
             this.drLCAtStartRMRead.Name = "drLCAtStartRMRead";
             this.drLCAtStartRMRead.Size = new System.Drawing.Size(13, 13);
             this.drLCAtStartRMRead.TabIndex = 86;
@@ -1004,7 +1004,7 @@ namespace ZigBee_Console
             // drLCAtUECRead
             // 
             this.drLCAtUECRead.AutoSize = true;
-            this.drLCAtUECRead.Location = new System.Drawing.Point(182, DEVICE_REFRESH_MAX_WAIT_TICKS);
+            this.drLCAtUECRead.Location = new System.Drawing.Point(182, 24);
             this.drLCAtUECRead.Name = "drLCAtUECRead";
             this.drLCAtUECRead.Size = new System.Drawing.Size(13, 13);
             this.drLCAtUECRead.TabIndex = 84;
@@ -1291,7 +1291,7 @@ namespace ZigBee_Console
             // 
             this.label44.AutoSize = true;
             this.label44.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.label44.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 184);
+            this.label44.Location = new System.Drawing.Point(10, 184);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(142, 13);
             this.label44.TabIndex = 9;
@@ -1425,7 +1425,7 @@ namespace ZigBee_Console
             0,
             65536});
             this.minSetpointDeadband.Minimum = new decimal(new int[] {
-            EVENT_EXECUTION_INTERVAL_IN_SECONDS,
+            10,
             0,
             0,
             65536});

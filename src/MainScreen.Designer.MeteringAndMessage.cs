@@ -1251,7 +1251,7 @@ namespace ZigBee_Console
             this.label62.Location = new System.Drawing.Point(44, 22);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(64, 13);
-            this.label62.TabIndex = COORDINATOR_REFRESH_TIMER_INTERVAL;
+            this.label62.TabIndex = 30;
             this.label62.Text = "Message ID";
             // 
             // getCurrentUTCTimeForMessaging

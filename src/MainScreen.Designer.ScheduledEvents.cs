@@ -453,7 +453,7 @@ namespace ZigBee_Console
          // label166
          // 
          this.label166.AutoSize = true;
-         this.label166.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 97);
+         this.label166.Location = new System.Drawing.Point(10, 97);
          this.label166.Name = "label166";
          this.label166.Size = new System.Drawing.Size(77, 13);
          this.label166.TabIndex = 53;
@@ -553,7 +553,7 @@ namespace ZigBee_Console
          // label163
          // 
          this.label163.AutoSize = true;
-         this.label163.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 97);
+         this.label163.Location = new System.Drawing.Point(10, 97);
          this.label163.Name = "label163";
          this.label163.Size = new System.Drawing.Size(77, 13);
          this.label163.TabIndex = 53;
@@ -653,7 +653,7 @@ namespace ZigBee_Console
          // label160
          // 
          this.label160.AutoSize = true;
-         this.label160.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 97);
+         this.label160.Location = new System.Drawing.Point(10, 97);
          this.label160.Name = "label160";
          this.label160.Size = new System.Drawing.Size(77, 13);
          this.label160.TabIndex = 53;
@@ -753,7 +753,7 @@ namespace ZigBee_Console
          // label157
          // 
          this.label157.AutoSize = true;
-         this.label157.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 97);
+         this.label157.Location = new System.Drawing.Point(10, 97);
          this.label157.Name = "label157";
          this.label157.Size = new System.Drawing.Size(77, 13);
          this.label157.TabIndex = 53;

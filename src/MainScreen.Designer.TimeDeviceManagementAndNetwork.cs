@@ -485,7 +485,7 @@ namespace ZigBee_Console
            // readStandardLocalTime
            // 
            this.readStandardLocalTime.ForeColor = System.Drawing.Color.Black;
-           this.readStandardLocalTime.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 106);
+           this.readStandardLocalTime.Location = new System.Drawing.Point(10, 106);
            this.readStandardLocalTime.Name = "readStandardLocalTime";
            this.readStandardLocalTime.Size = new System.Drawing.Size(227, 23);
            this.readStandardLocalTime.TabIndex = 58;
@@ -658,7 +658,7 @@ namespace ZigBee_Console
            this.label119.Location = new System.Drawing.Point(22, 96);
            this.label119.Name = "label119";
            this.label119.Size = new System.Drawing.Size(77, 13);
-           this.label119.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+           this.label119.TabIndex = 10;
            this.label119.Text = "DST End Date";
            // 
            // label120
@@ -697,7 +697,7 @@ namespace ZigBee_Console
            this.dstEndDate.MinDate = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
            this.dstEndDate.Name = "dstEndDate";
            this.dstEndDate.Size = new System.Drawing.Size(200, 20);
-           this.dstEndDate.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+           this.dstEndDate.TabIndex = 10;
            // 
            // timeZone
            // 
@@ -724,7 +724,7 @@ namespace ZigBee_Console
            // 
            // timeCurrentTime
            // 
-           this.timeCurrentTime.Location = new System.Drawing.Point(420, COORDINATOR_REFRESH_TIMER_INTERVAL);
+           this.timeCurrentTime.Location = new System.Drawing.Point(420, 30);
            this.timeCurrentTime.Name = "timeCurrentTime";
            this.timeCurrentTime.Size = new System.Drawing.Size(101, 23);
            this.timeCurrentTime.TabIndex = 7;
@@ -867,7 +867,7 @@ namespace ZigBee_Console
            this.deviceEventStatusLogDataGrid.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
            this.deviceEventStatusLogDataGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
            this.deviceEventStatusLogDataGrid.Size = new System.Drawing.Size(608, 115);
-           this.deviceEventStatusLogDataGrid.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+           this.deviceEventStatusLogDataGrid.TabIndex = 24;
            // 
            // groupBox120
            // 
@@ -1004,7 +1004,7 @@ namespace ZigBee_Console
            // label194
            // 
            this.label194.AutoSize = true;
-           this.label194.Location = new System.Drawing.Point(431, EVENT_EXECUTION_INTERVAL_IN_SECONDS);
+           this.label194.Location = new System.Drawing.Point(431, 10);
            this.label194.Name = "label194";
            this.label194.Size = new System.Drawing.Size(54, 13);
            this.label194.TabIndex = 22;

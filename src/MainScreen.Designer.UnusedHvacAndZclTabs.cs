@@ -475,7 +475,7 @@ namespace ZigBee_Console
             0,
             65536});
 			this.numericUpDown9.Minimum = new decimal(new int[] {
-            EVENT_EXECUTION_INTERVAL_IN_SECONDS,
+            10,
             0,
             0,
             65536});
@@ -611,7 +611,7 @@ namespace ZigBee_Console
 			// label336
 			// 
 			this.label336.AutoSize = true;
-			this.label336.Location = new System.Drawing.Point(COORDINATOR_REFRESH_TIMER_INTERVAL, 119);
+			this.label336.Location = new System.Drawing.Point(30, 119);
 			this.label336.Name = "label336";
 			this.label336.Size = new System.Drawing.Size(120, 13);
 			this.label336.TabIndex = 52;
@@ -979,7 +979,7 @@ namespace ZigBee_Console
 			this.label348.Location = new System.Drawing.Point(25, 86);
 			this.label348.Name = "label348";
 			this.label348.Size = new System.Drawing.Size(225, 13);
-			this.label348.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+			this.label348.TabIndex = 24;
 			this.label348.Text = "Absolute Minimum Heat Set Point Limit";
 			// 
 			// label349
@@ -1020,7 +1020,7 @@ namespace ZigBee_Console
 			this.label352.Location = new System.Drawing.Point(252, 86);
 			this.label352.Name = "label352";
 			this.label352.Size = new System.Drawing.Size(28, 13);
-			this.label352.TabIndex = COORDINATOR_REFRESH_TIMER_INTERVAL;
+			this.label352.TabIndex = 30;
 			this.label352.Text = "0.00";
 			// 
 			// label353
@@ -1070,7 +1070,7 @@ namespace ZigBee_Console
 			this.label357.AutoSize = true;
 			this.label357.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.label357.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.label357.Location = new System.Drawing.Point(DEVICE_REFRESH_MAX_WAIT_TICKS, 164);
+			this.label357.Location = new System.Drawing.Point(24, 164);
 			this.label357.Name = "label357";
 			this.label357.Size = new System.Drawing.Size(226, 13);
 			this.label357.TabIndex = 27;
@@ -1147,7 +1147,7 @@ namespace ZigBee_Console
 			this.label359.Location = new System.Drawing.Point(280, 21);
 			this.label359.Name = "label359";
 			this.label359.Size = new System.Drawing.Size(129, 13);
-			this.label359.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+			this.label359.TabIndex = 24;
 			this.label359.Text = "Cluster ID (MSB First)";
 			// 
 			// numericUpDown18
@@ -1331,7 +1331,7 @@ namespace ZigBee_Console
 			this.label369.Location = new System.Drawing.Point(38, 208);
 			this.label369.Name = "label369";
 			this.label369.Size = new System.Drawing.Size(91, 13);
-			this.label369.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+			this.label369.TabIndex = 10;
 			this.label369.Text = "Attribute Value";
 			// 
 			// numericUpDown21
@@ -1402,7 +1402,7 @@ namespace ZigBee_Console
 			this.label372.Location = new System.Drawing.Point(250, 6);
 			this.label372.Name = "label372";
 			this.label372.Size = new System.Drawing.Size(61, 13);
-			this.label372.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+			this.label372.TabIndex = 10;
 			this.label372.Text = "Received";
 			// 
 			// groupBox99

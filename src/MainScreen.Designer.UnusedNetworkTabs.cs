@@ -17,9 +17,7 @@ namespace ZigBee_Console
    public partial class MainScreen : Form
    {
       /// <summary>
-      /// Lays out controls that must already exist. Some positions and tab orders use
-      /// EVENT_EXECUTION_INTERVAL_IN_SECONDS or DEVICE_REFRESH_MAX_WAIT_TICKS, so changing either
-      /// constant moves controls.
+      /// Lays out controls that must already exist.
       /// </summary>
       private void InitializeComponentPart11()
       {
@@ -228,7 +226,7 @@ namespace ZigBee_Console
          this.clearChannels.TabIndex = 44;
          this.clearChannels.Text = "Clear Channels";
          this.clearChannels.UseVisualStyleBackColor = true;
-         this.button7.Location = new System.Drawing.Point(EVENT_EXECUTION_INTERVAL_IN_SECONDS, 65);
+         this.button7.Location = new System.Drawing.Point(10, 65);
          this.button7.Name = "button7";
          this.button7.Size = new System.Drawing.Size(110, 23);
          this.button7.TabIndex = 43;
@@ -300,7 +298,7 @@ namespace ZigBee_Console
          this.checkBox10.Location = new System.Drawing.Point(161, 35);
          this.checkBox10.Name = "checkBox10";
          this.checkBox10.Size = new System.Drawing.Size(15, 14);
-         this.checkBox10.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+         this.checkBox10.TabIndex = 10;
          this.checkBox10.UseVisualStyleBackColor = true;
          this.label206.AutoSize = true;
          this.label206.Font = new System.Drawing.Font("Calibri", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -333,7 +331,7 @@ namespace ZigBee_Console
          this.label208.Location = new System.Drawing.Point(242, 19);
          this.label208.Name = "label208";
          this.label208.Size = new System.Drawing.Size(19, 13);
-         this.label208.TabIndex = COORDINATOR_REFRESH_TIMER_INTERVAL;
+         this.label208.TabIndex = 30;
          this.label208.Text = "22";
          this.checkBox13.AutoSize = true;
          this.checkBox13.Location = new System.Drawing.Point(224, 35);
@@ -415,7 +413,7 @@ namespace ZigBee_Console
          this.label220.Location = new System.Drawing.Point(116, 19);
          this.label220.Name = "label220";
          this.label220.Size = new System.Drawing.Size(19, 13);
-         this.label220.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+         this.label220.TabIndex = 24;
          this.label220.Text = "16";
          this.label221.AutoSize = true;
          this.label221.Font = new System.Drawing.Font("Calibri", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -605,7 +603,7 @@ namespace ZigBee_Console
          this.networkEventsLogging.Location = new System.Drawing.Point(6, 255);
          this.networkEventsLogging.Name = "networkEventsLogging";
          this.networkEventsLogging.Size = new System.Drawing.Size(108, 39);
-         this.networkEventsLogging.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+         this.networkEventsLogging.TabIndex = 10;
          this.networkEventsLogging.Text = "Start Logging";
          this.networkEventsLogging.UseVisualStyleBackColor = false;
          this.clearNetworkEventEntries.Enabled = false;
@@ -761,7 +759,7 @@ namespace ZigBee_Console
          this.groupBox77.TabStop = false;
          this.groupBox77.Text = "Descriptor Server and Client Cluster IDs";
          this.label239.AutoSize = true;
-         this.label239.Location = new System.Drawing.Point(15, DEVICE_REFRESH_MAX_WAIT_TICKS);
+         this.label239.Location = new System.Drawing.Point(15, 24);
          this.label239.Name = "label239";
          this.label239.Size = new System.Drawing.Size(217, 26);
          this.label239.TabIndex = 4;
@@ -805,7 +803,7 @@ namespace ZigBee_Console
          this.groupBox78.Location = new System.Drawing.Point(6, 165);
          this.groupBox78.Name = "groupBox78";
          this.groupBox78.Size = new System.Drawing.Size(324, 146);
-         this.groupBox78.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+         this.groupBox78.TabIndex = 10;
          this.groupBox78.TabStop = false;
          this.groupBox78.Text = "Descriptor Request";
          this.numericUpDown7.Hexadecimal = true;
@@ -835,7 +833,7 @@ namespace ZigBee_Console
          this.checkBox19.UseVisualStyleBackColor = true;
          this.label242.AutoSize = true;
          this.label242.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-         this.label242.Location = new System.Drawing.Point(DEVICE_REFRESH_MAX_WAIT_TICKS, 94);
+         this.label242.Location = new System.Drawing.Point(24, 94);
          this.label242.Name = "label242";
          this.label242.Size = new System.Drawing.Size(120, 13);
          this.label242.TabIndex = 75;
@@ -855,7 +853,7 @@ namespace ZigBee_Console
          this.label243.TabIndex = 74;
          this.label243.Text = "EUI64 (MSB First)";
          this.label244.AutoSize = true;
-         this.label244.Location = new System.Drawing.Point(17, DEVICE_REFRESH_MAX_WAIT_TICKS);
+         this.label244.Location = new System.Drawing.Point(17, 24);
          this.label244.Name = "label244";
          this.label244.Size = new System.Drawing.Size(285, 26);
          this.label244.TabIndex = 0;
@@ -919,7 +917,7 @@ namespace ZigBee_Console
          this.label245.Location = new System.Drawing.Point(15, 20);
          this.label245.Name = "label245";
          this.label245.Size = new System.Drawing.Size(363, 104);
-         this.label245.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+         this.label245.TabIndex = 10;
          this.label245.Text = resources.GetString("label245.Text");
          this.requestDescriptorFromAnnounce.Enabled = false;
          this.requestDescriptorFromAnnounce.Location = new System.Drawing.Point(18, 282);
@@ -1067,7 +1065,7 @@ namespace ZigBee_Console
          this.label246.Location = new System.Drawing.Point(492, 6);
          this.label246.Name = "label246";
          this.label246.Size = new System.Drawing.Size(61, 13);
-         this.label246.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+         this.label246.TabIndex = 10;
          this.label246.Text = "Received";
          this.eventReceivedEntries.AllowUserToResizeColumns = false;
          this.eventReceivedEntries.AllowUserToResizeRows = false;

@@ -168,10 +168,7 @@ namespace ZigBee_Console {
                 case 8:
                     return 8;
                 case 9:
-                    // This index shows "0x000A" in the text box but returns
-                    // EVENT_EXECUTION_INTERVAL_IN_SECONDS, so the ID sent depends on that
-                    // constant.
-                    return EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+                    return 10;//0x000A;
                 case 10:
                     return 21;//0x0015;
                 case 11:

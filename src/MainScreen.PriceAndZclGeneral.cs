@@ -300,9 +300,8 @@ namespace ZigBee_Console
                     int priceRatio = 0;
                     if (pEnablePriceRatio.Checked)
                     {
-                        // The ratio entered is scaled by EVENT_EXECUTION_INTERVAL_IN_SECONDS and
-                        // truncated to an int.
-                        priceRatio = (int)(pPriceRatio.Value * new decimal(EVENT_EXECUTION_INTERVAL_IN_SECONDS));
+                        // The ratio entered is scaled by 10 and truncated to an int.
+                        priceRatio = (int)(pPriceRatio.Value * new decimal(10));
                     }
                     else
                     {
@@ -313,7 +312,7 @@ namespace ZigBee_Console
                     int genPriceRatio = 0;
                     if (pEnableGenerationPriceRatio.Checked)
                     {
-                        genPriceRatio = (int)(pGenerationPriceRatio.Value * new decimal(EVENT_EXECUTION_INTERVAL_IN_SECONDS));
+                        genPriceRatio = (int)(pGenerationPriceRatio.Value * new decimal(10));
                     }
                     else
                     {

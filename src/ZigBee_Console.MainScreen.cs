@@ -98,7 +98,7 @@ namespace ZigBee_Console
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
             this.mainMenuStrip.Name = "mainMenuStrip";
             this.mainMenuStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-            this.mainMenuStrip.Size = new System.Drawing.Size(1018, DEVICE_REFRESH_MAX_WAIT_TICKS);
+            this.mainMenuStrip.Size = new System.Drawing.Size(1018, 24);
             this.mainMenuStrip.TabIndex = 12;
             this.mainMenuStrip.Text = "menuStrip1";
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -220,9 +220,9 @@ namespace ZigBee_Console
             this.ciPermitJoin.Name = "ciPermitJoin";
             this.ciPermitJoin.Size = new System.Drawing.Size(83, 17);
             this.ciPermitJoin.Text = "Permit Joining";
-            this.coordinatorRefreshTimer.Interval = DELAY_IN_MILLISECONDS;
+            this.coordinatorRefreshTimer.Interval = 1000;
             this.coordinatorRefreshTimer.Tick += new System.EventHandler(this.coordinatorRefreshTimer_Tick);
-            this.comPortRefreshTimer.Interval = DELAY_IN_MILLISECONDS;
+            this.comPortRefreshTimer.Interval = 1000;
             this.comPortRefreshTimer.Tick += new System.EventHandler(this.comPortRefreshTimer_Tick);
             this.serialOpsWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.serialOpsWorker_DoWork);
             this.serialOpsWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.serialOpsWorker_RunWorkerCompleted);
@@ -482,7 +482,7 @@ namespace ZigBee_Console
             this.deviceEventEntries.RowHeadersVisible = false;
             this.deviceEventEntries.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.deviceEventEntries.Size = new System.Drawing.Size(491, 204);
-            this.deviceEventEntries.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.deviceEventEntries.TabIndex = 10;
             this.deviceEventEntries.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.deviceEventEntries_CellContentClick);
             this.groupBox63.Controls.Add(this.enableThemostatTestMode);
             this.groupBox63.Controls.Add(this.cdRemoveDevice);
@@ -517,7 +517,7 @@ namespace ZigBee_Console
             this.cdRemoveDevice.UseVisualStyleBackColor = false;
             this.cdRemoveDevice.Click += new System.EventHandler(this.cdRemoveDevice_Click);
             this.label190.AutoSize = true;
-            this.label190.Location = new System.Drawing.Point(DEVICE_REFRESH_MAX_WAIT_TICKS, 74);
+            this.label190.Location = new System.Drawing.Point(24, 74);
             this.label190.Name = "label190";
             this.label190.Size = new System.Drawing.Size(136, 13);
             this.label190.TabIndex = 1;
@@ -566,7 +566,7 @@ namespace ZigBee_Console
             this.label187.Location = new System.Drawing.Point(69, 20);
             this.label187.Name = "label187";
             this.label187.Size = new System.Drawing.Size(91, 13);
-            this.label187.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.label187.TabIndex = 10;
             this.label187.Text = "EUI64 (MSB First)";
             this.zclGeneral.Controls.Add(this.zclGeneralTabControl);
             this.zclGeneral.Location = new System.Drawing.Point(4, 23);
@@ -663,7 +663,7 @@ namespace ZigBee_Console
             this.label427.Location = new System.Drawing.Point(15, 13);
             this.label427.Name = "label427";
             this.label427.Size = new System.Drawing.Size(447, 52);
-            this.label427.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+            this.label427.TabIndex = 24;
             this.label427.Text = resources.GetString("label427.Text");
             this.zgDeviceAddress.Controls.Add(this.label200);
             this.zgDeviceAddress.Controls.Add(this.zgClusterID);
@@ -685,7 +685,7 @@ namespace ZigBee_Console
             this.label200.Location = new System.Drawing.Point(280, 21);
             this.label200.Name = "label200";
             this.label200.Size = new System.Drawing.Size(129, 13);
-            this.label200.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+            this.label200.TabIndex = 24;
             this.label200.Text = "Cluster ID (MSB First)";
             this.zgClusterID.Hexadecimal = true;
             this.zgClusterID.Location = new System.Drawing.Point(415, 19);
@@ -813,7 +813,7 @@ namespace ZigBee_Console
             this.label176.Location = new System.Drawing.Point(38, 208);
             this.label176.Name = "label176";
             this.label176.Size = new System.Drawing.Size(91, 13);
-            this.label176.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.label176.TabIndex = 10;
             this.label176.Text = "Attribute Value";
             this.zgAttributeID.Hexadecimal = true;
             this.zgAttributeID.Location = new System.Drawing.Point(135, 178);
@@ -835,7 +835,7 @@ namespace ZigBee_Console
             this.zgAttributeValue.MaxLength = 20;
             this.zgAttributeValue.Name = "zgAttributeValue";
             this.zgAttributeValue.Size = new System.Drawing.Size(120, 20);
-            this.zgAttributeValue.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+            this.zgAttributeValue.TabIndex = 24;
             this.label178.AutoSize = true;
             this.label178.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label178.Location = new System.Drawing.Point(-113, 72);
@@ -954,7 +954,7 @@ namespace ZigBee_Console
             this.groupBox57.Location = new System.Drawing.Point(6, 6);
             this.groupBox57.Name = "groupBox57";
             this.groupBox57.Size = new System.Drawing.Size(478, 101);
-            this.groupBox57.TabIndex = DEVICE_REFRESH_MAX_WAIT_TICKS;
+            this.groupBox57.TabIndex = 24;
             this.groupBox57.TabStop = false;
             this.groupBox57.Text = "Device Address";
             this.label177.AutoSize = true;
@@ -976,7 +976,7 @@ namespace ZigBee_Console
             this.identifyRequest.Location = new System.Drawing.Point(397, 72);
             this.identifyRequest.Name = "identifyRequest";
             this.identifyRequest.Size = new System.Drawing.Size(75, 23);
-            this.identifyRequest.TabIndex = EVENT_EXECUTION_INTERVAL_IN_SECONDS;
+            this.identifyRequest.TabIndex = 10;
             this.identifyRequest.Text = "Identify";
             this.identifyRequest.UseVisualStyleBackColor = true;
             this.identifyRequest.Click += new System.EventHandler(this.identifyRequest_Click);
