@@ -593,11 +593,11 @@ namespace ZigBee_Console
 
             // Once 300 lines are counted, roughly the first 100 text lines are dropped and the
             // count is set to 200. This keeps the box bounded without clearing it entirely.
-            if (incoming_data_line_count > 300)
+            if (incoming_data_line_count > INCOMING_DATA_LINE_LIMIT)
             {
-                incoming_data_line_count = 200;
+                incoming_data_line_count = INCOMING_DATA_LINE_RESET;
 
-                int cIndex = IncomingDataTextBox.GetFirstCharIndexFromLine(100);
+                int cIndex = IncomingDataTextBox.GetFirstCharIndexFromLine(INCOMING_DATA_LINE_CUTOFF_INDEX);
 
                 string text = IncomingDataTextBox.Text;
 
@@ -654,11 +654,11 @@ namespace ZigBee_Console
 
             outgoing_data_line_count++;
 
-            if (outgoing_data_line_count > 300)
+            if (outgoing_data_line_count > OUTGOING_DATA_LINE_LIMIT)
             {
-                outgoing_data_line_count = 200;
+                outgoing_data_line_count = OUTGOING_DATA_LINE_RESET;
 
-                int cIndex = OutgoingDataTextBox.GetFirstCharIndexFromLine(100);
+                int cIndex = OutgoingDataTextBox.GetFirstCharIndexFromLine(OUTGOING_DATA_LINE_CUTOFF_INDEX);
 
                 string text = OutgoingDataTextBox.Text;
 
@@ -714,9 +714,9 @@ namespace ZigBee_Console
             log_line_count++;        
             if (log_line_count > (LOGGING_LINE_LIMIT))
             {
-                log_line_count = 300;
+                log_line_count = LOGGING_LINE_RESET;
 
-                int cIndex = lw.logTextBox.GetFirstCharIndexFromLine(100);
+                int cIndex = lw.logTextBox.GetFirstCharIndexFromLine(LOGGING_LINE_CUTOFF_INDEX);
 
                 string text = lw.logTextBox.Text;
 
@@ -745,9 +745,9 @@ namespace ZigBee_Console
             log_line_count++;
             if (log_line_count > (LOGGING_LINE_LIMIT))
             {
-                log_line_count = 300;
+                log_line_count = LOGGING_LINE_RESET;
 
-                int cIndex = lw.logTextBox.GetFirstCharIndexFromLine(100);
+                int cIndex = lw.logTextBox.GetFirstCharIndexFromLine(LOGGING_LINE_CUTOFF_INDEX);
 
                 string text = lw.logTextBox.Text;
 

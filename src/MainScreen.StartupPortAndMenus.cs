@@ -548,7 +548,7 @@ namespace ZigBee_Console
             // the tick where the count reaches 5. After a refresh the count goes back to 0, so
             // each full cycle runs six ticks. For example, the counts run 0, 1, 2, 3, 4 and then
             // 5, which refreshes.
-            if ((com_port_refresh_count == 0) || (com_port_refresh_count % 5 != 0))
+            if ((com_port_refresh_count == 0) || (com_port_refresh_count % COM_PORT_REFRESH_TIMER_INTERVAL != 0))
             {
                 com_port_refresh_count++;
             }
