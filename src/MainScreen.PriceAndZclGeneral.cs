@@ -735,7 +735,7 @@ namespace ZigBee_Console
         {
             // Each identify message received restarts the countdown from its own IdentifyTime,
             // replacing any countdown still running.
-            currIdentifyTime = TimeSpan.FromSeconds((double)i.IdentifyTime);
+            currIdentifyTime = TimeSpan.FromSeconds(i.IdentifyTime);
             identifyTimeRemaining.Text = currIdentifyTime.Hours.ToString().PadLeft(2, '0') + ":" +
                 currIdentifyTime.Minutes.ToString().PadLeft(2, '0') + ":" + currIdentifyTime.Seconds.ToString().PadLeft(2, '0');
 

@@ -29,10 +29,7 @@ namespace ZigBee_Console
             // firmware, module and security queries, so everything that follows sees the current
             // time.
             Frame[] initFrames = { new CoordinatorInfo(), new WriteTime(Utilities.getCurrentAMIUTCTime(), 0), new FirmwareInfo(), new ModuleInfoRequest(), new SecurityOptionsRequest() };
-            SerialOperation init = new SerialOperation(initFrames, 0);
-            // The worker receives only the frame array; the SerialOperation built just above is
-            // not passed on. RunWorkerAsync throws if the worker is still busy with an earlier
-            // operation.
+            // RunWorkerAsync throws if the worker is still busy with an earlier operation.
             serialOpsWorker.RunWorkerAsync(initFrames);
         } // End initializeESP()
 

@@ -178,12 +178,12 @@ namespace ZigBee_Console
             // Dates after 2000-01-01 count as real DST dates; earlier ones mean the hub has no DST
             // set. The shift is also checked against the control's Maximum, because assigning a
             // NumericUpDown a value above its Maximum throws ArgumentOutOfRangeException.
-            if (r.DstStart > amiEpoch && r.DstEnd > amiEpoch && (decimal)r.DstShift <= dstShift.Maximum)
+            if (r.DstStart > amiEpoch && r.DstEnd > amiEpoch && r.DstShift <= dstShift.Maximum)
             {
                 enableDST.Checked = true;
                 dstStartDate.Value = r.DstStart;
                 dstEndDate.Value = r.DstEnd;
-                dstShift.Value = (decimal)r.DstShift;
+                dstShift.Value = r.DstShift;
             }
             else
             {
@@ -503,7 +503,7 @@ namespace ZigBee_Console
                             (Int32)(maxHeatSetpoint),                                     // MaxHeatSetpoint
                             (Int32)(minSetpointDeadb),                                    // MinSetpointDeadband
                             remoteSensing,                                                // RemoteSensing
-                            (Int32)(controlSequenceOfOperation.SelectedIndex),            // ControlSequenceOfOperation
+                            controlSequenceOfOperation.SelectedIndex,            // ControlSequenceOfOperation
                             ZCLHVACFrame.getSystemModeValueForIndex(systemMode.SelectedIndex),  // SystemMode
                             alarmMask                                                     // AlarmMask
                             );

@@ -656,19 +656,16 @@ namespace ZigBee_Console
         #region Background Workers
 
         /// <summary>
-        /// Each frame is sent with tryForResponse set and without any delay, one after another on
+        /// Each frame is sent with logging on and without any delay, one after another on
         /// the worker thread. A null argument would make data.Length throw.
         /// </summary>
         private void serialOpsWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = sender as BackgroundWorker;
-
             Frame[] data = e.Argument as Frame[];
 
             for (int i = 0; i < data.Length; i++)
             {
-                bool tryForResponse = true;
-                sc.send(data[i], tryForResponse);
+                sc.send(data[i], true);
             }
         }
 
@@ -682,8 +679,6 @@ namespace ZigBee_Console
         /// </summary>
         private void serialOpsWithDelayWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = sender as BackgroundWorker;
-
             SerialOperation sw = e.Argument as SerialOperation;
 
             for (int i = 0; i < sw.Frames.Length; i++)

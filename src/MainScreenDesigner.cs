@@ -531,28 +531,28 @@ namespace ZigBee_Console
                 // criticality index gets 1 added, so index 0 is stored as level 1.
                 sde = new Communications.Data.SchedDRLCEntry(1,
                     this.deTime1.Value, (int)this.deDuration1.Value,
-                    (int)this.deCriticality1.SelectedIndex + 1, dayOfWeekBitmap);
+                    this.deCriticality1.SelectedIndex + 1, dayOfWeekBitmap);
                 this.sdl.Add(sde);
             }
             if (this.enableDE2.Checked)
             {
                 sde = new Communications.Data.SchedDRLCEntry(2,
                     this.deTime2.Value, (int)this.deDuration2.Value,
-                        (int)this.deCriticality2.SelectedIndex + 1, dayOfWeekBitmap);
+                        this.deCriticality2.SelectedIndex + 1, dayOfWeekBitmap);
                 this.sdl.Add(sde);
             }
             if (this.enableDE3.Checked)
             {
                 sde = new Communications.Data.SchedDRLCEntry(3,
                     this.deTime3.Value, (int)this.deDuration3.Value,
-                        (int)this.deCriticality3.SelectedIndex + 1, dayOfWeekBitmap);
+                        this.deCriticality3.SelectedIndex + 1, dayOfWeekBitmap);
                 this.sdl.Add(sde);
             }
             if (this.enableDE4.Checked)
             {
                 sde = new Communications.Data.SchedDRLCEntry(4,
                     this.deTime4.Value, (int)this.deDuration4.Value,
-                        (int)this.deCriticality4.SelectedIndex + 1, dayOfWeekBitmap);
+                        this.deCriticality4.SelectedIndex + 1, dayOfWeekBitmap);
                 this.sdl.Add(sde);
             }
             // Now refresh the scheduled events list view.
@@ -964,7 +964,7 @@ namespace ZigBee_Console
                 // the row. The tier is stored as the 0-based combo index.
                 spe = new Communications.Data.SchedPriceEntry(1,
                     this.peTime1.Value, (int)this.peDuration1.Value,
-                    (int)this.peTier1.SelectedIndex, (int)this.peNumTier1.Value,
+                    this.peTier1.SelectedIndex, (int)this.peNumTier1.Value,
                     dayOfWeekBitmap);
                 this.spl.Add(spe);
             }
@@ -972,7 +972,7 @@ namespace ZigBee_Console
             {
                 spe = new Communications.Data.SchedPriceEntry(2,
                     this.peTime2.Value, (int)this.peDuration2.Value,
-                    (int)this.peTier2.SelectedIndex, (int)this.peNumTier2.Value,
+                    this.peTier2.SelectedIndex, (int)this.peNumTier2.Value,
                     dayOfWeekBitmap);
                 this.spl.Add(spe);
             }
@@ -980,7 +980,7 @@ namespace ZigBee_Console
             {
                 spe = new Communications.Data.SchedPriceEntry(3,
                     this.peTime3.Value, (int)this.peDuration3.Value,
-                    (int)this.peTier3.SelectedIndex, (int)this.peNumTier3.Value,
+                    this.peTier3.SelectedIndex, (int)this.peNumTier3.Value,
                     dayOfWeekBitmap);
                 this.spl.Add(spe);
             }
@@ -988,7 +988,7 @@ namespace ZigBee_Console
             {
                 spe = new Communications.Data.SchedPriceEntry(4,
                     this.peTime4.Value, (int)this.peDuration4.Value,
-                    (int)this.peTier4.SelectedIndex, (int)this.peNumTier4.Value,
+                    this.peTier4.SelectedIndex, (int)this.peNumTier4.Value,
                     dayOfWeekBitmap);
                 this.spl.Add(spe);
             }
@@ -996,7 +996,7 @@ namespace ZigBee_Console
             {
                 spe = new Communications.Data.SchedPriceEntry(5,
                     this.peTime5.Value, (int)this.peDuration5.Value,
-                    (int)this.peTier5.SelectedIndex, (int)this.peNumTier5.Value,
+                    this.peTier5.SelectedIndex, (int)this.peNumTier5.Value,
                     dayOfWeekBitmap);
                 this.spl.Add(spe);
             }
@@ -1004,7 +1004,7 @@ namespace ZigBee_Console
             {
                 spe = new Communications.Data.SchedPriceEntry(6,
                     this.peTime6.Value, (int)this.peDuration6.Value,
-                    (int)this.peTier6.SelectedIndex, (int)this.peNumTier6.Value,
+                    this.peTier6.SelectedIndex, (int)this.peNumTier6.Value,
                     dayOfWeekBitmap);
                 this.spl.Add(spe);
             }

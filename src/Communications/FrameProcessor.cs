@@ -49,10 +49,10 @@ namespace ZigBee_Console.Communications
             Frame frame = null;
 
             //Get the PH
-            int PH = (int)data[1];
+            int PH = data[1];
 
             //Get the SH
-            int SH = (int)data[2];
+            int SH = data[2];
 
             //If devices module
             if (ms.isDevicesModule)

@@ -142,7 +142,7 @@ namespace ZigBee_Console.Communications.Data
 
                 for (int i = 0; i < eui64List.Count; i++)
                 {
-                    EUI64Entry entry = (EUI64Entry)eui64List[i];
+                    EUI64Entry entry = eui64List[i];
                     string data = entry.ToString();
                                        
                     tw.WriteLine(data);
@@ -175,7 +175,7 @@ namespace ZigBee_Console.Communications.Data
         {
             if (eui64List.Contains(e))
             {
-                EUI64Entry updated_entry = (EUI64Entry)eui64List[eui64List.IndexOf(e)];
+                EUI64Entry updated_entry = eui64List[eui64List.IndexOf(e)];
                 updated_entry.NodeID = e.NodeID;
                 updated_entry.AuthenticationTime = System.DateTime.Now;
                 // Removing by the new object relies on the same equality as Contains, and removes
@@ -221,7 +221,7 @@ namespace ZigBee_Console.Communications.Data
 
             if (eui64List.Contains(eui64))
             {
-                EUI64Entry entry = (EUI64Entry)eui64List[eui64List.IndexOf(eui64)];
+                EUI64Entry entry = eui64List[eui64List.IndexOf(eui64)];
 
                 if (!tx_status)//message was not successfully transmitted
                 {
@@ -247,7 +247,7 @@ namespace ZigBee_Console.Communications.Data
             EUI64Entry eui64entry = new EUI64Entry(raw_data);
             if (eui64List.Contains(eui64entry))
             {
-                eui64entry = (EUI64Entry)eui64List[eui64List.IndexOf(eui64entry)];
+                eui64entry = eui64List[eui64List.IndexOf(eui64entry)];
                 eui64entry.TxFailCount += 1;
             }
         }

@@ -886,15 +886,15 @@ namespace ZigBee_Console.Communications.Frames
             }
             else if (values.Length == 0x01)
             {
-                returnedValue = (ulong)values[0];
+                returnedValue = values[0];
             }
             else if (values.Length == 0x02)
             {
-                returnedValue = (ulong)BitConverter.ToUInt16(values, 0x00);
+                returnedValue = BitConverter.ToUInt16(values, 0x00);
             }
             else if (values.Length > 0x02 && values.Length <= 0x04)
             {
-                returnedValue = (ulong)BitConverter.ToUInt32(values, 0x00);
+                returnedValue = BitConverter.ToUInt32(values, 0x00);
             }
             else if (values.Length > 0x04 && values.Length <= 0x08)
             {

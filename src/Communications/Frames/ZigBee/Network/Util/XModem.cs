@@ -164,7 +164,7 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                 {
                     // A read timeout or port error becomes 0, which matches no control byte and
                     // falls through to the cancel sequence.
-                    ch = (int)port.ReadByte();
+                    ch = port.ReadByte();
                 }
                 catch
                 {
@@ -250,7 +250,7 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                         {
                             // A cancel needs two consecutive CAN bytes (24 is CAN); a single CAN
                             // followed by anything else is ignored and the loop ends.
-                            if (((int)port.ReadByte()) == 24)
+                            if (port.ReadByte() == 24)
                             {
                                 flushinput();
 
