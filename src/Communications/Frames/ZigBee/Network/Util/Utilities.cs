@@ -474,6 +474,11 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
         public static byte[] hexStringToByteArray(string HexString)
         {
             int NumberChars = HexString.Length;
+            //an odd number of digits is not whole bytes, so an empty byte array is returned
+            if (NumberChars % 2 != 0)
+            {
+                return new byte[0];
+            }
             byte[] bytes = new byte[NumberChars / 2];
             for (int i = 0; i < NumberChars; i += 2)
             {
@@ -482,12 +487,6 @@ namespace ZigBee_Console.Communications.Frames.ZigBee.Network.Util
                     bytes[i / 2] = Convert.ToByte(HexString.Substring(i, 2), 16);
                 }
                 catch (FormatException)
-                {
-                    //create an empty byte array instead
-                    bytes = new byte[0];
-                    break;
-                }
-                catch (ArgumentOutOfRangeException)
                 {
                     //create an empty byte array instead
                     bytes = new byte[0];
