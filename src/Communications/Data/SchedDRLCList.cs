@@ -136,14 +136,17 @@ namespace ZigBee_Console.Communications.Data
             catch (System.IO.FileNotFoundException e)
             {
                 System.Console.WriteLine(MODULE + "Error writing to file! File not found. [REASON]: " + e.ToString());
+                MessageBox.Show("The scheduled Load Control events could not be saved to file.", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (System.IO.DirectoryNotFoundException e)
             {
                 System.Console.WriteLine(MODULE + "Error writing to file! Directory not found. [REASON]: " + e.ToString());
+                MessageBox.Show("The scheduled Load Control events could not be saved to file.", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (System.IO.IOException e)
             {
                 System.Console.WriteLine(MODULE + "Error writing to file! IO Exception. [REASON]: " + e.ToString());
+                MessageBox.Show("The scheduled Load Control events could not be saved to file.", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

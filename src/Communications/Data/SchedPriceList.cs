@@ -131,14 +131,17 @@ namespace ZigBee_Console.Communications.Data
             catch (FileNotFoundException e)
             {
                 Console.WriteLine(MODULE + "Error writing to file! File not found. [REASON]: " + e.ToString());
+                MessageBox.Show("The scheduled Price events could not be saved to file.", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (DirectoryNotFoundException e)
             {
                 Console.WriteLine(MODULE + "Error writing to file! Directory not found. [REASON]: " + e.ToString());
+                MessageBox.Show("The scheduled Price events could not be saved to file.", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (IOException e)
             {
                 Console.WriteLine(MODULE + "Error writing to file! IO Exception. [REASON]: " + e.ToString());
+                MessageBox.Show("The scheduled Price events could not be saved to file.", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
